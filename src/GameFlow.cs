@@ -1,0 +1,561 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using IXDATOR;
+using IXDATOR.Enums;
+
+public static partial class GameFlow
+{
+    public static int DriveCount;
+    public static bool BallWentOutOfBounds;
+    public static int CurrentQuarter;
+    public static bool IsOvertimeEnabled;
+    private static bool IsOvertimeDecided;
+    private static bool IsOvertimeSecondPossession;
+    private static bool IsOvertimeOpponentTurn;
+    public static int OvertimePeriod;
+    private static int OvertimeStartTeamId;
+    public static Play HomePendingPlay;
+    public static Play AwayPendingPlay;
+    public static int DefaultPlayClockSeconds = 60;
+    public static int InitialDown = 1;
+    public static int PlayClock = 900;
+    private static int PlayClockReset = 900;
+    public static List<Player> DefensivePlayers = new List<Player>(11);
+    public static List<Player> OffensivePlayers = new List<Player>(11);
+    public static os PossessionSide = os.None;
+    public static oo GameDirection = oo.None;
+    public static List<int> SelectedTeamIds = new List<int>();
+    public static List<int> ScoringTeamIds = new List<int>();
+
+	/// <summary>
+	/// Returns true for any quarter from 1 to 4 and whenever the score is level. Returns false only
+	/// in overtime with unequal scores, under the rules below.
+	/// </summary>
+	public static bool IsGameFinished(IXDATOR.Game a)
+    {
+        if (CurrentQuarter < 5) return true;
+		else if(CurrentQuarter > 4 && a.HomeScore != a.AwayScore) {
+            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.SuddenDeath)
+            {
+                return false;
+            }
+            // Under ExtraPeriods a lead does not end the game until the starting team has the ball
+            // again after the opponent's turn. These are the same conditions that set
+            // IsOvertimeDecided in SimulateGame.
+            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.ExtraPeriods && a.OffensiveTeam.TeamID == OvertimeStartTeamId && !IsOvertimeSecondPossession && IsOvertimeOpponentTurn && Math.Abs(a.HomeScore - a.AwayScore) > 0) return false;
+            }
+		return true;
+	}
+
+    private static bool PrepareGame(IXDATOR.Game a)
+    {
+        // The game is refused with a message when bsm is false and the league already has three or
+        // more schedules.
+        if (!AppState.bsm && AppState.ActiveLeague != null && AppState.ActiveLeague.Schedules.Count >= 3)
+        {
+            MessageBox.Show(StringTable.gvj(-68985188));
+            return false;
+        }
+		if (AppState.ActiveLeague == null) return false;
+        // A logged-in league gets a new export key for every game prepared.
+        if (AppState.ActiveLeague.LoggedIn) AppState.ActiveLeague.ExportKey = Guid.NewGuid();
+
+        // Roster cuts run only for regular season, bowl and untyped games. Exhibitions and the
+        // senior bowl keep their rosters as they are.
+        if (a.GameType == GameType.RegularSeason || a.GameType == GameType.BowlGame || a.GameType == GameType.None)
+        {
+            AppState.ActiveLeague.RunRosterCuts(a.HomeTeam, false);
+            AppState.ActiveLeague.RunRosterCuts(a.AwayTeam, false);
+        }
+
+
+        // ***************************
+        // Senior Bowl Team Selection
+        // ***************************
+
+        if (a.GameType == GameType.SeniorBowl)
+        {
+            // get all schools in both teams
+            var schools = a.HomeTeam.Players.Select(@do => @do.TeamID).Distinct();
+            var awayschools =
+                a.AwayTeam.Players.Select(@do => @do.TeamID).Distinct();
+            // find best team that isn't the current team.
+            int bestTeamID = 0;
+            // hoj picks from the ten best-ranked teams with no player on the home roster. That
+            // team lends its staff and game plan to the home side.
+            Team bestTeam =
+                ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(di => !schools.Contains(di.TeamID)).OrderBy(dg => dg.OverallRank).Take(10).ToList());
+
+            bestTeamID = bestTeam.TeamID;
+
+            a.HomeTeam.TeamStaff = bestTeam.TeamStaff;
+            a.HomeTeam.ActiveGamePlan = bestTeam.ActiveGamePlan;
+            // find worst team that isn't the current team.
+            Team worstTeam = ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderBy(dh => dh.OverallRank).Take(10).ToList());
+
+            // The replacement pick orders teams by Wins rather than OverallRank and excludes only
+            // the home pick. It is not restricted to away players' schools.
+            while (worstTeam.TeamID == bestTeamID)
+            {
+                worstTeam =
+                    ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(
+                        is_ => is_.TeamID != bestTeamID).OrderBy(dr => dr.Wins).Take(10).ToList());
+            }
+            a.AwayTeam.TeamStaff = worstTeam.TeamStaff;
+            a.AwayTeam.ActiveGamePlan = worstTeam.ActiveGamePlan;
+        }
+        a.SetWeather();
+        // The overtime period count restarts at 1 for each game.
+        OvertimePeriod = 1;
+        #region Reset Depth Chart
+
+        a.HomeTeam.ResetInvalidDepthCharts();
+
+        #endregion
+
+        #region Reset Depth Chart
+
+        a.AwayTeam.ResetInvalidDepthCharts();
+
+        #endregion
+        a.HomeTeam.PlayerList = null;
+        a.AwayTeam.PlayerList = null;
+        if (a.HomeTeam.ActiveGamePlan == null)
+            a.HomeTeam.AutoSetStrategy();
+        if (a.AwayTeam.ActiveGamePlan == null)
+            a.AwayTeam.AutoSetStrategy();
+        foreach (var item in a.HomeTeam.Players)
+        {
+            item.ResetForGame();
+
+            if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
+                item.InjurySeverity -= Math.Max(ActionSequenceFactory.hof(0, 3), 0);
+        }
+        foreach (var item in a.AwayTeam.Players)
+        {
+            item.ResetForGame();
+
+            if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
+                item.InjurySeverity -= Math.Max(ActionSequenceFactory.hof(0, 3), 0);
+        }
+        
+        AppState.bup = string.Empty;
+        AppState.buo = string.Empty;
+        a.ClearStats();
+		
+		#region Adjust Strategies
+		
+		ahb(a.HomeTeam);
+		ahb(a.AwayTeam);
+		
+		#endregion
+        // Only active players get a stats record for this game.
+        foreach (var item in a.HomeTeam.Players.Where(dr => dr.IsActive == true))
+        {
+          switch(a.GameType)
+          {
+			  case GameType.Exhibition:
+			  {
+				   // Exhibition and senior bowl stats go into weeks past the regular season. With
+				   // 12 weeks, senior bowl stats land in week 13 and exhibition stats in week 14.
+				   // All other games use the current week.
+				   item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 2, item.PlayerID) { Team = a.HomeTeamID };
+				  break;
+			  }
+			  case GameType.SeniorBowl:
+			  {
+				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 1, item.PlayerID) { Team = a.HomeTeamID };
+				  break;
+			  }
+			  default:
+			  {
+				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.CurrentWeek, item.PlayerID) { Team = a.HomeTeamID };
+				  break;
+			  }
+		  }
+        }
+        foreach (IXDATOR.Player item in a.AwayTeam.Players.Where(dh => dh.IsActive == true))
+        {
+          switch(a.GameType)
+		  {
+			  case GameType.Exhibition:
+			  {
+                  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 2, item.PlayerID) { Team = a.AwayTeamID };
+				  break;
+			  }
+			  case GameType.SeniorBowl:
+			  {
+				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 1, item.PlayerID) { Team = a.AwayTeamID };
+				  break;
+			  }
+			  default:
+			  {
+				   item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.CurrentWeek, item.PlayerID) { Team = a.AwayTeamID };
+                  break;
+			  }
+			}
+        }
+        #region Find Strategies
+        
+        // Computer-run teams drop their stored play-calling preferences before every game.
+        if (a.HomeTeam.CPURun) a.HomeTeam.DefensivePlaycallingPreferences.Clear();
+        if (a.HomeTeam.CPURun) a.HomeTeam.OffensivePlaycallingPreferences.Clear();
+
+        if (a.AwayTeam.CPURun) a.AwayTeam.DefensivePlaycallingPreferences.Clear();
+        if (a.AwayTeam.CPURun) a.AwayTeam.OffensivePlaycallingPreferences.Clear();
+		
+        #endregion
+
+        if (a.HomeTeam.ActiveGamePlan == null)
+            a.HomeTeam.AutoSetStrategy();
+        if (a.AwayTeam.ActiveGamePlan == null)
+            a.AwayTeam.AutoSetStrategy();
+
+        {
+            if (PossessionSide == os.None || GameDirection == oo.None)
+            {
+                var fir = ActionSequenceFactory.hof(1, 100);
+                var sec = ActionSequenceFactory.hof(1, 100);
+
+                PossessionSide = fir > 50 ? os.Home : os.Away;
+                // This draw yields only Home or Away, never Neutral.
+                GameDirection = sec > 65 ? oo.Away : oo.Home;
+            }
+
+            return true;
+        }
+	}
+
+    private static void RunPlay(IXDATOR.Game a, Play offensePlay, Play defensePlay)
+    {
+        string playType = offensePlay.Type;
+        // A play with no type is ignored and nothing is recorded.
+        if (playType == null)
+            return;
+        if (playType == StringTable.gvj(-68978661))
+        {
+            agf(a, offensePlay, defensePlay);
+            agu(a, a.GamePlayData.Last());
+        }
+        else if (playType == StringTable.gvj(-68978460))
+        {
+            SimulatePlay(a, offensePlay, defensePlay);
+            agu(a, a.GamePlayData.Last());
+        }
+        else if (playType == StringTable.gvj(-68969802))
+        {
+            agg(a);
+            // Both kick branches mark the ball out of bounds, unlike the two play branches above.
+            BallWentOutOfBounds = true;
+        }
+        else if (playType == StringTable.gvj(-68969823))
+        {
+            agn(a);
+            BallWentOutOfBounds = true;
+        }
+    }
+
+    /// <summary>
+	/// Simulates a college game.
+	/// </summary>
+	/// <param name="a">The game.</param>
+    public static void SimulateGame(IXDATOR.Game a)
+    {
+        // These fields are static and would otherwise carry over from the previous game. Clearing
+        // them makes PrepareGame always draw a fresh toss.
+        PossessionSide = os.None;
+        GameDirection = oo.None;
+        if (AppState.ActiveLeague == null) return;
+        if (!PrepareGame(a))
+        {
+            return;
+        }
+
+        // Both teams start on computer play calling. The human branches below take effect only if
+        // CallPlays is set true after this.
+        a.HomeTeam.CallPlays = false;
+        a.AwayTeam.CallPlays = false;
+
+        for (int i = 1; i <= 4; i++)
+        {
+            // reset game clock for new period
+            PlayClock = 900;
+            PlayClockReset = 900;
+            BallWentOutOfBounds = true;
+
+            CurrentQuarter = i;
+            PlayData pd = new PlayData();
+            a.GamePlayData.Add(pd);
+			switch(CurrentQuarter)
+			{
+				case 1:
+                    aga(a, StringTable.gvj(-68975467), true, pd, 0, false);
+					break;
+				case 2:
+                    aga(a, StringTable.gvj(-68975247), true, pd, 0, false);
+					break;
+				case 3:
+                    aga(a, StringTable.gvj(-68975284), true, pd, 0, false);
+					break;
+				case 4:
+                    aga(a, StringTable.gvj(-68975320), true, pd, 0, false);
+					break;
+			}
+            
+            if (i == 1)
+            {
+                foreach (var player in a.HomeTeam.Players.Concat(a.AwayTeam.Players))
+                {
+                    // Min caps energy at 100 when severity has gone negative: severity -2 gives
+                    // 100, and severity 30 gives 70. Energy is restored at the start of each half.
+                    player.Energy = Math.Min(100, 100 - player.InjurySeverity);
+                }
+                #region Kickoff Team
+                // Home goes on offense when PossessionSide matches GameDirection (Home/Home or
+                // Away/Away). A mismatch puts Away on offense.
+                if (PossessionSide == os.Home && GameDirection == oo.Home)
+                {
+                    a.OffensiveTeam = a.HomeTeam;
+                    a.DefensiveTeam = a.AwayTeam;
+                }
+                if (PossessionSide == os.Home && GameDirection == oo.Neutral)
+                {
+                    a.OffensiveTeam = a.HomeTeam;
+                    a.DefensiveTeam = a.AwayTeam;
+                }
+                if (PossessionSide == os.Home && GameDirection == oo.Away)
+                {
+                    a.OffensiveTeam = a.AwayTeam;
+                    a.DefensiveTeam = a.HomeTeam;
+                }
+                if (PossessionSide == os.Away && GameDirection == oo.Home)
+                {
+                    a.OffensiveTeam = a.AwayTeam;
+                    a.DefensiveTeam = a.HomeTeam;
+                }
+                if (PossessionSide == os.Away && GameDirection == oo.Neutral)
+                {
+                    a.OffensiveTeam = a.AwayTeam;
+                    a.DefensiveTeam = a.HomeTeam;
+                }
+                if (PossessionSide == os.Away && GameDirection == oo.Away)
+                {
+                    a.OffensiveTeam = a.HomeTeam;
+                    a.DefensiveTeam = a.AwayTeam;
+                }
+                #endregion
+
+                agh(a);
+            }
+
+            if (i == 3)
+            {
+                foreach (var player in a.HomeTeam.Players.Concat(a.AwayTeam.Players))
+                {
+                    player.Energy = Math.Min(100, 100 - player.InjurySeverity);
+                }
+                #region Kickoff Team
+                // For Home and Away directions, each case reverses the first-quarter table. The
+                // team that started the first half on offense therefore does not start the second
+                // half on offense.
+                if (PossessionSide == os.Home && GameDirection == oo.Home)
+                {
+                    a.OffensiveTeam = a.AwayTeam;
+                    a.DefensiveTeam = a.HomeTeam;
+                }
+                if (PossessionSide == os.Home && GameDirection == oo.Away)
+                {
+                    a.OffensiveTeam = a.HomeTeam;
+                    a.DefensiveTeam = a.AwayTeam;
+                }
+
+                if (PossessionSide == os.Home && GameDirection == oo.Neutral)
+                {
+                    a.OffensiveTeam = a.HomeTeam;
+                    a.DefensiveTeam = a.AwayTeam;
+                }
+                if (PossessionSide == os.Away && GameDirection == oo.Home)
+                {
+                    a.OffensiveTeam = a.HomeTeam;
+                    a.DefensiveTeam = a.AwayTeam;
+                }
+                if (PossessionSide == os.Away && GameDirection == oo.Away)
+                {
+                    a.OffensiveTeam = a.AwayTeam;
+                    a.DefensiveTeam = a.HomeTeam;
+                }
+                if (PossessionSide == os.Away && GameDirection == oo.Neutral)
+                {
+                    a.OffensiveTeam = a.AwayTeam;
+                    a.DefensiveTeam = a.HomeTeam;
+                }
+                #endregion
+                // Each team gets three timeouts at the start of the second half.
+                a.HomeTimeOuts = 3;
+                a.AwayTimeOuts = 3;
+
+                agh(a);
+            }
+
+            while (PlayClock > 0)
+            {
+                // while game clock is above 0
+                var a2 = afp(a, StringTable.gvj(-68986991));
+                var b2 = afp(a, StringTable.gvj(-68987005));
+                if (a.OffensiveTeam.CallPlays)
+                {
+                    AppState.buv.cpi(a.OffensiveTeam, StringTable.gvj(-68986991));
+                    // Waits for the UI to return a play. If CallPlays is switched off while
+                    // waiting, the afp pick made above stands.
+                    while (AppState.buv.cpb() == null && a.OffensiveTeam.CallPlays)
+                    {
+                        Application.DoEvents();
+                    }
+                    if (AppState.buv.cpb() != null)
+                    {
+                        a2 = AppState.buv.cpb();
+                    }
+                }
+                else
+                {
+                    // ahr runs only for a side the computer is calling.
+                    ahr(a, StringTable.gvj(-68986991));
+                }
+                if (a.DefensiveTeam.CallPlays)
+                {
+                    AppState.buv.cpi(a.DefensiveTeam, StringTable.gvj(-68987005));
+                    while (AppState.buv.cpb() == null && a.DefensiveTeam.CallPlays)
+                    {
+                        Application.DoEvents();
+                    }
+                    if (AppState.buv.cpb() != null)
+                    {
+                        b2 = AppState.buv.cpb();
+                    }
+                }
+                else
+                {
+                    ahr(a, StringTable.gvj(-68987005));
+                }
+                afx(a);
+                RunPlay(a, a2, b2);
+			}
+            // end of regulation time (end of quarter)
+            
+		}
+        if (a.HomeScore == a.AwayScore)
+        {
+            #region overtime
+
+            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.SuddenDeath)
+            {
+                // Each pass starts a fresh 900-second period. If the clock runs out still tied,
+                // another full period follows.
+                while (a.HomeScore == a.AwayScore)
+                {
+                    // new clock for manager mode
+                    PlayClock = 900;
+                    PlayClockReset = 900;
+                    BallWentOutOfBounds = true;
+                    CurrentQuarter = 5;
+                    a.Overtime = true;
+                    var data2 = new PlayData();
+                    a.GamePlayData.Add(data2);
+                    aga(a, StringTable.gvj(-68975353), true, data2, 0, false);
+                    #region Kickers
+
+                    agh(a);
+                    #endregion
+                    // loop until no time on game clock
+                    while (PlayClock > 0 && a.HomeScore == a.AwayScore)
+                    {
+                    
+                        #region Play Select
+
+                        afx(a);
+                        // Overtime plays always come from afp. Human play calling applies only to
+                        // regulation.
+                        var a2 = afp(a, StringTable.gvj(-68986991));
+                        var b2 =
+                            afp(a, StringTable.gvj(-68987005));
+
+                        RunPlay(a, a2, b2);
+                        #endregion
+                    }
+				}
+			}
+            // other overtime formats
+            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.ExtraPeriods)
+            {
+                IsOvertimeDecided = false;
+				while (!IsOvertimeDecided)
+				{
+                    IsOvertimeSecondPossession = true;
+                    IsOvertimeOpponentTurn = false;
+                    // new clock for manager mode
+                    PlayClock = 900;
+                    PlayClockReset = 900;
+                    BallWentOutOfBounds = true;
+					CurrentQuarter = 5;
+                    a.Overtime = true;
+					var data2 = new PlayData();
+                    a.GamePlayData.Add(data2);
+                    aga(a, StringTable.gvj(-68975353), true, data2, 0, false);
+					#region Kickers
+
+                    agj(a);
+					#endregion
+					IsOvertimeDecided = false;
+                    // The starting team is whichever team agj leaves on offense. Each period's
+                    // pair of possessions is measured from it.
+                    OvertimeStartTeamId = a.OffensiveTeam.TeamID;
+					// loop until no time on game clock
+                    while (PlayClock > 0 && !IsOvertimeDecided)
+                    {
+                        // This state machine runs one period. IsOvertimeSecondPossession is true
+                        // while the starting team has the ball. When the other team takes over it
+                        // becomes false and IsOvertimeOpponentTurn becomes true. The starting team
+                        // getting the ball back ends the pair of possessions: a lead decides the
+                        // game, and a level score starts a new period.
+                        if (a.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
+                            !IsOvertimeSecondPossession && Math.Abs(a.HomeScore - a.AwayScore) > 0)
+                        {
+                            IsOvertimeDecided = true;
+                            break;
+                        }
+                        if (a.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
+                            !IsOvertimeSecondPossession && Math.Abs(a.HomeScore - a.AwayScore) == 0)
+                        {
+                            // OvertimePeriod rises only when a full pair of possessions ends
+                            // level. Starting a new clock in the outer loop does not raise it.
+                            OvertimePeriod++;
+                            IsOvertimeSecondPossession = true;
+                            IsOvertimeOpponentTurn = false;
+                        }
+                        if (a.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeSecondPossession)
+                        {
+                            IsOvertimeSecondPossession = false;
+                            IsOvertimeOpponentTurn = true;
+                        }
+                        #region Play Select
+                        afx(a);
+                        var a2 = afp(a, StringTable.gvj(-68986991));
+                        var b2 = afp(a, StringTable.gvj(-68987005));
+
+                        RunPlay(a, a2, b2);
+                        #endregion
+                    }
+                }
+
+            }
+            #endregion
+        }
+
+        // A tie reaching here throws before any results are applied. For example, a format that is
+        // neither SuddenDeath nor ExtraPeriods leaves regulation ties untouched.
+        if (a.HomeScore == a.AwayScore) throw new Exception(StringTable.gvj(-68975332));
+        ApplyGameResults(a);
+    }
+}

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using IXDATOR;
+using Enums = IXDATOR.Enums;
 using System.Windows.Forms;
 
 public static partial class GameFlow
@@ -290,7 +291,7 @@ public static partial class GameFlow
 
             // SuddenDeath and Alternative are separate format values, so at most one overtime
             // block runs.
-            if (AppState.ActiveLeague.LeagueOvertimeFormat == Enums.OvertimeFormat.Alternative)
+            if (AppState.ActiveLeague.LeagueOvertimeFormat == Enums.OvertimeFormat.ExtraPeriods)
             {
                 IsOvertimeDecided = false;
 

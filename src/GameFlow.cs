@@ -24,8 +24,8 @@ public static partial class GameFlow
     private static int PlayClockReset = 900;
     public static List<Player> DefensivePlayers = new List<Player>(11);
     public static List<Player> OffensivePlayers = new List<Player>(11);
-    public static os PossessionSide = os.None;
-    public static oo GameDirection = oo.None;
+    public static ReceiveChoice PossessionSide = ReceiveChoice.None;
+    public static KickReceiveCoin GameDirection = KickReceiveCoin.None;
     public static List<int> SelectedTeamIds = new List<int>();
     public static List<int> ScoringTeamIds = new List<int>();
 
@@ -214,14 +214,14 @@ public static partial class GameFlow
             a.AwayTeam.AutoSetStrategy();
 
         {
-            if (PossessionSide == os.None || GameDirection == oo.None)
+            if (PossessionSide == ReceiveChoice.None || GameDirection == KickReceiveCoin.None)
             {
                 var fir = ActionSequenceFactory.hof(1, 100);
                 var sec = ActionSequenceFactory.hof(1, 100);
 
-                PossessionSide = fir > 50 ? os.Home : os.Away;
+                PossessionSide = fir > 50 ? ReceiveChoice.KickOff : ReceiveChoice.Receive;
                 // This draw yields only Home or Away, never Neutral.
-                GameDirection = sec > 65 ? oo.Away : oo.Home;
+                GameDirection = sec > 65 ? KickReceiveCoin.Edge : KickReceiveCoin.Tails;
             }
 
             return true;
@@ -265,8 +265,8 @@ public static partial class GameFlow
     {
         // These fields are static and would otherwise carry over from the previous game. Clearing
         // them makes PrepareGame always draw a fresh toss.
-        PossessionSide = os.None;
-        GameDirection = oo.None;
+        PossessionSide = ReceiveChoice.None;
+        GameDirection = KickReceiveCoin.None;
         if (AppState.ActiveLeague == null) return;
         if (!PrepareGame(a))
         {
@@ -315,32 +315,32 @@ public static partial class GameFlow
                 #region Kickoff Team
                 // Home goes on offense when PossessionSide matches GameDirection (Home/Home or
                 // Away/Away). A mismatch puts Away on offense.
-                if (PossessionSide == os.Home && GameDirection == oo.Home)
+                if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Tails)
                 {
                     a.OffensiveTeam = a.HomeTeam;
                     a.DefensiveTeam = a.AwayTeam;
                 }
-                if (PossessionSide == os.Home && GameDirection == oo.Neutral)
+                if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Heads)
                 {
                     a.OffensiveTeam = a.HomeTeam;
                     a.DefensiveTeam = a.AwayTeam;
                 }
-                if (PossessionSide == os.Home && GameDirection == oo.Away)
+                if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Edge)
                 {
                     a.OffensiveTeam = a.AwayTeam;
                     a.DefensiveTeam = a.HomeTeam;
                 }
-                if (PossessionSide == os.Away && GameDirection == oo.Home)
+                if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Tails)
                 {
                     a.OffensiveTeam = a.AwayTeam;
                     a.DefensiveTeam = a.HomeTeam;
                 }
-                if (PossessionSide == os.Away && GameDirection == oo.Neutral)
+                if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Heads)
                 {
                     a.OffensiveTeam = a.AwayTeam;
                     a.DefensiveTeam = a.HomeTeam;
                 }
-                if (PossessionSide == os.Away && GameDirection == oo.Away)
+                if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Edge)
                 {
                     a.OffensiveTeam = a.HomeTeam;
                     a.DefensiveTeam = a.AwayTeam;
@@ -360,33 +360,33 @@ public static partial class GameFlow
                 // For Home and Away directions, each case reverses the first-quarter table. The
                 // team that started the first half on offense therefore does not start the second
                 // half on offense.
-                if (PossessionSide == os.Home && GameDirection == oo.Home)
+                if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Tails)
                 {
                     a.OffensiveTeam = a.AwayTeam;
                     a.DefensiveTeam = a.HomeTeam;
                 }
-                if (PossessionSide == os.Home && GameDirection == oo.Away)
+                if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Edge)
                 {
                     a.OffensiveTeam = a.HomeTeam;
                     a.DefensiveTeam = a.AwayTeam;
                 }
 
-                if (PossessionSide == os.Home && GameDirection == oo.Neutral)
+                if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Heads)
                 {
                     a.OffensiveTeam = a.HomeTeam;
                     a.DefensiveTeam = a.AwayTeam;
                 }
-                if (PossessionSide == os.Away && GameDirection == oo.Home)
+                if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Tails)
                 {
                     a.OffensiveTeam = a.HomeTeam;
                     a.DefensiveTeam = a.AwayTeam;
                 }
-                if (PossessionSide == os.Away && GameDirection == oo.Away)
+                if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Edge)
                 {
                     a.OffensiveTeam = a.AwayTeam;
                     a.DefensiveTeam = a.HomeTeam;
                 }
-                if (PossessionSide == os.Away && GameDirection == oo.Neutral)
+                if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Heads)
                 {
                     a.OffensiveTeam = a.AwayTeam;
                     a.DefensiveTeam = a.HomeTeam;

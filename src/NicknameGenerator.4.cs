@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// state; all the work happens in the one static method, which rebuilds every word list on each
 /// call.
 /// </summary>
-public sealed class NicknameGenerator
+public sealed partial class NicknameGenerator
 {
     #region Methods
 

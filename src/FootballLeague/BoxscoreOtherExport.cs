@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     /// <summary>
     /// Represents a boxscore object for others players... such as 'other' offensive stats

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     /// <summary>
     /// A class that represents a recap window player object that is used for passing

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     /// <summary>
     /// A class that represents a punting object that is used for the recap window

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     /// <summary>
     /// Recap row for one player's rushing line, copied from that player's game stats. A null player

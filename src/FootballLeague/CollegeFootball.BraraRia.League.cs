@@ -1,12 +1,12 @@
 using System;
-using FootballLeague;
+using IXDATOR;
 using System.Drawing;
 using System.Windows.Forms;
 using ProtoBuf;
 using Ionic.Zip;
 using HtmlAgilityPack;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     [Serializable]
     [ProtoContract]

@@ -4,7 +4,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     // a league holds all teams and players
     public partial class League

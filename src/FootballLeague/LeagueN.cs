@@ -1,11 +1,11 @@
-using FootballLeague;
+using IXDATOR;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-namespace FootballLeague
+namespace IXDATOR
 {
     public partial class League
     {

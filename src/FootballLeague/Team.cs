@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Drawing;
-using FootballLeague.Libraries;
+using IXDATOR.Libraries;
 using System.Windows.Forms;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     [Serializable]
     [ProtoContract]

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
+using IXDATOR;
 
-namespace IXDATOR
-{
 	public static partial class ActionSequenceFactory
 	{
 		/// <summary>
@@ -388,4 +387,3 @@ namespace IXDATOR
 			return actions;
 		}
 	}
-}

@@ -5,9 +5,8 @@ using System.Windows.Forms;
 
 
 using Ionic.Zip;
+using IXDATOR;
 
-namespace IXDATOR
-{
     public sealed partial class NicknameGenerator
     {
         public static string PlayerReport(Player inPlayer)
@@ -76,4 +75,3 @@ namespace IXDATOR
             return s;
         }
     }
-}

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+public static class Program
+{
+	[STAThread]
+	public static void Main(string[] args)
+	{
+		Application.EnableVisualStyles();
+		Application.SetCompatibleTextRenderingDefault(false);
+		Application.Run(new MainWindow());
+	}
+}

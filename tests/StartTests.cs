@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+using Xunit;
+
+public class StartTests
+{
+	[Fact]
+	public void HaversineMilesGivesAKnownDistanceAndDropsSigns()
+	{
+		// Los Angeles to New York is about 2,450 miles on the great circle.
+		double miles = GeoMath.HaversineMiles(-118.24, 34.05, -74.01, 40.71);
+		Assert.InRange(miles, 2400, 2500);
+		Assert.Equal(miles, GeoMath.HaversineMiles(118.24, 34.05, 74.01, 40.71), 6);
+	}
+
+	[Fact]
+	public void MainWindowOpens()
+	{
+		using (var window = new MainWindow())
+		{
+			window.Show();
+			Application.DoEvents();
+			Assert.True(window.Visible);
+			Assert.Same(window, AppState.MainWindow);
+		}
+	}
+}

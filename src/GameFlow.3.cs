@@ -81,7 +81,7 @@ public static partial class GameFlow
                 {
                     // The player-of-the-game bonus is hof(10, 20). hmr is then given the new
                     // morale with bounds 1 and 100.
-                    offensivePlayer.Personality.Morale += ActionSequenceFactory.hof(10, 20);
+                    offensivePlayer.Personality.Morale += ActionSequenceFactory.RandomBetween(10, 20);
                     offensivePlayer.Personality.Morale = ActionSequenceFactory.hmr(offensivePlayer.Personality.Morale, 1, 100);
                 }
                 IXDATOR.Message message = new IXDATOR.Message();
@@ -111,7 +111,7 @@ public static partial class GameFlow
                 defensivePlayer.GameStats.PlayerOfGame = 1;
                 if (AppState.ActiveLeague.PersonalitiesEnabled)
                 {
-                    defensivePlayer.Personality.Morale += ActionSequenceFactory.hof(10, 20);
+                    defensivePlayer.Personality.Morale += ActionSequenceFactory.RandomBetween(10, 20);
                     defensivePlayer.Personality.Morale = ActionSequenceFactory.hmr(defensivePlayer.Personality.Morale, 1, 100);
                 }
                 IXDATOR.Message message = new IXDATOR.Message();
@@ -262,7 +262,7 @@ public static partial class GameFlow
                         }
                         // Winners add the banded amount and losers subtract it. hmr then gets the
                         // result with bounds 1 and 100. A tie changes no morale.
-                        player.Personality.Morale += ActionSequenceFactory.hof(1, moraleRange);
+                        player.Personality.Morale += ActionSequenceFactory.RandomBetween(1, moraleRange);
                         player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
                     }
                 }
@@ -292,7 +292,7 @@ public static partial class GameFlow
                             moraleRange = 12;
                         }
                         // Losers subtract the same banded amount winners would gain.
-                        player.Personality.Morale -= ActionSequenceFactory.hof(1, moraleRange);
+                        player.Personality.Morale -= ActionSequenceFactory.RandomBetween(1, moraleRange);
                         player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Losses;
@@ -326,7 +326,7 @@ public static partial class GameFlow
                         {
                             moraleRange = 12;
                         }
-                        player.Personality.Morale += ActionSequenceFactory.hof(1, moraleRange);
+                        player.Personality.Morale += ActionSequenceFactory.RandomBetween(1, moraleRange);
                         player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Wins;
@@ -356,7 +356,7 @@ public static partial class GameFlow
                         {
                             moraleRange = 12;
                         }
-                        player.Personality.Morale -= ActionSequenceFactory.hof(1, moraleRange);
+                        player.Personality.Morale -= ActionSequenceFactory.RandomBetween(1, moraleRange);
                         player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Losses;
@@ -754,7 +754,7 @@ public static partial class GameFlow
                         {
                             moraleRange = 12;
                         }
-                        player.Personality.Morale += ActionSequenceFactory.hof(1, moraleRange);
+                        player.Personality.Morale += ActionSequenceFactory.RandomBetween(1, moraleRange);
                         player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Wins;
@@ -784,7 +784,7 @@ public static partial class GameFlow
                         {
                             moraleRange = 12;
                         }
-                        player.Personality.Morale -= ActionSequenceFactory.hof(1, moraleRange);
+                        player.Personality.Morale -= ActionSequenceFactory.RandomBetween(1, moraleRange);
                         player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Losses;
@@ -817,7 +817,7 @@ public static partial class GameFlow
                         {
                             moraleRange = 12;
                         }
-                        player.Personality.Morale += ActionSequenceFactory.hof(1, moraleRange);
+                        player.Personality.Morale += ActionSequenceFactory.RandomBetween(1, moraleRange);
                         player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Wins;
@@ -847,7 +847,7 @@ public static partial class GameFlow
                         {
                             moraleRange = 12;
                         }
-                        player.Personality.Morale -= ActionSequenceFactory.hof(1, moraleRange);
+                        player.Personality.Morale -= ActionSequenceFactory.RandomBetween(1, moraleRange);
                         player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Losses;

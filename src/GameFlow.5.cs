@@ -77,7 +77,7 @@ public static partial class GameFlow
 		int morale = AppState.ActiveLeague.PersonalitiesEnabled ? quarterback.Personality.Morale : 90;
 
 		// Check for blitz and adjust target player if the quarterback reads it
-		if (ActionSequenceFactory.hof(1, 200) < quarterback.Attributes.Intelligence + quarterback.Experience + morale / 10 && openness < 51)
+		if (ActionSequenceFactory.RandomBetween(1, 200) < quarterback.Attributes.Intelligence + quarterback.Experience + morale / 10 && openness < 51)
 		{
 			var alternateTarget = afm(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
 			if (ahm(defensivePlay.IsBlitz, quarterback, alternateTarget, defensivePlay, offensivePlay, game) > openness)
@@ -93,7 +93,7 @@ public static partial class GameFlow
 
 			// The chance of keeping the back in is roughly Intelligence/8 percent, so Intelligence
 			// 80 gives about 10.
-			if (defensivePlay.IsBlitz && ActionSequenceFactory.hof(1, 100) < quarterback.Intelligence / 8)
+			if (defensivePlay.IsBlitz && ActionSequenceFactory.RandomBetween(1, 100) < quarterback.Intelligence / 8)
 			{
 				// The back is kept in to block, so the target is redrawn until afm returns someone
 				// other than act[1].
@@ -157,7 +157,7 @@ public static partial class GameFlow
 						// holder has no pending action. A roll above openness ends the play as an
 						// incompletion, so a low openness gives many chances to fail before the
 						// ball is thrown.
-						if (!passThrown && ActionSequenceFactory.hof(1, 100) > openness)
+						if (!passThrown && ActionSequenceFactory.RandomBetween(1, 100) > openness)
 						{
 							// The attempt is counted here because this path returns before the
 							// completion tally further down. Interceptions and throw-aways count
@@ -176,7 +176,7 @@ public static partial class GameFlow
 							else if (targetPlayer.PlayerTraits == PlayerTraits.ReceivingTE)
 								dropThreshold -= 5;
 
-							if (ActionSequenceFactory.hof(1, dropThreshold) > targetPlayer.Attributes.Hands + targetPlayer.Experience)
+							if (ActionSequenceFactory.RandomBetween(1, dropThreshold) > targetPlayer.Attributes.Hands + targetPlayer.Experience)
 							{
 								playData.Incompletion = true;
 
@@ -217,7 +217,7 @@ public static partial class GameFlow
 								// The roll plus the bonus must exceed 60. A ShutDownCorner against
 								// a pass-focus plan has a bonus of 20, so the pass is defensed on
 								// any roll above 40.
-								if ((ActionSequenceFactory.hof(1, 100) + defenderBonus) > 60)
+								if ((ActionSequenceFactory.RandomBetween(1, 100) + defenderBonus) > 60)
 								{
 									if (!IsOvertimeEnabled)
 										coveringDefender.GameStats.PassesDefensed += 1;
@@ -247,13 +247,13 @@ public static partial class GameFlow
 						}
 
 						int blitzRead = 0;
-						if (defensivePlay.IsBlitz && quarterback.Intelligence > ActionSequenceFactory.hof(1, 100))
+						if (defensivePlay.IsBlitz && quarterback.Intelligence > ActionSequenceFactory.RandomBetween(1, 100))
 							blitzRead = quarterback.Intelligence / 20;
 
 						// The roll's range grows with Intelligence and a blitz read lowers the
 						// bar. Intelligence 80 needs a roll above 10 out of 1 to 20, or above 6
 						// when the blitz is read (80/20 = 4).
-						if (!passThrown && 10 - blitzRead < ActionSequenceFactory.hof(1, quarterback.Attributes.Intelligence / 4))
+						if (!passThrown && 10 - blitzRead < ActionSequenceFactory.RandomBetween(1, quarterback.Attributes.Intelligence / 4))
 						{
 							// The pass is thrown
 							playData.BallStart = new PlayerCoordinate { X = Convert.ToInt16(quarterback.X), Y = Convert.ToInt16(quarterback.Y) };
@@ -305,7 +305,7 @@ public static partial class GameFlow
 						{
 							// Quarterback drifts in the pocket
 							int leadership = AppState.ActiveLeague.PersonalitiesEnabled ? player.Personality.Leadership : 80;
-							if (ActionSequenceFactory.hof(1, 250) > leadership + player.Attributes.Intelligence + player.Experience)
+							if (ActionSequenceFactory.RandomBetween(1, 250) > leadership + player.Attributes.Intelligence + player.Experience)
 							{
 								double drift = 15 - player.Attributes.Intelligence / 10;
 								player.Actions.Add(new Action(false, "run", 0, 0, player.X + (int)ActionSequenceFactory.hog(-drift, drift), player.Y));
@@ -334,7 +334,7 @@ public static partial class GameFlow
 									if (player.Speed < 70)
 										passAffectAmount += 10;
 
-									if (ActionSequenceFactory.hof(1, player.Intelligence) > passAffectAmount)
+									if (ActionSequenceFactory.RandomBetween(1, player.Intelligence) > passAffectAmount)
 									{
 										// The sidestep applies only between 15 and 60 units (5 to
 										// 20 yards) past the line. Within 15 units the player runs
@@ -348,11 +348,11 @@ public static partial class GameFlow
 												var tPlayer = ahh(player);
 												if (tPlayer.Y > player.Y)
 												{
-													int randomRight = ActionSequenceFactory.hof(3, 10);
+													int randomRight = ActionSequenceFactory.RandomBetween(3, 10);
 													if (tPlayer.X > player.X)
-														randomRight = ActionSequenceFactory.hof(-10, -3);
+														randomRight = ActionSequenceFactory.RandomBetween(-10, -3);
 
-													int randomDown = ActionSequenceFactory.hof(4, 8);
+													int randomDown = ActionSequenceFactory.RandomBetween(4, 8);
 
 													player.Actions.Add(new Action(false, "run", 0, 0, player.X + randomRight, player.Y + randomDown));
 												}
@@ -398,7 +398,7 @@ public static partial class GameFlow
 				{
 					if (AppState.ActiveLeague.DisablePlayDisplay == false)
 					{
-						if (cycles == 1 || !ActionSequenceFactory.hms(player.Velocity.X, 0f) || !ActionSequenceFactory.hms(player.Velocity.Y, 0f))
+						if (cycles == 1 || !ActionSequenceFactory.NearlyEquals(player.Velocity.X, 0f) || !ActionSequenceFactory.NearlyEquals(player.Velocity.Y, 0f))
 						{
 							// Records the offensive team player positions
 							var coordinates = new PlayerCoordinate { PlayerID = player.PlayerID, HasBall = !interception && player.PlayerID == state.BallCarrier.PlayerID, X = Convert.ToInt16(player.X), Y = Convert.ToInt16(player.Y), Frame = Convert.ToInt16(cycles) };
@@ -439,7 +439,7 @@ public static partial class GameFlow
 					if (cycles <= 5 && aho(DefensivePlayers.IndexOf(player), defensivePlay.Formation) == Position.LB)
 					{
 						int linebackerSkill = player.GetPositionSkill(Position.LB);
-						if (linebackerSkill < 60 && ActionSequenceFactory.hof(1, player.Intelligence) < 15)
+						if (linebackerSkill < 60 && ActionSequenceFactory.RandomBetween(1, player.Intelligence) < 15)
 							player.CurrentAction = StringTable.gvj(-68957795);
 					}
 
@@ -465,18 +465,18 @@ public static partial class GameFlow
 					{
 						// The first action is completed with roughly Agility × 0.8 percent chance,
 						// so Agility 75 needs a roll below 60.
-						if (ActionSequenceFactory.hof(1, 100) < (player.Agility * .8))
+						if (ActionSequenceFactory.RandomBetween(1, 100) < (player.Agility * .8))
 							player.Actions[0].Complete = true;
 					}
 					else if (currentAction == StringTable.gvj(-68974596))
 					{
 						// Find the Person to Cover 
-						int coverRoll = ActionSequenceFactory.hof(1, 100);
+						int coverRoll = ActionSequenceFactory.RandomBetween(1, 100);
 						if (targetPlayer.HasBall)
 							player.TargetPlayer = targetPlayer;
 						else if (coverRoll >= 75)
 						{
-							player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)(-2 + ActionSequenceFactory.hof(0, 4)), (float)(-2 + ActionSequenceFactory.hof(0, 4))));
+							player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)(-2 + ActionSequenceFactory.RandomBetween(0, 4)), (float)(-2 + ActionSequenceFactory.RandomBetween(0, 4))));
 						}
 						else if (coverRoll < 10)
 						{
@@ -573,8 +573,8 @@ public static partial class GameFlow
 							else
 								player.Actions.Add(new Action(false, "man_cover", 0, 3, 0f, DefaultPlayClockSeconds + 35 - player.Y));
 						}
-						else if (ActionSequenceFactory.hof(1, 100) > 80)
-							player.Actions.Add(new Action(false, "man_cover", 0, 3, (float)ActionSequenceFactory.hof(-2, 2), (float)ActionSequenceFactory.hof(-2, 2)));
+						else if (ActionSequenceFactory.RandomBetween(1, 100) > 80)
+							player.Actions.Add(new Action(false, "man_cover", 0, 3, (float)ActionSequenceFactory.RandomBetween(-2, 2), (float)ActionSequenceFactory.RandomBetween(-2, 2)));
 						else
 							player.TargetPlayer = ahg(player);
 
@@ -584,7 +584,7 @@ public static partial class GameFlow
 					{
 						// A run-support lineman may hold only in the first two cycles, when a roll
 						// up to his Intelligence is under 10.
-						bool holdForRun = game.DefensiveTeam.ActiveGamePlan.DLRole == DLRole.RunSupport && ActionSequenceFactory.hof(1, player.Intelligence) < 10 && cycles < 3;
+						bool holdForRun = game.DefensiveTeam.ActiveGamePlan.DLRole == DLRole.RunSupport && ActionSequenceFactory.RandomBetween(1, player.Intelligence) < 10 && cycles < 3;
 						if (!holdForRun)
 						{
 							player.TargetPlayer = quarterback;
@@ -595,7 +595,7 @@ public static partial class GameFlow
 					{
 						// Before a catch the rusher goes after the quarterback on a roll above 40,
 						// otherwise act[1].
-						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : ActionSequenceFactory.hof(1, 100) > 40 ? quarterback : act[1];
+						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : ActionSequenceFactory.RandomBetween(1, 100) > 40 ? quarterback : act[1];
 						ahf(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68957795))
@@ -608,7 +608,7 @@ public static partial class GameFlow
 						// The saved action is restored, so a hold lasts one cycle unless it is
 						// forced again.
 						player.CurrentAction = action;
-						if (ActionSequenceFactory.hof(1, player.Agility) > 20)
+						if (ActionSequenceFactory.RandomBetween(1, player.Agility) > 20)
 							player.Actions.RemoveAll(ajf);
 					}
 
@@ -617,7 +617,7 @@ public static partial class GameFlow
 					{
 						if (AppState.ActiveLeague.DisablePlayDisplay == false)
 						{
-							if (cycles == 1 || !ActionSequenceFactory.hms(player.Velocity.X, 0f) || !ActionSequenceFactory.hms(player.Velocity.Y, 0f))
+							if (cycles == 1 || !ActionSequenceFactory.NearlyEquals(player.Velocity.X, 0f) || !ActionSequenceFactory.NearlyEquals(player.Velocity.Y, 0f))
 							{
 								var coordinates = new PlayerCoordinate { PlayerID = player.PlayerID, HasBall = player.PlayerID == state.BallCarrier.PlayerID, X = Convert.ToInt16(player.X), Y = Convert.ToInt16(player.Y), Frame = Convert.ToInt16(cycles) };
 
@@ -670,7 +670,7 @@ public static partial class GameFlow
 						{
 							// A carrier tackled at Y of 1 or less is nudged forward 0 to 6 units.
 							if (state.BallCarrier.Y <= 1f)
-								state.BallCarrier.Y += ActionSequenceFactory.hof(0, 6);
+								state.BallCarrier.Y += ActionSequenceFactory.RandomBetween(0, 6);
 
 							// Sack-or-throw-away only applies to the quarterback caught behind the
 							// line. Anyone else is a plain tackle.
@@ -689,7 +689,7 @@ public static partial class GameFlow
 								if (quarterback.PlayerTraits == PlayerTraits.GameManager)
 									managerBonus = Math.Min(5, quarterback.Intelligence / 15);
 
-								if (defensivePlay.IsBlitz && quarterback.Attributes.Intelligence + managerBonus > 70 && ActionSequenceFactory.hof(1, quarterback.Attributes.Intelligence) > 50)
+								if (defensivePlay.IsBlitz && quarterback.Attributes.Intelligence + managerBonus > 70 && ActionSequenceFactory.RandomBetween(1, quarterback.Attributes.Intelligence) > 50)
 									sackChance -= quarterback.Attributes.Intelligence / 6;
 
 								if (quarterback.X > 110f || quarterback.X < 70f || DefaultPlayClockSeconds - quarterback.Y > 25f)
@@ -705,7 +705,7 @@ public static partial class GameFlow
 
 								// A throw-away is only possible on first or second down. Otherwise
 								// the play is always a sack.
-								if (InitialDown < 3 && ActionSequenceFactory.hof(1, 100) > sackChance)
+								if (InitialDown < 3 && ActionSequenceFactory.RandomBetween(1, 100) > sackChance)
 								{
 									thrownAway = true;
 									BallWentOutOfBounds = true;
@@ -769,7 +769,7 @@ public static partial class GameFlow
 					{
 						// A defender who did not make contact breaks free of his block with
 						// roughly Strength percent chance each cycle.
-						if (ActionSequenceFactory.hof(1, 100) < thisPlayer.Attributes.Strength)
+						if (ActionSequenceFactory.RandomBetween(1, 100) < thisPlayer.Attributes.Strength)
 						{
 							thisPlayer.EngagedInBlock = false;
 						}
@@ -957,11 +957,11 @@ public static partial class GameFlow
 			if (!more && fumble)
 			{
 				var recoveryCandidates = act.Concat(DefensivePlayers).Where(state.akr).ToList();
-				var mvp = recoveryCandidates[ActionSequenceFactory.hof(0, recoveryCandidates.Count - 1)];
+				var mvp = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 				// With personalities on, a recoverer whose Agility plus Competitiveness loses the
 				// roll is redrawn once. The second draw stands.
-				if (AppState.ActiveLeague.PersonalitiesEnabled && ActionSequenceFactory.hof(1, 150) > mvp.Agility + mvp.Personality.Competitiveness)
-					mvp = recoveryCandidates[ActionSequenceFactory.hof(0, recoveryCandidates.Count - 1)];
+				if (AppState.ActiveLeague.PersonalitiesEnabled && ActionSequenceFactory.RandomBetween(1, 150) > mvp.Agility + mvp.Personality.Competitiveness)
+					mvp = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 
 				if (!IsOvertimeEnabled)
 					mvp.GameStats.RecoveredFumbles += 1;
@@ -1001,9 +1001,9 @@ public static partial class GameFlow
 			if (fumble)
 			{
 				var recoveryCandidates = act.Concat(DefensivePlayers).Where(state.IsOffensiveRunner).ToList();
-				var fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.hof(0, recoveryCandidates.Count - 1)];
-				if (AppState.ActiveLeague.PersonalitiesEnabled && ActionSequenceFactory.hof(1, 150) > fumbleRecoverer.Agility + fumbleRecoverer.Personality.Competitiveness)
-					fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.hof(0, recoveryCandidates.Count - 1)];
+				var fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
+				if (AppState.ActiveLeague.PersonalitiesEnabled && ActionSequenceFactory.RandomBetween(1, 150) > fumbleRecoverer.Agility + fumbleRecoverer.Personality.Competitiveness)
+					fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 
 				if (!AppState.ActiveLeague.DisablePlayDisplay)
 				{

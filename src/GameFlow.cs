@@ -86,14 +86,14 @@ public static partial class GameFlow
             // hoj picks from the ten best-ranked teams with no player on the home roster. That
             // team lends its staff and game plan to the home side.
             Team bestTeam =
-                ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(di => !schools.Contains(di.TeamID)).OrderBy(dg => dg.OverallRank).Take(10).ToList());
+                ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(di => !schools.Contains(di.TeamID)).OrderBy(dg => dg.TeamRank).Take(10).ToList());
 
             bestTeamID = bestTeam.TeamID;
 
             a.HomeTeam.TeamStaff = bestTeam.TeamStaff;
             a.HomeTeam.ActiveGamePlan = bestTeam.ActiveGamePlan;
             // find worst team that isn't the current team.
-            Team worstTeam = ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderBy(dh => dh.OverallRank).Take(10).ToList());
+            Team worstTeam = ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderBy(dh => dh.TeamRank).Take(10).ToList());
 
             // The replacement pick orders teams by Wins rather than OverallRank and excludes only
             // the home pick. It is not restricted to away players' schools.
@@ -131,14 +131,14 @@ public static partial class GameFlow
             item.ResetForGame();
 
             if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
-                item.InjurySeverity -= Math.Max(ActionSequenceFactory.hof(0, 3), 0);
+                item.InjurySeverity -= Math.Max(ActionSequenceFactory.RandomBetween(0, 3), 0);
         }
         foreach (var item in a.AwayTeam.Players)
         {
             item.ResetForGame();
 
             if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
-                item.InjurySeverity -= Math.Max(ActionSequenceFactory.hof(0, 3), 0);
+                item.InjurySeverity -= Math.Max(ActionSequenceFactory.RandomBetween(0, 3), 0);
         }
         
         AppState.bup = string.Empty;
@@ -216,8 +216,8 @@ public static partial class GameFlow
         {
             if (PossessionSide == ReceiveChoice.None || GameDirection == KickReceiveCoin.None)
             {
-                var fir = ActionSequenceFactory.hof(1, 100);
-                var sec = ActionSequenceFactory.hof(1, 100);
+                var fir = ActionSequenceFactory.RandomBetween(1, 100);
+                var sec = ActionSequenceFactory.RandomBetween(1, 100);
 
                 PossessionSide = fir > 50 ? ReceiveChoice.KickOff : ReceiveChoice.Receive;
                 // This draw yields only Home or Away, never Neutral.
@@ -406,16 +406,16 @@ public static partial class GameFlow
                 var b2 = afp(a, StringTable.gvj(-68987005));
                 if (a.OffensiveTeam.CallPlays)
                 {
-                    AppState.buv.cpi(a.OffensiveTeam, StringTable.gvj(-68986991));
+                    AppState.GameConsole.TellMeTheUsersPlay(a.OffensiveTeam, StringTable.gvj(-68986991));
                     // Waits for the UI to return a play. If CallPlays is switched off while
                     // waiting, the afp pick made above stands.
-                    while (AppState.buv.cpb() == null && a.OffensiveTeam.CallPlays)
+                    while (AppState.GameConsole.GetTheUsersPlay() == null && a.OffensiveTeam.CallPlays)
                     {
                         Application.DoEvents();
                     }
-                    if (AppState.buv.cpb() != null)
+                    if (AppState.GameConsole.GetTheUsersPlay() != null)
                     {
-                        a2 = AppState.buv.cpb();
+                        a2 = AppState.GameConsole.GetTheUsersPlay();
                     }
                 }
                 else
@@ -425,14 +425,14 @@ public static partial class GameFlow
                 }
                 if (a.DefensiveTeam.CallPlays)
                 {
-                    AppState.buv.cpi(a.DefensiveTeam, StringTable.gvj(-68987005));
-                    while (AppState.buv.cpb() == null && a.DefensiveTeam.CallPlays)
+                    AppState.GameConsole.TellMeTheUsersPlay(a.DefensiveTeam, StringTable.gvj(-68987005));
+                    while (AppState.GameConsole.GetTheUsersPlay() == null && a.DefensiveTeam.CallPlays)
                     {
                         Application.DoEvents();
                     }
-                    if (AppState.buv.cpb() != null)
+                    if (AppState.GameConsole.GetTheUsersPlay() != null)
                     {
-                        b2 = AppState.buv.cpb();
+                        b2 = AppState.GameConsole.GetTheUsersPlay();
                     }
                 }
                 else

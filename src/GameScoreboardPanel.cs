@@ -768,7 +768,7 @@ public sealed class GameScoreboardPanel : PanelBase
                 {
                     using (GameplayForm gameplayForm = new GameplayForm(scheduledGame))
                     {
-                        AppState.ActiveGameplayForm = gameplayForm;
+                        AppState.GameConsole = gameplayForm;
                         gameplayForm.ShowDialog(this);
                     }
                 }

@@ -18,24 +18,24 @@ public sealed partial class NicknameGenerator
         partA = optionsA;
         // Indexing assumes hof(1, Count) gives a value from 1 to Count; the -1 turns that into a
         // zero-based index. If a list were empty, no draw would be valid and indexing would throw.
-        intro += partA[ActionSequenceFactory.hof(1, partA.Count) - 1];
+        intro += partA[ActionSequenceFactory.RandomBetween(1, partA.Count) - 1];
         List<string> optionsB = new List<string>() { StringTable.gvj(-69015694), StringTable.gvj(-69015741), StringTable.gvj(-69015722), StringTable.gvj(-69015764), StringTable.gvj(-69015804), StringTable.gvj(-69015579), StringTable.gvj(-69015613), StringTable.gvj(-69015585), StringTable.gvj(-69015620), StringTable.gvj(-69015661), StringTable.gvj(-69017486), StringTable.gvj(-69017568), StringTable.gvj(-69017591), StringTable.gvj(-69017364), StringTable.gvj(-69017404), StringTable.gvj(-69017432), StringTable.gvj(-69017413), StringTable.gvj(-69017454), StringTable.gvj(-69017233), StringTable.gvj(-69017264), StringTable.gvj(-69017301), StringTable.gvj(-69017340), StringTable.gvj(-69017114), StringTable.gvj(-69017151), StringTable.gvj(-69017123), StringTable.gvj(-69017157), StringTable.gvj(-69017196), StringTable.gvj(-69016972), StringTable.gvj(-69016999), StringTable.gvj(-69017028), StringTable.gvj(-69017058), StringTable.gvj(-69016841) };
         partB = optionsB;
-        intro += partB[ActionSequenceFactory.hof(1, partB.Count) - 1];
+        intro += partB[ActionSequenceFactory.RandomBetween(1, partB.Count) - 1];
         // This list holds one id twice, so that entry is twice as likely to be drawn as the
         // others. Removing a copy changes the odds, not the output set.
         List<string> optionsC = new List<string>() { StringTable.gvj(-69016881), StringTable.gvj(-69028777), StringTable.gvj(-69016783), StringTable.gvj(-69016627), StringTable.gvj(-69014420), StringTable.gvj(-69014518), StringTable.gvj(-69014321), StringTable.gvj(-69014173), StringTable.gvj(-69014518), StringTable.gvj(-69028839), StringTable.gvj(-69028704), StringTable.gvj(-69013965), StringTable.gvj(-69028501), StringTable.gvj(-69028557), StringTable.gvj(-69028379), StringTable.gvj(-69028433), StringTable.gvj(-69028229), StringTable.gvj(-69028350), StringTable.gvj(-69028191), StringTable.gvj(-69028032), StringTable.gvj(-69015062) };
         partC = optionsC;
-        intro += partC[ActionSequenceFactory.hof(1, partC.Count) - 1];
+        intro += partC[ActionSequenceFactory.RandomBetween(1, partC.Count) - 1];
         List<string> optionsD = new List<string>() { StringTable.gvj(-69028066), StringTable.gvj(-69027928), StringTable.gvj(-69029772), StringTable.gvj(-69029884), StringTable.gvj(-69029691), StringTable.gvj(-69015035), StringTable.gvj(-69015023), StringTable.gvj(-69029699), StringTable.gvj(-69014867), StringTable.gvj(-69029518), StringTable.gvj(-69029571), StringTable.gvj(-69029378) };
         partD = optionsD;
-        intro += partD[ActionSequenceFactory.hof(1, partD.Count) - 1];
+        intro += partD[ActionSequenceFactory.RandomBetween(1, partD.Count) - 1];
         List<string> optionsE = new List<string>() { StringTable.gvj(-69029499), StringTable.gvj(-69029266), StringTable.gvj(-69029286), StringTable.gvj(-69029348), StringTable.gvj(-69029165), StringTable.gvj(-69029241), StringTable.gvj(-69029005), StringTable.gvj(-69029086), StringTable.gvj(-69029102), StringTable.gvj(-69028924), StringTable.gvj(-69028991), StringTable.gvj(-69026709), StringTable.gvj(-69026773), StringTable.gvj(-69026788), StringTable.gvj(-69026610), StringTable.gvj(-69026632), StringTable.gvj(-69026455), StringTable.gvj(-69026473), StringTable.gvj(-69026553), StringTable.gvj(-69026312), StringTable.gvj(-69026388), StringTable.gvj(-69026186), StringTable.gvj(-69026251), StringTable.gvj(-69026063), StringTable.gvj(-69026139), StringTable.gvj(-69025949), StringTable.gvj(-69025954), StringTable.gvj(-69026017), StringTable.gvj(-69025830), StringTable.gvj(-69025896), StringTable.gvj(-69027793), StringTable.gvj(-69027593), StringTable.gvj(-69027649), StringTable.gvj(-69027457), StringTable.gvj(-69027582), StringTable.gvj(-69027386), StringTable.gvj(-69027444), StringTable.gvj(-69027256), StringTable.gvj(-69027321), StringTable.gvj(-69027112), StringTable.gvj(-69027170), StringTable.gvj(-69027035), StringTable.gvj(-69027056), StringTable.gvj(-69026878), StringTable.gvj(-69026891), StringTable.gvj(-69032858), StringTable.gvj(-69032880), StringTable.gvj(-69032899), StringTable.gvj(-69032708), StringTable.gvj(-69032784), StringTable.gvj(-69032603), StringTable.gvj(-69032609), StringTable.gvj(-69032676), StringTable.gvj(-69032486) };
         partE = optionsE;
-        intro += partE[ActionSequenceFactory.hof(1, partE.Count) - 1];
+        intro += partE[ActionSequenceFactory.RandomBetween(1, partE.Count) - 1];
         List<string> optionsF = new List<string>() { StringTable.gvj(-69039811), StringTable.gvj(-69039841), StringTable.gvj(-69039670), StringTable.gvj(-69039688), StringTable.gvj(-69039721), StringTable.gvj(-69039489), StringTable.gvj(-69039578), StringTable.gvj(-69039590), StringTable.gvj(-69032550), StringTable.gvj(-69032359), StringTable.gvj(-69032419), StringTable.gvj(-69039284), StringTable.gvj(-69039318), StringTable.gvj(-69032231), StringTable.gvj(-69032268), StringTable.gvj(-69032091), StringTable.gvj(-69032078) };
         partF = optionsF;
-        intro += partF[ActionSequenceFactory.hof(1, partF.Count) - 1];
+        intro += partF[ActionSequenceFactory.RandomBetween(1, partF.Count) - 1];
         return intro; 
     }
 
@@ -111,11 +111,11 @@ public sealed partial class NicknameGenerator
         };
         backgrounds = backgroundOptions;
         // One id appears three times in the list above, which triples its chance of being drawn.
-        profile += backgrounds[ActionSequenceFactory.hof(1, backgrounds.Count) - 1];
+        profile += backgrounds[ActionSequenceFactory.RandomBetween(1, backgrounds.Count) - 1];
         // Rating templates get {0} LastName, {1} StarRating, {2} CurrentRecruitingRank.
         List<string> ratingOptions = new List<string>() { string.Format(StringTable.gvj(-69038767), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038785), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038614), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038679), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038491), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038553), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038362), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038422), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038225), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038285), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank) };
         ratings = ratingOptions;
-        profile += ratings[ActionSequenceFactory.hof(1, ratings.Count) - 1];
+        profile += ratings[ActionSequenceFactory.RandomBetween(1, ratings.Count) - 1];
         // Measurement templates get {0} LastName, {1} Age, {2} Weight, {3} HeightDisplay.
         List<string> measurementOptions = new List<string>() { string.Format(StringTable.gvj(-69038092), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
         string.Format(StringTable.gvj(-69038156), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
@@ -125,7 +125,7 @@ public sealed partial class NicknameGenerator
         string.Format(StringTable.gvj(-69039946), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
         string.Format(StringTable.gvj(-69039753), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay) };
         measurements = measurementOptions;
-        profile += measurements[ActionSequenceFactory.hof(1, measurements.Count) - 1];
+        profile += measurements[ActionSequenceFactory.RandomBetween(1, measurements.Count) - 1];
         return profile; 
     }
 
@@ -188,7 +188,7 @@ public sealed partial class NicknameGenerator
             // what it shows.
             List<string> manyOfferOptions = new List<string>() { string.Format(StringTable.gvj(-69031075), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69030976), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118888), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118811), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118680), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69118427), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118322), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69118077), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119990), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69119841), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69119715), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119365), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119426), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119280), (object)player.FullName, (object)schoolList, (object)player.LastName) };
             manyOfferLines = manyOfferOptions;
-            report += manyOfferLines[ActionSequenceFactory.hof(1, manyOfferLines.Count) - 1];
+            report += manyOfferLines[ActionSequenceFactory.RandomBetween(1, manyOfferLines.Count) - 1];
         }
         else
         {
@@ -211,7 +211,7 @@ public sealed partial class NicknameGenerator
             string.Format(StringTable.gvj(-69117632), (object) player.FullName, (object) schoolList, (object) player.LastName)
             };
             fewOfferLines = fewOfferOptions;
-            report += fewOfferLines[ActionSequenceFactory.hof(1, fewOfferLines.Count) - 1];
+            report += fewOfferLines[ActionSequenceFactory.RandomBetween(1, fewOfferLines.Count) - 1];
         }
 
         // The two newlines are added before the remark is chosen. Paths that return early with no
@@ -221,7 +221,7 @@ public sealed partial class NicknameGenerator
 
         // The remark is picked by roll band: 0-9, 10-39, 40-59, 60-79 and 80 or more. If roll runs
         // 0 to 99, the bands have weights of 10, 30, 20, 20 and 20 percent.
-        int roll = ActionSequenceFactory.hof(0, 100);
+        int roll = ActionSequenceFactory.RandomBetween(0, 100);
 
         // The filter delegate is created on first use and kept for later calls.
         if (offerFilter == null)
@@ -242,7 +242,7 @@ public sealed partial class NicknameGenerator
                 return report;
             }
 
-            IXDATOR.Team school = unvisited[ActionSequenceFactory.hof(1, unvisited.Count) - 1].School;                
+            IXDATOR.Team school = unvisited[ActionSequenceFactory.RandomBetween(1, unvisited.Count) - 1].School;                
 
             report += PlayerTeamCheer(player, school);
             return report;
@@ -275,7 +275,7 @@ public sealed partial class NicknameGenerator
             // currentFavSchoolList[1] is valid. OrderByDescending is stable, so schools with equal
             // Prestige keep their offer order.
             List<IXDATOR.Libraries.SchoolOffer> currentFavSchoolList = unvisited.OrderByDescending(ch => ch.School.Prestige).ToList();
-            var pick = ActionSequenceFactory.hof(1, 100);
+            var pick = ActionSequenceFactory.RandomBetween(1, 100);
 
             // If pick runs 1 to 100, the top-prestige school is chosen 70 times in 100 and the
             // runner-up 30 times.

@@ -45,7 +45,7 @@ public sealed partial class NicknameGenerator
                 // copy, and the List indexer would throw ArgumentOutOfRangeException. Both copies
                 // hold 14 entries here, so the bounds passed are 0 and 13. Intelligence of 91 and
                 // up lands here; 81 to 90 falls to the next tier.
-                nickname += new List<string> { StringTable.gvj(-69115735), StringTable.gvj(-69115541), StringTable.gvj(-69115574), StringTable.gvj(-69115585), StringTable.gvj(-69115421), StringTable.gvj(-69115394), StringTable.gvj(-69115499), StringTable.gvj(-69115285), StringTable.gvj(-69115317), StringTable.gvj(-69115162), StringTable.gvj(-69115260), StringTable.gvj(-69115016), StringTable.gvj(-69115045), StringTable.gvj(-69114915) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69115735), StringTable.gvj(-69115541), StringTable.gvj(-69115574), StringTable.gvj(-69115585), StringTable.gvj(-69115421), StringTable.gvj(-69115394), StringTable.gvj(-69115499), StringTable.gvj(-69115285), StringTable.gvj(-69115317), StringTable.gvj(-69115162), StringTable.gvj(-69115260), StringTable.gvj(-69115016), StringTable.gvj(-69115045), StringTable.gvj(-69114915) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69115735), StringTable.gvj(-69115541), StringTable.gvj(-69115574), StringTable.gvj(-69115585), StringTable.gvj(-69115421), StringTable.gvj(-69115394), StringTable.gvj(-69115499), StringTable.gvj(-69115285), StringTable.gvj(-69115317), StringTable.gvj(-69115162), StringTable.gvj(-69115260), StringTable.gvj(-69115016), StringTable.gvj(-69115045), StringTable.gvj(-69114915) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69115735), StringTable.gvj(-69115541), StringTable.gvj(-69115574), StringTable.gvj(-69115585), StringTable.gvj(-69115421), StringTable.gvj(-69115394), StringTable.gvj(-69115499), StringTable.gvj(-69115285), StringTable.gvj(-69115317), StringTable.gvj(-69115162), StringTable.gvj(-69115260), StringTable.gvj(-69115016), StringTable.gvj(-69115045), StringTable.gvj(-69114915) }.Count - 1)];
                 // Counted only after the word is appended, so the check below sees the number of
                 // words already in the nickname.
                 traitCount++;
@@ -61,7 +61,7 @@ public sealed partial class NicknameGenerator
                 // Second tier, Intelligence 81 to 90. This is an else-if, so a player above 90
                 // never draws from both pools. The pool holds 15 entries, so the bounds passed are
                 // 0 and 14.
-                nickname += new List<string> { StringTable.gvj(-69115002), StringTable.gvj(-69112724), StringTable.gvj(-69112792), StringTable.gvj(-69112824), StringTable.gvj(-69112596), StringTable.gvj(-69112625), StringTable.gvj(-69112650), StringTable.gvj(-69112459), StringTable.gvj(-69112502), StringTable.gvj(-69112542), StringTable.gvj(-69112574), StringTable.gvj(-69112348), StringTable.gvj(-69112363), StringTable.gvj(-69112441), StringTable.gvj(-69112212) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69115002), StringTable.gvj(-69112724), StringTable.gvj(-69112792), StringTable.gvj(-69112824), StringTable.gvj(-69112596), StringTable.gvj(-69112625), StringTable.gvj(-69112650), StringTable.gvj(-69112459), StringTable.gvj(-69112502), StringTable.gvj(-69112542), StringTable.gvj(-69112574), StringTable.gvj(-69112348), StringTable.gvj(-69112363), StringTable.gvj(-69112441), StringTable.gvj(-69112212) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69115002), StringTable.gvj(-69112724), StringTable.gvj(-69112792), StringTable.gvj(-69112824), StringTable.gvj(-69112596), StringTable.gvj(-69112625), StringTable.gvj(-69112650), StringTable.gvj(-69112459), StringTable.gvj(-69112502), StringTable.gvj(-69112542), StringTable.gvj(-69112574), StringTable.gvj(-69112348), StringTable.gvj(-69112363), StringTable.gvj(-69112441), StringTable.gvj(-69112212) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69115002), StringTable.gvj(-69112724), StringTable.gvj(-69112792), StringTable.gvj(-69112824), StringTable.gvj(-69112596), StringTable.gvj(-69112625), StringTable.gvj(-69112650), StringTable.gvj(-69112459), StringTable.gvj(-69112502), StringTable.gvj(-69112542), StringTable.gvj(-69112574), StringTable.gvj(-69112348), StringTable.gvj(-69112363), StringTable.gvj(-69112441), StringTable.gvj(-69112212) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -73,7 +73,7 @@ public sealed partial class NicknameGenerator
             if (player.Accuracy > 90)
             {
                 // Accuracy 91 and up. Both copies hold 14 entries, so the bounds are 0 and 13.
-                nickname += new List<string> { StringTable.gvj(-69112273), StringTable.gvj(-69112310), StringTable.gvj(-69112069), StringTable.gvj(-69112157), StringTable.gvj(-69112171), StringTable.gvj(-69112028), StringTable.gvj(-69111815), StringTable.gvj(-69111903), StringTable.gvj(-69111929), StringTable.gvj(-69113738), StringTable.gvj(-69113850), StringTable.gvj(-69113690), StringTable.gvj(-69113717), StringTable.gvj(-69113512) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69112273), StringTable.gvj(-69112310), StringTable.gvj(-69112069), StringTable.gvj(-69112157), StringTable.gvj(-69112171), StringTable.gvj(-69112028), StringTable.gvj(-69111815), StringTable.gvj(-69111903), StringTable.gvj(-69111929), StringTable.gvj(-69113738), StringTable.gvj(-69113850), StringTable.gvj(-69113690), StringTable.gvj(-69113717), StringTable.gvj(-69113512) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69112273), StringTable.gvj(-69112310), StringTable.gvj(-69112069), StringTable.gvj(-69112157), StringTable.gvj(-69112171), StringTable.gvj(-69112028), StringTable.gvj(-69111815), StringTable.gvj(-69111903), StringTable.gvj(-69111929), StringTable.gvj(-69113738), StringTable.gvj(-69113850), StringTable.gvj(-69113690), StringTable.gvj(-69113717), StringTable.gvj(-69113512) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69112273), StringTable.gvj(-69112310), StringTable.gvj(-69112069), StringTable.gvj(-69112157), StringTable.gvj(-69112171), StringTable.gvj(-69112028), StringTable.gvj(-69111815), StringTable.gvj(-69111903), StringTable.gvj(-69111929), StringTable.gvj(-69113738), StringTable.gvj(-69113850), StringTable.gvj(-69113690), StringTable.gvj(-69113717), StringTable.gvj(-69113512) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -84,7 +84,7 @@ public sealed partial class NicknameGenerator
             {
                 // Accuracy 81 to 90. Both copies hold 14 entries, and they must stay equal in
                 // length.
-                nickname += new List<string> { StringTable.gvj(-69113391), StringTable.gvj(-69113222), StringTable.gvj(-69113311), StringTable.gvj(-69113315), StringTable.gvj(-69113097), StringTable.gvj(-69113124), StringTable.gvj(-69113187), StringTable.gvj(-69113042), StringTable.gvj(-69113073), StringTable.gvj(-69112838), StringTable.gvj(-69112917), StringTable.gvj(-69135247), StringTable.gvj(-69135314), StringTable.gvj(-69135163) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69113391), StringTable.gvj(-69113222), StringTable.gvj(-69113311), StringTable.gvj(-69113315), StringTable.gvj(-69113097), StringTable.gvj(-69113124), StringTable.gvj(-69113187), StringTable.gvj(-69113042), StringTable.gvj(-69113073), StringTable.gvj(-69112838), StringTable.gvj(-69112917), StringTable.gvj(-69135247), StringTable.gvj(-69135314), StringTable.gvj(-69135163) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69113391), StringTable.gvj(-69113222), StringTable.gvj(-69113311), StringTable.gvj(-69113315), StringTable.gvj(-69113097), StringTable.gvj(-69113124), StringTable.gvj(-69113187), StringTable.gvj(-69113042), StringTable.gvj(-69113073), StringTable.gvj(-69112838), StringTable.gvj(-69112917), StringTable.gvj(-69135247), StringTable.gvj(-69135314), StringTable.gvj(-69135163) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69113391), StringTable.gvj(-69113222), StringTable.gvj(-69113311), StringTable.gvj(-69113315), StringTable.gvj(-69113097), StringTable.gvj(-69113124), StringTable.gvj(-69113187), StringTable.gvj(-69113042), StringTable.gvj(-69113073), StringTable.gvj(-69112838), StringTable.gvj(-69112917), StringTable.gvj(-69135247), StringTable.gvj(-69135314), StringTable.gvj(-69135163) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -96,7 +96,7 @@ public sealed partial class NicknameGenerator
             if (player.Arm > 90)
             {
                 // Arm 91 and up. This pool is shorter, at 12 entries, so the bounds are 0 and 11.
-                nickname += new List<string> { StringTable.gvj(-69135210), StringTable.gvj(-69134986), StringTable.gvj(-69135063), StringTable.gvj(-69135093), StringTable.gvj(-69134883), StringTable.gvj(-69134746), StringTable.gvj(-69134796), StringTable.gvj(-69134697), StringTable.gvj(-69134520), StringTable.gvj(-69134566), StringTable.gvj(-69134448), StringTable.gvj(-69136276) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69135210), StringTable.gvj(-69134986), StringTable.gvj(-69135063), StringTable.gvj(-69135093), StringTable.gvj(-69134883), StringTable.gvj(-69134746), StringTable.gvj(-69134796), StringTable.gvj(-69134697), StringTable.gvj(-69134520), StringTable.gvj(-69134566), StringTable.gvj(-69134448), StringTable.gvj(-69136276) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69135210), StringTable.gvj(-69134986), StringTable.gvj(-69135063), StringTable.gvj(-69135093), StringTable.gvj(-69134883), StringTable.gvj(-69134746), StringTable.gvj(-69134796), StringTable.gvj(-69134697), StringTable.gvj(-69134520), StringTable.gvj(-69134566), StringTable.gvj(-69134448), StringTable.gvj(-69136276) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69135210), StringTable.gvj(-69134986), StringTable.gvj(-69135063), StringTable.gvj(-69135093), StringTable.gvj(-69134883), StringTable.gvj(-69134746), StringTable.gvj(-69134796), StringTable.gvj(-69134697), StringTable.gvj(-69134520), StringTable.gvj(-69134566), StringTable.gvj(-69134448), StringTable.gvj(-69136276) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -107,7 +107,7 @@ public sealed partial class NicknameGenerator
             {
                 // Arm 81 to 90, with 14 entries. A QB at 80 or less on all three groups gets an
                 // empty nickname.
-                nickname += new List<string> { StringTable.gvj(-69136310), StringTable.gvj(-69136322), StringTable.gvj(-69136131), StringTable.gvj(-69136169), StringTable.gvj(-69136200), StringTable.gvj(-69136229), StringTable.gvj(-69136086), StringTable.gvj(-69136101), StringTable.gvj(-69135913), StringTable.gvj(-69135995), StringTable.gvj(-69135766), StringTable.gvj(-69135828), StringTable.gvj(-69135854), StringTable.gvj(-69135630) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69136310), StringTable.gvj(-69136322), StringTable.gvj(-69136131), StringTable.gvj(-69136169), StringTable.gvj(-69136200), StringTable.gvj(-69136229), StringTable.gvj(-69136086), StringTable.gvj(-69136101), StringTable.gvj(-69135913), StringTable.gvj(-69135995), StringTable.gvj(-69135766), StringTable.gvj(-69135828), StringTable.gvj(-69135854), StringTable.gvj(-69135630) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69136310), StringTable.gvj(-69136322), StringTable.gvj(-69136131), StringTable.gvj(-69136169), StringTable.gvj(-69136200), StringTable.gvj(-69136229), StringTable.gvj(-69136086), StringTable.gvj(-69136101), StringTable.gvj(-69135913), StringTable.gvj(-69135995), StringTable.gvj(-69135766), StringTable.gvj(-69135828), StringTable.gvj(-69135854), StringTable.gvj(-69135630) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69136310), StringTable.gvj(-69136322), StringTable.gvj(-69136131), StringTable.gvj(-69136169), StringTable.gvj(-69136200), StringTable.gvj(-69136229), StringTable.gvj(-69136086), StringTable.gvj(-69136101), StringTable.gvj(-69135913), StringTable.gvj(-69135995), StringTable.gvj(-69135766), StringTable.gvj(-69135828), StringTable.gvj(-69135854), StringTable.gvj(-69135630) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -123,7 +123,7 @@ public sealed partial class NicknameGenerator
             if (player.Agility > 90)
             {
                 // Agility 91 and up, with 15 entries, so the bounds are 0 and 14.
-                nickname += new List<string> { StringTable.gvj(-69135707), StringTable.gvj(-69135719), StringTable.gvj(-69135501), StringTable.gvj(-69135536), StringTable.gvj(-69135375), StringTable.gvj(-69135411), StringTable.gvj(-69135449), StringTable.gvj(-69135476), StringTable.gvj(-69133232), StringTable.gvj(-69133260), StringTable.gvj(-69133083), StringTable.gvj(-69133127), StringTable.gvj(-69132973), StringTable.gvj(-69133028), StringTable.gvj(-69132870) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69135707), StringTable.gvj(-69135719), StringTable.gvj(-69135501), StringTable.gvj(-69135536), StringTable.gvj(-69135375), StringTable.gvj(-69135411), StringTable.gvj(-69135449), StringTable.gvj(-69135476), StringTable.gvj(-69133232), StringTable.gvj(-69133260), StringTable.gvj(-69133083), StringTable.gvj(-69133127), StringTable.gvj(-69132973), StringTable.gvj(-69133028), StringTable.gvj(-69132870) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69135707), StringTable.gvj(-69135719), StringTable.gvj(-69135501), StringTable.gvj(-69135536), StringTable.gvj(-69135375), StringTable.gvj(-69135411), StringTable.gvj(-69135449), StringTable.gvj(-69135476), StringTable.gvj(-69133232), StringTable.gvj(-69133260), StringTable.gvj(-69133083), StringTable.gvj(-69133127), StringTable.gvj(-69132973), StringTable.gvj(-69133028), StringTable.gvj(-69132870) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69135707), StringTable.gvj(-69135719), StringTable.gvj(-69135501), StringTable.gvj(-69135536), StringTable.gvj(-69135375), StringTable.gvj(-69135411), StringTable.gvj(-69135449), StringTable.gvj(-69135476), StringTable.gvj(-69133232), StringTable.gvj(-69133260), StringTable.gvj(-69133083), StringTable.gvj(-69133127), StringTable.gvj(-69132973), StringTable.gvj(-69133028), StringTable.gvj(-69132870) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -133,7 +133,7 @@ public sealed partial class NicknameGenerator
             else if (player.Agility > 80)
             {
                 // Agility 81 to 90, with 15 entries.
-                nickname += new List<string> { StringTable.gvj(-69132763), StringTable.gvj(-69132785), StringTable.gvj(-69132565), StringTable.gvj(-69132584), StringTable.gvj(-69132669), StringTable.gvj(-69132442), StringTable.gvj(-69132467), StringTable.gvj(-69132507), StringTable.gvj(-69132526), StringTable.gvj(-69112542), StringTable.gvj(-69132307), StringTable.gvj(-69132324), StringTable.gvj(-69132411), StringTable.gvj(-69134272), StringTable.gvj(-69134304) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69132763), StringTable.gvj(-69132785), StringTable.gvj(-69132565), StringTable.gvj(-69132584), StringTable.gvj(-69132669), StringTable.gvj(-69132442), StringTable.gvj(-69132467), StringTable.gvj(-69132507), StringTable.gvj(-69132526), StringTable.gvj(-69112542), StringTable.gvj(-69132307), StringTable.gvj(-69132324), StringTable.gvj(-69132411), StringTable.gvj(-69134272), StringTable.gvj(-69134304) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69132763), StringTable.gvj(-69132785), StringTable.gvj(-69132565), StringTable.gvj(-69132584), StringTable.gvj(-69132669), StringTable.gvj(-69132442), StringTable.gvj(-69132467), StringTable.gvj(-69132507), StringTable.gvj(-69132526), StringTable.gvj(-69112542), StringTable.gvj(-69132307), StringTable.gvj(-69132324), StringTable.gvj(-69132411), StringTable.gvj(-69134272), StringTable.gvj(-69134304) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69132763), StringTable.gvj(-69132785), StringTable.gvj(-69132565), StringTable.gvj(-69132584), StringTable.gvj(-69132669), StringTable.gvj(-69132442), StringTable.gvj(-69132467), StringTable.gvj(-69132507), StringTable.gvj(-69132526), StringTable.gvj(-69112542), StringTable.gvj(-69132307), StringTable.gvj(-69132324), StringTable.gvj(-69132411), StringTable.gvj(-69134272), StringTable.gvj(-69134304) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -144,7 +144,7 @@ public sealed partial class NicknameGenerator
             if (player.Speed > 90)
             {
                 // Speed 91 and up, with 14 entries.
-                nickname += new List<string> { StringTable.gvj(-69134323), StringTable.gvj(-69134135), StringTable.gvj(-69134156), StringTable.gvj(-69133958), StringTable.gvj(-69134072), StringTable.gvj(-69133883), StringTable.gvj(-69133866), StringTable.gvj(-69133902), StringTable.gvj(-69133936), StringTable.gvj(-69133760), StringTable.gvj(-69133773), StringTable.gvj(-69133607), StringTable.gvj(-69133667), StringTable.gvj(-69133529) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69134323), StringTable.gvj(-69134135), StringTable.gvj(-69134156), StringTable.gvj(-69133958), StringTable.gvj(-69134072), StringTable.gvj(-69133883), StringTable.gvj(-69133866), StringTable.gvj(-69133902), StringTable.gvj(-69133936), StringTable.gvj(-69133760), StringTable.gvj(-69133773), StringTable.gvj(-69133607), StringTable.gvj(-69133667), StringTable.gvj(-69133529) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69134323), StringTable.gvj(-69134135), StringTable.gvj(-69134156), StringTable.gvj(-69133958), StringTable.gvj(-69134072), StringTable.gvj(-69133883), StringTable.gvj(-69133866), StringTable.gvj(-69133902), StringTable.gvj(-69133936), StringTable.gvj(-69133760), StringTable.gvj(-69133773), StringTable.gvj(-69133607), StringTable.gvj(-69133667), StringTable.gvj(-69133529) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69134323), StringTable.gvj(-69134135), StringTable.gvj(-69134156), StringTable.gvj(-69133958), StringTable.gvj(-69134072), StringTable.gvj(-69133883), StringTable.gvj(-69133866), StringTable.gvj(-69133902), StringTable.gvj(-69133936), StringTable.gvj(-69133760), StringTable.gvj(-69133773), StringTable.gvj(-69133607), StringTable.gvj(-69133667), StringTable.gvj(-69133529) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -155,7 +155,7 @@ public sealed partial class NicknameGenerator
             {
                 // The lower Speed tier starts above 85, not 80, so this band is only 86 to 90. A
                 // back at 85 or below gets no Speed word. The pool has 15 entries.
-                nickname += new List<string> { StringTable.gvj(-69133342), StringTable.gvj(-69133401), StringTable.gvj(-69133377), StringTable.gvj(-69139355), StringTable.gvj(-69139404), StringTable.gvj(-69139263), StringTable.gvj(-69139286), StringTable.gvj(-69139325), StringTable.gvj(-69139089), StringTable.gvj(-69139113), StringTable.gvj(-69139170), StringTable.gvj(-69138983), StringTable.gvj(-69138844), StringTable.gvj(-69138865), StringTable.gvj(-69138932) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69133342), StringTable.gvj(-69133401), StringTable.gvj(-69133377), StringTable.gvj(-69139355), StringTable.gvj(-69139404), StringTable.gvj(-69139263), StringTable.gvj(-69139286), StringTable.gvj(-69139325), StringTable.gvj(-69139089), StringTable.gvj(-69139113), StringTable.gvj(-69139170), StringTable.gvj(-69138983), StringTable.gvj(-69138844), StringTable.gvj(-69138865), StringTable.gvj(-69138932) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69133342), StringTable.gvj(-69133401), StringTable.gvj(-69133377), StringTable.gvj(-69139355), StringTable.gvj(-69139404), StringTable.gvj(-69139263), StringTable.gvj(-69139286), StringTable.gvj(-69139325), StringTable.gvj(-69139089), StringTable.gvj(-69139113), StringTable.gvj(-69139170), StringTable.gvj(-69138983), StringTable.gvj(-69138844), StringTable.gvj(-69138865), StringTable.gvj(-69138932) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69133342), StringTable.gvj(-69133401), StringTable.gvj(-69133377), StringTable.gvj(-69139355), StringTable.gvj(-69139404), StringTable.gvj(-69139263), StringTable.gvj(-69139286), StringTable.gvj(-69139325), StringTable.gvj(-69139089), StringTable.gvj(-69139113), StringTable.gvj(-69139170), StringTable.gvj(-69138983), StringTable.gvj(-69138844), StringTable.gvj(-69138865), StringTable.gvj(-69138932) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -165,7 +165,7 @@ public sealed partial class NicknameGenerator
             // 0x48 is 72, so Strength of 73 and up lands here. Both copies hold 14 entries.
             if (player.Strength > 0x48)
             {
-                nickname += new List<string> { StringTable.gvj(-69138704), StringTable.gvj(-69138740), StringTable.gvj(-69138753), StringTable.gvj(-69138576), StringTable.gvj(-69138640), StringTable.gvj(-69138664), StringTable.gvj(-69138494), StringTable.gvj(-69138551), StringTable.gvj(-69140372), StringTable.gvj(-69140434), StringTable.gvj(-69140480), StringTable.gvj(-69140230), StringTable.gvj(-69140352), StringTable.gvj(-69140130) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69138704), StringTable.gvj(-69138740), StringTable.gvj(-69138753), StringTable.gvj(-69138576), StringTable.gvj(-69138640), StringTable.gvj(-69138664), StringTable.gvj(-69138494), StringTable.gvj(-69138551), StringTable.gvj(-69140372), StringTable.gvj(-69140434), StringTable.gvj(-69140480), StringTable.gvj(-69140230), StringTable.gvj(-69140352), StringTable.gvj(-69140130) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69138704), StringTable.gvj(-69138740), StringTable.gvj(-69138753), StringTable.gvj(-69138576), StringTable.gvj(-69138640), StringTable.gvj(-69138664), StringTable.gvj(-69138494), StringTable.gvj(-69138551), StringTable.gvj(-69140372), StringTable.gvj(-69140434), StringTable.gvj(-69140480), StringTable.gvj(-69140230), StringTable.gvj(-69140352), StringTable.gvj(-69140130) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69138704), StringTable.gvj(-69138740), StringTable.gvj(-69138753), StringTable.gvj(-69138576), StringTable.gvj(-69138640), StringTable.gvj(-69138664), StringTable.gvj(-69138494), StringTable.gvj(-69138551), StringTable.gvj(-69140372), StringTable.gvj(-69140434), StringTable.gvj(-69140480), StringTable.gvj(-69140230), StringTable.gvj(-69140352), StringTable.gvj(-69140130) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -175,7 +175,7 @@ public sealed partial class NicknameGenerator
             else if (player.Strength > 0x3f)
             {
                 // 0x3f is 63, so this tier covers Strength 64 to 72. It has 14 entries.
-                nickname += new List<string> { StringTable.gvj(-69140005), StringTable.gvj(-69140080), StringTable.gvj(-69139881), StringTable.gvj(-69139922), StringTable.gvj(-69139771), StringTable.gvj(-69139782), StringTable.gvj(-69139599), StringTable.gvj(-69139664), StringTable.gvj(-69139685), StringTable.gvj(-69139490), StringTable.gvj(-69137333), StringTable.gvj(-69137355), StringTable.gvj(-69137189), StringTable.gvj(-69137255) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69140005), StringTable.gvj(-69140080), StringTable.gvj(-69139881), StringTable.gvj(-69139922), StringTable.gvj(-69139771), StringTable.gvj(-69139782), StringTable.gvj(-69139599), StringTable.gvj(-69139664), StringTable.gvj(-69139685), StringTable.gvj(-69139490), StringTable.gvj(-69137333), StringTable.gvj(-69137355), StringTable.gvj(-69137189), StringTable.gvj(-69137255) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69140005), StringTable.gvj(-69140080), StringTable.gvj(-69139881), StringTable.gvj(-69139922), StringTable.gvj(-69139771), StringTable.gvj(-69139782), StringTable.gvj(-69139599), StringTable.gvj(-69139664), StringTable.gvj(-69139685), StringTable.gvj(-69139490), StringTable.gvj(-69137333), StringTable.gvj(-69137355), StringTable.gvj(-69137189), StringTable.gvj(-69137255) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69140005), StringTable.gvj(-69140080), StringTable.gvj(-69139881), StringTable.gvj(-69139922), StringTable.gvj(-69139771), StringTable.gvj(-69139782), StringTable.gvj(-69139599), StringTable.gvj(-69139664), StringTable.gvj(-69139685), StringTable.gvj(-69139490), StringTable.gvj(-69137333), StringTable.gvj(-69137355), StringTable.gvj(-69137189), StringTable.gvj(-69137255) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -187,7 +187,7 @@ public sealed partial class NicknameGenerator
             // passed.
             if (player.Hands > 70)
             {
-                nickname += new List<string> { StringTable.gvj(-69137061), StringTable.gvj(-69136922), StringTable.gvj(-69136990), StringTable.gvj(-69136996), StringTable.gvj(-69136815), StringTable.gvj(-69136865), StringTable.gvj(-69136694), StringTable.gvj(-69136759), StringTable.gvj(-69136592), StringTable.gvj(-69136445), StringTable.gvj(-69138326), StringTable.gvj(-69138431), StringTable.gvj(-69138259), StringTable.gvj(-69138070) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69137061), StringTable.gvj(-69136922), StringTable.gvj(-69136990), StringTable.gvj(-69136996), StringTable.gvj(-69136815), StringTable.gvj(-69136865), StringTable.gvj(-69136694), StringTable.gvj(-69136759), StringTable.gvj(-69136592), StringTable.gvj(-69136445), StringTable.gvj(-69138326), StringTable.gvj(-69138431), StringTable.gvj(-69138259), StringTable.gvj(-69138070) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69137061), StringTable.gvj(-69136922), StringTable.gvj(-69136990), StringTable.gvj(-69136996), StringTable.gvj(-69136815), StringTable.gvj(-69136865), StringTable.gvj(-69136694), StringTable.gvj(-69136759), StringTable.gvj(-69136592), StringTable.gvj(-69136445), StringTable.gvj(-69138326), StringTable.gvj(-69138431), StringTable.gvj(-69138259), StringTable.gvj(-69138070) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69137061), StringTable.gvj(-69136922), StringTable.gvj(-69136990), StringTable.gvj(-69136996), StringTable.gvj(-69136815), StringTable.gvj(-69136865), StringTable.gvj(-69136694), StringTable.gvj(-69136759), StringTable.gvj(-69136592), StringTable.gvj(-69136445), StringTable.gvj(-69138326), StringTable.gvj(-69138431), StringTable.gvj(-69138259), StringTable.gvj(-69138070) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -208,7 +208,7 @@ public sealed partial class NicknameGenerator
                     StringTable.gvj(-69126973), StringTable.gvj(-69112792), StringTable.gvj(-69127034), StringTable.gvj(-69126788), StringTable.gvj(-69126874), StringTable.gvj(-69126679), StringTable.gvj(-69126729), StringTable.gvj(-69126533), StringTable.gvj(-69126594), StringTable.gvj(-69126635),
                     StringTable.gvj(-69126464), StringTable.gvj(-69126493), StringTable.gvj(-69126471), StringTable.gvj(-69126509), StringTable.gvj(-69126283), StringTable.gvj(-69126364), StringTable.gvj(-69126162), StringTable.gvj(-69126190), StringTable.gvj(-69126217), StringTable.gvj(-69128067),
                     StringTable.gvj(-69128142), StringTable.gvj(-69127967), StringTable.gvj(-69128013), StringTable.gvj(-69127831), StringTable.gvj(-69127881), StringTable.gvj(-69127912), StringTable.gvj(-69127773), StringTable.gvj(-69127798), StringTable.gvj(-69127596)
-                }[ActionSequenceFactory.hof(0, new List<string>
+                }[ActionSequenceFactory.RandomBetween(0, new List<string>
                 {
                     StringTable.gvj(-69138141), StringTable.gvj(-69138171), StringTable.gvj(-69138150), StringTable.gvj(-69137929), StringTable.gvj(-69137967), StringTable.gvj(-69138012), StringTable.gvj(-69137823), StringTable.gvj(-69137838), StringTable.gvj(-69137693), StringTable.gvj(-69137697),
                     StringTable.gvj(-69137733), StringTable.gvj(-69137776), StringTable.gvj(-69137590), StringTable.gvj(-69137661), StringTable.gvj(-69137416), StringTable.gvj(-69137532), StringTable.gvj(-69137507), StringTable.gvj(-69127080), StringTable.gvj(-69127114), StringTable.gvj(-69127138),
@@ -232,7 +232,7 @@ public sealed partial class NicknameGenerator
             if (player.Hands > 90)
             {
                 // Hands 91 and up, with 15 entries.
-                nickname += new List<string> { StringTable.gvj(-69127659), StringTable.gvj(-69127519), StringTable.gvj(-69127337), StringTable.gvj(-69127184), StringTable.gvj(-69127296), StringTable.gvj(-69125036), StringTable.gvj(-69125102), StringTable.gvj(-69124867), StringTable.gvj(-69124977), StringTable.gvj(-69124779), StringTable.gvj(-69124656), StringTable.gvj(-69124492), StringTable.gvj(-69124592), StringTable.gvj(-69124430), StringTable.gvj(-69124459) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69127659), StringTable.gvj(-69127519), StringTable.gvj(-69127337), StringTable.gvj(-69127184), StringTable.gvj(-69127296), StringTable.gvj(-69125036), StringTable.gvj(-69125102), StringTable.gvj(-69124867), StringTable.gvj(-69124977), StringTable.gvj(-69124779), StringTable.gvj(-69124656), StringTable.gvj(-69124492), StringTable.gvj(-69124592), StringTable.gvj(-69124430), StringTable.gvj(-69124459) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69127659), StringTable.gvj(-69127519), StringTable.gvj(-69127337), StringTable.gvj(-69127184), StringTable.gvj(-69127296), StringTable.gvj(-69125036), StringTable.gvj(-69125102), StringTable.gvj(-69124867), StringTable.gvj(-69124977), StringTable.gvj(-69124779), StringTable.gvj(-69124656), StringTable.gvj(-69124492), StringTable.gvj(-69124592), StringTable.gvj(-69124430), StringTable.gvj(-69124459) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69127659), StringTable.gvj(-69127519), StringTable.gvj(-69127337), StringTable.gvj(-69127184), StringTable.gvj(-69127296), StringTable.gvj(-69125036), StringTable.gvj(-69125102), StringTable.gvj(-69124867), StringTable.gvj(-69124977), StringTable.gvj(-69124779), StringTable.gvj(-69124656), StringTable.gvj(-69124492), StringTable.gvj(-69124592), StringTable.gvj(-69124430), StringTable.gvj(-69124459) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -242,7 +242,7 @@ public sealed partial class NicknameGenerator
             else if (player.Hands > 80)
             {
                 // Hands 81 to 90, with 15 entries.
-                nickname += new List<string> { StringTable.gvj(-69124264), StringTable.gvj(-69124302), StringTable.gvj(-69124123), StringTable.gvj(-69124169), StringTable.gvj(-69126020), StringTable.gvj(-69126090), StringTable.gvj(-69125899), StringTable.gvj(-69126010), StringTable.gvj(-69125822), StringTable.gvj(-69125825), StringTable.gvj(-69125651), StringTable.gvj(-69125685), StringTable.gvj(-69125533), StringTable.gvj(-69125548), StringTable.gvj(-69125605) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69124264), StringTable.gvj(-69124302), StringTable.gvj(-69124123), StringTable.gvj(-69124169), StringTable.gvj(-69126020), StringTable.gvj(-69126090), StringTable.gvj(-69125899), StringTable.gvj(-69126010), StringTable.gvj(-69125822), StringTable.gvj(-69125825), StringTable.gvj(-69125651), StringTable.gvj(-69125685), StringTable.gvj(-69125533), StringTable.gvj(-69125548), StringTable.gvj(-69125605) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69124264), StringTable.gvj(-69124302), StringTable.gvj(-69124123), StringTable.gvj(-69124169), StringTable.gvj(-69126020), StringTable.gvj(-69126090), StringTable.gvj(-69125899), StringTable.gvj(-69126010), StringTable.gvj(-69125822), StringTable.gvj(-69125825), StringTable.gvj(-69125651), StringTable.gvj(-69125685), StringTable.gvj(-69125533), StringTable.gvj(-69125548), StringTable.gvj(-69125605) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69124264), StringTable.gvj(-69124302), StringTable.gvj(-69124123), StringTable.gvj(-69124169), StringTable.gvj(-69126020), StringTable.gvj(-69126090), StringTable.gvj(-69125899), StringTable.gvj(-69126010), StringTable.gvj(-69125822), StringTable.gvj(-69125825), StringTable.gvj(-69125651), StringTable.gvj(-69125685), StringTable.gvj(-69125533), StringTable.gvj(-69125548), StringTable.gvj(-69125605) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -253,7 +253,7 @@ public sealed partial class NicknameGenerator
             if (player.Speed > 90)
             {
                 // Speed 91 and up, with 14 entries.
-                nickname += new List<string> { StringTable.gvj(-69125409), StringTable.gvj(-69125492), StringTable.gvj(-69125336), StringTable.gvj(-69125168), StringTable.gvj(-69125223), StringTable.gvj(-69131179), StringTable.gvj(-69131252), StringTable.gvj(-69131012), StringTable.gvj(-69130886), StringTable.gvj(-69130765), StringTable.gvj(-69130861), StringTable.gvj(-69130711), StringTable.gvj(-69130552), StringTable.gvj(-69130398) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69125409), StringTable.gvj(-69125492), StringTable.gvj(-69125336), StringTable.gvj(-69125168), StringTable.gvj(-69125223), StringTable.gvj(-69131179), StringTable.gvj(-69131252), StringTable.gvj(-69131012), StringTable.gvj(-69130886), StringTable.gvj(-69130765), StringTable.gvj(-69130861), StringTable.gvj(-69130711), StringTable.gvj(-69130552), StringTable.gvj(-69130398) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69125409), StringTable.gvj(-69125492), StringTable.gvj(-69125336), StringTable.gvj(-69125168), StringTable.gvj(-69125223), StringTable.gvj(-69131179), StringTable.gvj(-69131252), StringTable.gvj(-69131012), StringTable.gvj(-69130886), StringTable.gvj(-69130765), StringTable.gvj(-69130861), StringTable.gvj(-69130711), StringTable.gvj(-69130552), StringTable.gvj(-69130398) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69125409), StringTable.gvj(-69125492), StringTable.gvj(-69125336), StringTable.gvj(-69125168), StringTable.gvj(-69125223), StringTable.gvj(-69131179), StringTable.gvj(-69131252), StringTable.gvj(-69131012), StringTable.gvj(-69130886), StringTable.gvj(-69130765), StringTable.gvj(-69130861), StringTable.gvj(-69130711), StringTable.gvj(-69130552), StringTable.gvj(-69130398) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -264,7 +264,7 @@ public sealed partial class NicknameGenerator
             {
                 // Speed 86 to 90, with 15 entries. As for RB, a receiver at 85 or below gets no
                 // Speed word.
-                nickname += new List<string> { StringTable.gvj(-69130439), StringTable.gvj(-69130265), StringTable.gvj(-69130324), StringTable.gvj(-69130339), StringTable.gvj(-69132200), StringTable.gvj(-69132258), StringTable.gvj(-69132113), StringTable.gvj(-69131941), StringTable.gvj(-69131797), StringTable.gvj(-69131870), StringTable.gvj(-69131676), StringTable.gvj(-69131550), StringTable.gvj(-69131632), StringTable.gvj(-69131516), StringTable.gvj(-69131354) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69130439), StringTable.gvj(-69130265), StringTable.gvj(-69130324), StringTable.gvj(-69130339), StringTable.gvj(-69132200), StringTable.gvj(-69132258), StringTable.gvj(-69132113), StringTable.gvj(-69131941), StringTable.gvj(-69131797), StringTable.gvj(-69131870), StringTable.gvj(-69131676), StringTable.gvj(-69131550), StringTable.gvj(-69131632), StringTable.gvj(-69131516), StringTable.gvj(-69131354) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69130439), StringTable.gvj(-69130265), StringTable.gvj(-69130324), StringTable.gvj(-69130339), StringTable.gvj(-69132200), StringTable.gvj(-69132258), StringTable.gvj(-69132113), StringTable.gvj(-69131941), StringTable.gvj(-69131797), StringTable.gvj(-69131870), StringTable.gvj(-69131676), StringTable.gvj(-69131550), StringTable.gvj(-69131632), StringTable.gvj(-69131516), StringTable.gvj(-69131354) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69130439), StringTable.gvj(-69130265), StringTable.gvj(-69130324), StringTable.gvj(-69130339), StringTable.gvj(-69132200), StringTable.gvj(-69132258), StringTable.gvj(-69132113), StringTable.gvj(-69131941), StringTable.gvj(-69131797), StringTable.gvj(-69131870), StringTable.gvj(-69131676), StringTable.gvj(-69131550), StringTable.gvj(-69131632), StringTable.gvj(-69131516), StringTable.gvj(-69131354) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -275,7 +275,7 @@ public sealed partial class NicknameGenerator
             // the same range at 90. The pool has 15 entries.
             if (player.Agility > 80)
             {
-                nickname += new List<string> { StringTable.gvj(-69129129), StringTable.gvj(-69129191), StringTable.gvj(-69129022), StringTable.gvj(-69129045), StringTable.gvj(-69132669), StringTable.gvj(-69128880), StringTable.gvj(-69128947), StringTable.gvj(-69128786), StringTable.gvj(-69128587), StringTable.gvj(-69128702), StringTable.gvj(-69128527), StringTable.gvj(-69128412), StringTable.gvj(-69128237), StringTable.gvj(-69130172), StringTable.gvj(-69130047) }[ActionSequenceFactory.hof(0, new List<string> { StringTable.gvj(-69129129), StringTable.gvj(-69129191), StringTable.gvj(-69129022), StringTable.gvj(-69129045), StringTable.gvj(-69132669), StringTable.gvj(-69128880), StringTable.gvj(-69128947), StringTable.gvj(-69128786), StringTable.gvj(-69128587), StringTable.gvj(-69128702), StringTable.gvj(-69128527), StringTable.gvj(-69128412), StringTable.gvj(-69128237), StringTable.gvj(-69130172), StringTable.gvj(-69130047) }.Count - 1)];
+                nickname += new List<string> { StringTable.gvj(-69129129), StringTable.gvj(-69129191), StringTable.gvj(-69129022), StringTable.gvj(-69129045), StringTable.gvj(-69132669), StringTable.gvj(-69128880), StringTable.gvj(-69128947), StringTable.gvj(-69128786), StringTable.gvj(-69128587), StringTable.gvj(-69128702), StringTable.gvj(-69128527), StringTable.gvj(-69128412), StringTable.gvj(-69128237), StringTable.gvj(-69130172), StringTable.gvj(-69130047) }[ActionSequenceFactory.RandomBetween(0, new List<string> { StringTable.gvj(-69129129), StringTable.gvj(-69129191), StringTable.gvj(-69129022), StringTable.gvj(-69129045), StringTable.gvj(-69132669), StringTable.gvj(-69128880), StringTable.gvj(-69128947), StringTable.gvj(-69128786), StringTable.gvj(-69128587), StringTable.gvj(-69128702), StringTable.gvj(-69128527), StringTable.gvj(-69128412), StringTable.gvj(-69128237), StringTable.gvj(-69130172), StringTable.gvj(-69130047) }.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -343,7 +343,7 @@ public sealed partial class NicknameGenerator
                 // indexer throw ArgumentOutOfRangeException, and an empty list can never be
                 // indexed, so every pool must keep at least one entry. With 49 entries the bounds
                 // passed are 0 and 48.
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -374,7 +374,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69085986));
                 source.Add(StringTable.gvj(-69085851));
                 // With 14 entries the bounds passed are 0 and 13.
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -399,7 +399,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69086967));
                 source.Add(StringTable.gvj(-69086758));
                 source.Add(StringTable.gvj(-69086645));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -427,7 +427,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69084016));
                 source.Add(StringTable.gvj(-69131516));
                 source.Add(StringTable.gvj(-69131354));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -451,7 +451,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69085099));
                 source.Add(StringTable.gvj(-69084934));
                 source.Add(StringTable.gvj(-69084858));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -510,7 +510,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69127912));
                 source.Add(StringTable.gvj(-69127773));
                 source.Add(StringTable.gvj(-69084607));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -542,7 +542,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69089595));
                 source.Add(StringTable.gvj(-69089411));
                 source.Add(StringTable.gvj(-69089531));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -568,7 +568,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69090660));
                 source.Add(StringTable.gvj(-69090559));
                 source.Add(StringTable.gvj(-69090339));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -591,7 +591,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69087379));
                 source.Add(StringTable.gvj(-69087259));
                 source.Add(StringTable.gvj(-69089185));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -613,7 +613,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69088375));
                 source.Add(StringTable.gvj(-69077973));
                 source.Add(StringTable.gvj(-69077884));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -635,7 +635,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69078679));
                 source.Add(StringTable.gvj(-69078542));
                 source.Add(StringTable.gvj(-69078408));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -657,7 +657,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69075533));
                 source.Add(StringTable.gvj(-69075422));
                 source.Add(StringTable.gvj(-69075269));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -715,7 +715,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69127881));
                 source.Add(StringTable.gvj(-69127912));
                 source.Add(StringTable.gvj(-69127773));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -744,7 +744,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69081922));
                 source.Add(StringTable.gvj(-69081764));
                 source.Add(StringTable.gvj(-69081644));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -769,7 +769,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69082429));
                 source.Add(StringTable.gvj(-69082471));
                 source.Add(StringTable.gvj(-69090339));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -795,7 +795,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69080863));
                 source.Add(StringTable.gvj(-69080930));
                 source.Add(StringTable.gvj(-69080667));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -821,7 +821,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69101908));
                 source.Add(StringTable.gvj(-69101777));
                 source.Add(StringTable.gvj(-69101626));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -880,7 +880,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69101549));
                 source.Add(StringTable.gvj(-69101370));
                 source.Add(StringTable.gvj(-69101440));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -939,7 +939,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69127881));
                 source.Add(StringTable.gvj(-69127912));
                 source.Add(StringTable.gvj(-69127773));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -970,7 +970,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69107634));
                 source.Add(StringTable.gvj(-69107566));
                 source.Add(StringTable.gvj(-69107426));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -995,7 +995,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69104085));
                 source.Add(StringTable.gvj(-69103962));
                 source.Add(StringTable.gvj(-69103836));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1022,7 +1022,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69094263));
                 source.Add(StringTable.gvj(-69094126));
                 source.Add(StringTable.gvj(-69093787));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1048,7 +1048,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69094454));
                 source.Add(StringTable.gvj(-69092273));
                 source.Add(StringTable.gvj(-69092131));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1105,7 +1105,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69101549));
                 source.Add(StringTable.gvj(-69101370));
                 source.Add(StringTable.gvj(-69101440));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1165,7 +1165,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69127773));
                 source.Add(StringTable.gvj(-69091764));
                 source.Add(StringTable.gvj(-69091815));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1195,7 +1195,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69098175));
                 source.Add(StringTable.gvj(-69098225));
                 source.Add(StringTable.gvj(-69098091));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1221,7 +1221,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69098618));
                 source.Add(StringTable.gvj(-69096394));
                 source.Add(StringTable.gvj(-69096197));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1278,7 +1278,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69101549));
                 source.Add(StringTable.gvj(-69101370));
                 source.Add(StringTable.gvj(-69101440));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1338,7 +1338,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69127912));
                 source.Add(StringTable.gvj(-69127773));
                 source.Add(StringTable.gvj(-69096060));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1385,7 +1385,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69183633));
                 source.Add(StringTable.gvj(-69183729));
                 source.Add(StringTable.gvj(-69183532));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1411,7 +1411,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69182337));
                 source.Add(StringTable.gvj(-69182456));
                 source.Add(StringTable.gvj(-69182243));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1468,7 +1468,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69101549));
                 source.Add(StringTable.gvj(-69101370));
                 source.Add(StringTable.gvj(-69101440));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1526,7 +1526,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69127881));
                 source.Add(StringTable.gvj(-69127912));
                 source.Add(StringTable.gvj(-69127773));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1560,7 +1560,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69188250));
                 source.Add(StringTable.gvj(-69188175));
                 source.Add(StringTable.gvj(-69188089));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1617,7 +1617,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69101549));
                 source.Add(StringTable.gvj(-69101370));
                 source.Add(StringTable.gvj(-69101440));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1643,7 +1643,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69081922));
                 source.Add(StringTable.gvj(-69081764));
                 source.Add(StringTable.gvj(-69081644));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1668,7 +1668,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69082429));
                 source.Add(StringTable.gvj(-69082471));
                 source.Add(StringTable.gvj(-69186486));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1694,7 +1694,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69080863));
                 source.Add(StringTable.gvj(-69185673));
                 source.Add(StringTable.gvj(-69185626));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1720,7 +1720,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69101908));
                 source.Add(StringTable.gvj(-69101777));
                 source.Add(StringTable.gvj(-69101626));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {
@@ -1778,7 +1778,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69127881));
                 source.Add(StringTable.gvj(-69127912));
                 source.Add(StringTable.gvj(-69127773));
-                nickname += source[ActionSequenceFactory.hof(0, source.Count - 1)];
+                nickname += source[ActionSequenceFactory.RandomBetween(0, source.Count - 1)];
                 traitCount++;
                 if (traitCount == 3)
                 {

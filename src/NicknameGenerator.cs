@@ -38,7 +38,7 @@ public sealed partial class NicknameGenerator
 		// phrases a return of 1 gives index 0 and a return of 7 gives index 6. A return of 0 or 8
 		// would throw ArgumentOutOfRangeException. Each list gets its own call, so the nine picks
 		// do not depend on each other.
-		c += f[ActionSequenceFactory.hof(1, f.Count) - 1];
+		c += f[ActionSequenceFactory.RandomBetween(1, f.Count) - 1];
 
 		// Adding or removing an entry here needs no other change, because the pick is sized by
 		// g.Count.
@@ -78,7 +78,7 @@ public sealed partial class NicknameGenerator
 			StringTable.gvj(-69016841)
 		};
 		// Same pick rule: index = hof(1, Count) - 1.
-		c += g[ActionSequenceFactory.hof(1, g.Count) - 1];
+		c += g[ActionSequenceFactory.RandomBetween(1, g.Count) - 1];
 
 		// Plain phrases again. This list is independent of the player.
 		List<string> h = new List<string>
@@ -105,7 +105,7 @@ public sealed partial class NicknameGenerator
 			StringTable.gvj(-69015170),
 			StringTable.gvj(-69015062)
 		};
-		c += h[ActionSequenceFactory.hof(1, h.Count) - 1];
+		c += h[ActionSequenceFactory.RandomBetween(1, h.Count) - 1];
 
 		// Plain phrases. This is the last unformatted list before the player-specific sentences
 		// start.
@@ -121,7 +121,7 @@ public sealed partial class NicknameGenerator
 			StringTable.gvj(-69014829),
 			StringTable.gvj(-69014867)
 		};
-		c += i[ActionSequenceFactory.hof(1, i.Count) - 1];
+		c += i[ActionSequenceFactory.RandomBetween(1, i.Count) - 1];
 
 		// In these templates, {0} is the player's full name. No other index is passed, so a
 		// template using {1} or higher throws.
@@ -155,7 +155,7 @@ public sealed partial class NicknameGenerator
 		};
 		// Key -69037034 appears twice in this list. Each copy is a separate entry, so that phrase
 		// is twice as likely to be picked as any other here.
-		c += l[ActionSequenceFactory.hof(1, l.Count) - 1];
+		c += l[ActionSequenceFactory.RandomBetween(1, l.Count) - 1];
 
 		// Arguments: {0} position, {1} school name upper-cased with the current culture, {2}
 		// school state. The later entries also pass {3}, the last name. A template that uses {3}
@@ -277,7 +277,7 @@ public sealed partial class NicknameGenerator
 		};
 		// Key -69037730 is listed three times and -69040975 three times, which weights the pick
 		// toward those phrases. The count that feeds hof includes every copy.
-		c += m[ActionSequenceFactory.hof(1, m.Count) - 1];
+		c += m[ActionSequenceFactory.RandomBetween(1, m.Count) - 1];
 
 		// Arguments: {0} last name, {1} star rating, {2} current recruiting rank. The numbers are
 		// formatted with the current culture because no format provider is passed.
@@ -295,7 +295,7 @@ public sealed partial class NicknameGenerator
 			string.Format(StringTable.gvj(-69038285), a.LastName, a.StarRating, a.CurrentRecruitingRank)
 		};
 		// Same pick rule as above. A 10-entry list gives indexes 0 through 9.
-		c += o[ActionSequenceFactory.hof(1, o.Count) - 1];
+		c += o[ActionSequenceFactory.RandomBetween(1, o.Count) - 1];
 
 		// Arguments: {0} last name, {1} age, {2} weight, {3} HeightDisplay. Weight and age are
 		// printed as the properties return them. Any unit or rounding must come from the template
@@ -311,7 +311,7 @@ public sealed partial class NicknameGenerator
 			string.Format(StringTable.gvj(-69039753), a.LastName, a.Age, a.Weight, a.HeightDisplay)
 		};
 		// Same pick rule. A 7-entry list gives indexes 0 through 6.
-		c += p[ActionSequenceFactory.hof(1, p.Count) - 1];
+		c += p[ActionSequenceFactory.RandomBetween(1, p.Count) - 1];
 
 		// Closing phrase. It takes no player data, so it always ends the blurb unchanged from the
 		// table.
@@ -335,7 +335,7 @@ public sealed partial class NicknameGenerator
 			StringTable.gvj(-69039220),
 			StringTable.gvj(-69028744)
 		};
-		c += r[ActionSequenceFactory.hof(1, r.Count) - 1];
+		c += r[ActionSequenceFactory.RandomBetween(1, r.Count) - 1];
 
 		// The result is never empty as long as at least one picked phrase is non-empty. It carries
 		// no trimming, so leading or trailing whitespace from the first and last phrases is kept.

@@ -103,7 +103,7 @@ public sealed class TeamStaffForm : PanelBase
 			GetTeam().TeamStaff.CPUFillStaff(GetTeam());
 		}
 		var dialog = new CoachDialog(GetTeam().TeamStaff.DefensiveCoordinator.ID, null);
-		dialog.Owner = AppState.buw;
+		dialog.Owner = AppState.MainWindow;
 		dialog.ShowDialog(this);
 	}
 
@@ -307,7 +307,7 @@ public sealed class TeamStaffForm : PanelBase
 			GetTeam().TeamStaff.CPUFillStaff(GetTeam());
 		}
 		var dialog = new CoachDialog(GetTeam().TeamStaff.OffensiveCoordinator.ID, null);
-		dialog.Owner = AppState.buw;
+		dialog.Owner = AppState.MainWindow;
 		dialog.ShowDialog(this);
 	}
 	
@@ -1224,7 +1224,7 @@ public sealed class TeamStaffForm : PanelBase
 				GetTeam().TeamStaff.CPUFillStaff(GetTeam());
 			}
 			var dialog = new CoachDialog(GetTeam().TeamStaff.HeadCoach.ID, null);
-			dialog.Owner = AppState.buw;
+			dialog.Owner = AppState.MainWindow;
 			dialog.ShowDialog(this);
 		});
 		// 

@@ -158,10 +158,10 @@ public sealed class TopTeamsPanel : PanelBase
         // Runs before the team id is passed on, and only when the league is not a career league.
         if (AppState.ActiveLeague.LeagueType != LeagueType.Career)
         {
-            AppState.buw.eqn();
+            AppState.MainWindow.eqn();
         }
 
-        AppState.buw.eqv(teamId);
+        AppState.MainWindow.eqv(teamId);
 
         // The click is skipped when buq is null.
         if (AppState.buq != null)

@@ -1,5 +1,10 @@
+using System.IO;
 using System.Windows.Forms;
+using IXDATOR;
 using Xunit;
+
+// The program keeps its league in static state (AppState), so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class StartTests
 {
@@ -13,14 +18,19 @@ public class StartTests
 	}
 
 	[Fact]
-	public void MainWindowOpens()
+	public void MainWindowOpensOnANewLeagueAndSavesIt()
 	{
+		League league = League.NewLeague(League.DefaultDataFile);
+		string file = Path.GetTempFileName();
 		using (var window = new MainWindow())
 		{
 			window.Show();
 			Application.DoEvents();
 			Assert.True(window.Visible);
 			Assert.Same(window, AppState.MainWindow);
+			window.SaveLeague(file);
 		}
+		Assert.Equal(league.Teams.Count, League.Load(file).Teams.Count);
+		File.Delete(file);
 	}
 }

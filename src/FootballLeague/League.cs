@@ -248,12 +248,12 @@ namespace IXDATOR
                         if (prestigeincrementdouble > 15d) { maxincrementallow += 1; }
                         if (prestigeincrementdouble > 20d) { maxincrementallow += 1; }
 
-                        var positivechancereturn = ActionSequenceFactory.hof(0, 100);
+                        var positivechancereturn = ActionSequenceFactory.RandomBetween(0, 100);
                         // The score acts as a percent chance: a score of 12 passes when the roll
                         // is 12 or less.
                         if (positivechancereturn <= prestigeincrementdouble)
                         {
-                            int rval = ActionSequenceFactory.hof(1, maxincrementallow);
+                            int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                             positivechange = true; positivesdelta += rval;
                         }
 
@@ -261,30 +261,30 @@ namespace IXDATOR
                         // the score, so a team under 60 rolls four times.
                         if (thisteam.Prestige < 80)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.hof(0, 100);
+                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
                             if (positivechancereturn22 <= prestigeincrementdouble / 2d)
                             {
-                                int rval = ActionSequenceFactory.hof(1, maxincrementallow);
+                                int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
                             }
                         }
 
                         if (thisteam.Prestige < 70)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.hof(0, 100);
+                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
                             if (positivechancereturn22 <= prestigeincrementdouble /2d)
                             {
-                                int rval = ActionSequenceFactory.hof(1, maxincrementallow);
+                                int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
                             }
                         }
 
                         if (thisteam.Prestige < 60)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.hof(0, 100);
+                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
                             if (positivechancereturn22 <= prestigeincrementdouble / 4d)
                             {
-                                int rval = ActionSequenceFactory.hof(1, maxincrementallow);
+                                int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
                             }
                         }
@@ -305,32 +305,32 @@ namespace IXDATOR
                         // prestige 92, a magnitude of 10 triggers it when the roll is under 40.
                         if (thisteam.Prestige > 89  )
                         {
-                            var apchancereturn22 = ActionSequenceFactory.hof(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 4d) { var rval = ActionSequenceFactory.hof(1, 2);  negativechange = true; changdelta = changdelta - rval; }
+                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (apchancereturn22 < prestigeincrementdouble * 4d) { var rval = ActionSequenceFactory.RandomBetween(1, 2);  negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 74)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.hof(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 2.5d) { var rval = ActionSequenceFactory.hof(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (apchancereturn22 < prestigeincrementdouble * 2.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 79)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.hof(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 2d) { var rval = ActionSequenceFactory.hof(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (apchancereturn22 < prestigeincrementdouble * 2d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 70)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.hof(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 1.5d) { var rval = ActionSequenceFactory.hof(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (apchancereturn22 < prestigeincrementdouble * 1.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else
                         {
-                            var apchancereturn22 = ActionSequenceFactory.hof(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble) { var rval = ActionSequenceFactory.hof(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (apchancereturn22 < prestigeincrementdouble) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
 
                         // we have a decent shot at flaking out
-                        if (thisteam.Prestige < 35 && thisteam.Wins > 2) { negativechange = false; if (ActionSequenceFactory.hof(1, 60) > thisteam.Prestige) { positivechange = true; positivesdelta = 1; } }
+                        if (thisteam.Prestige < 35 && thisteam.Wins > 2) { negativechange = false; if (ActionSequenceFactory.RandomBetween(1, 60) > thisteam.Prestige) { positivechange = true; positivesdelta = 1; } }
                     }
 
                     // application of the new changes

@@ -74,7 +74,7 @@ namespace IXDATOR
                         sortedlist = templist.OrderByDescending(a => a.SeasonStats.PassingTouchdowns).ThenBy(a => a.TeamName).ToList(); ;
                         break;
                     case "PASSTDPCT":
-                        sortedlist = templist.OrderByDescending(a => a.SeasonStats.PassingTouchdownsPct).ThenBy(a => a.TeamName).ToList(); ;
+                        sortedlist = templist.OrderByDescending(a => a.SeasonStats.TDPct).ThenBy(a => a.TeamName).ToList(); ;
                         break;
                     case "PSR":
                         sortedlist = templist.OrderByDescending(a => a.SeasonStats.PassingRating).ThenBy(a => a.TeamName).ToList(); ;
@@ -195,7 +195,7 @@ namespace IXDATOR
                             sortedlist = AppState.ActiveLeague.Teams.Where(a => a.LastWeekSeasonStatsIndividual != null).OrderByDescending(a => a.LastWeekSeasonStatsIndividual.PassingTouchdowns).ThenBy(a => a.TeamName).ToList(); ;
                             break;
                         case "PASSTDPCT":
-                            sortedlist = AppState.ActiveLeague.Teams.Where(a => a.LastWeekSeasonStatsIndividual != null).OrderByDescending(a => a.LastWeekSeasonStatsIndividual.PassingTouchdownsPct).ThenBy(a => a.TeamName).ToList(); ;
+                            sortedlist = AppState.ActiveLeague.Teams.Where(a => a.LastWeekSeasonStatsIndividual != null).OrderByDescending(a => a.LastWeekSeasonStatsIndividual.TDPct).ThenBy(a => a.TeamName).ToList(); ;
                             break;
                         case "PSR":
                             sortedlist = AppState.ActiveLeague.Teams.Where(a => a.LastWeekSeasonStatsIndividual != null).OrderByDescending(a => a.LastWeekSeasonStatsIndividual.PassingRating).ThenBy(a => a.TeamName).ToList(); ;
@@ -259,7 +259,7 @@ namespace IXDATOR
                             sortedlist = AppState.ActiveLeague.Teams.OrderByDescending(a => a.LastWeekSeasonStatsIndividual.PassingTouchdowns).ToList(); ;
                             break;
                         case "PASSTDPCT":
-                            sortedlist = AppState.ActiveLeague.Teams.OrderByDescending(a => a.LastWeekSeasonStatsIndividual.PassingTouchdownsPct).ToList(); ;
+                            sortedlist = AppState.ActiveLeague.Teams.OrderByDescending(a => a.LastWeekSeasonStatsIndividual.TDPct).ToList(); ;
                             break;
                         case "PSR":
                             sortedlist = AppState.ActiveLeague.Teams.OrderByDescending(a => a.LastWeekSeasonStatsIndividual.PassingRating).ToList(); ;

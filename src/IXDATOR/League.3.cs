@@ -627,9 +627,9 @@ namespace IXDATOR
 
             stringBuilder.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
 
-            // Teams are ordered by CareerStats.RecrutingRankings ascending. When two teams tie on
+            // Teams are ordered by CareerStats.RecruitingClassRank ascending. When two teams tie on
             // that value, the higher ClassRanking comes first.
-            var list = (from a in AppState.ActiveLeague.Teams orderby a.CareerStats.RecrutingRankings ascending, a.RecruitingCenter.ClassRanking descending select a).ToList();
+            var list = (from a in AppState.ActiveLeague.Teams orderby a.CareerStats.RecruitingClassRank ascending, a.RecruitingCenter.ClassRanking descending select a).ToList();
             if (TeamID != 0)
                 list = list.Where(a => a.TeamID == TeamID).ToList();
 

@@ -72,7 +72,7 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.PassingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "passing_tds_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.PassingTDs).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.PassingTouchdowns).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "passing_ints_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -84,7 +84,7 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.RushingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "rush_tds_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.RushingTDs).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.RushingTouchdowns).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "receiving_catches_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.Catches).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -93,7 +93,7 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.ReceivingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "receiving_tds_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.ReceivingTDs).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.ReceivingTouchdowns).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "tackles_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -105,10 +105,10 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "xps_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.ExtraPoints).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.XPMade).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "fieldgoals_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.FieldGoals).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.FGMade).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "points_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.Points).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -154,7 +154,7 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.PassingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_passing_tds_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.PassingTDs).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.PassingTouchdowns).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_passing_ints_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -166,7 +166,7 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.RushingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_rush_tds_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.RushingTDs).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.RushingTouchdowns).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_receiving_catches_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.Catches).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -175,7 +175,7 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.ReceivingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_receiving_tds_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.ReceivingTDs).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.ReceivingTouchdowns).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_tackles_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -190,10 +190,10 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_xps_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.ExtraPoints).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.XPMade).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_fieldgoals_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.FieldGoals).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.FGMade).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_points_sort":
                         // Quarterbacks are left out of the season points list only; every other

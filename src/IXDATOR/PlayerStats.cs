@@ -256,6 +256,29 @@ namespace IXDATOR
         private string bowlgame;
         [ProtoMember(116)]
         private string job;
+        [ProtoMember(117)]
+        private int catchableballs = 0;
+        [ProtoMember(118)]
+        private int sackyards = 0;
+
+        /// <summary>Passes thrown to this receiver that he could have caught.</summary>
+        public int CatchableBalls
+        {
+            get { return this.catchableballs; }
+            set { this.catchableballs = value; }
+        }
+
+        /// <summary>Yards the quarterback lost to this defender's sacks.</summary>
+        public int SackYards
+        {
+            get { return this.sackyards; }
+            set { this.sackyards = value; }
+        }
+
+        public int Touchdowns
+        {
+            get { return PassingTouchdowns + RushingTouchdowns + ReceivingTouchdowns + KickoffReturnTouchdowns + PuntReturnTouchdowns + DefensiveTouchdowns; }
+        }
 
         [JsonIgnore]
         public int NumberOfSeasons
@@ -1550,7 +1573,7 @@ namespace IXDATOR
             get
             {
                 int Points = 0;
-                if (this.PlayerID == null || this.PlayerID != 0)
+                if (this.PlayerID != null && this.PlayerID != 0)
                     Points = this.XPMade + (3 * FGMade) + (6 * (ReceivingTouchdowns + RushingTouchdowns + PassingTouchdowns + KickoffReturnTouchdowns + PuntReturnTouchdowns + DefensiveTouchdowns));
                 else
                     Points = m_PointsFor;
@@ -1750,11 +1773,11 @@ namespace IXDATOR
         public int AwardValue(string award)
         {
             int value = this.PerformanceValue;
-            value += ActionSequenceFactory.hof(-25, 25);
+            value += ActionSequenceFactory.RandomBetween(-25, 25);
             return value;
         }
 
-        public string ShortPerformanceDisplay(Player p, bool ShowWeek, bool UsePlayerLink)
+        public string ShortPerformanceDisplay(Player p, bool ShowWeek = false, bool UsePlayerLink = false)
         {
             int weeknum = ((this.WeekNumber == null) ? 0 : this.WeekNumber.Value);
             string output;
@@ -1834,7 +1857,7 @@ namespace IXDATOR
             }
             if (!ShowWeek)
             {
-                output = output.Replace("<b><font color='blue'>[" + weeknum + "]</font></b> ", string.Empty);
+                output = output.Replace("<b>[" + weeknum + "] ", "<b>");
             }
             return output;
         }

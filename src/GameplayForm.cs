@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using IXDATOR;
+
+public sealed class GameplayForm : Form
+{
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace IXDATOR
+{
+    [ProtoContract]
+    public class BowlGame
+    {
+    }
+}

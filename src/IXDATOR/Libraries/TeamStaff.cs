@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ProtoBuf;
+
+namespace IXDATOR.Libraries
+{
+    /// <summary>A team's coaching staff: three posts, each null while vacant, and the budget that pays them.</summary>
+    [Serializable]
+    [ProtoContract]
+    public class TeamStaff
+    {
+        [ProtoMember(1)] public Coach HeadCoach { get; set; }
+        [ProtoMember(2)] public Coach OffensiveCoordinator { get; set; }
+        [ProtoMember(3)] public Coach DefensiveCoordinator { get; set; }
+        /// <summary>The yearly staff budget in millions.</summary>
+        [ProtoMember(4)] public double StaffBudget { get; set; }
+
+        public double RemainingBudget
+        {
+            get { return Math.Round(StaffBudget - Coaches.Sum(a => a.Salary), 2); }
+        }
+
+        private IEnumerable<Coach> Coaches
+        {
+            get { return new[] { HeadCoach, OffensiveCoordinator, DefensiveCoordinator }.Where(a => a != null); }
+        }
+
+        /// <summary>Fills each vacant post with a new coach, as the computer would hire for the team.</summary>
+        public void CPUFillStaff(Team team)
+        {
+            if (StaffBudget <= 0)
+                StaffBudget = Math.Round(4 + team.Prestige / 10.0, 2);
+            if (HeadCoach == null)
+                HeadCoach = Coach.Generate(StaffRole.HeadCoach, team);
+            if (OffensiveCoordinator == null)
+                OffensiveCoordinator = Coach.Generate(StaffRole.OffensiveCoordinator, team);
+            if (DefensiveCoordinator == null)
+                DefensiveCoordinator = Coach.Generate(StaffRole.DefensiveCoordinator, team);
+        }
+
+        /// <summary>Empties the post; the fired coach leaves the team.</summary>
+        public void FireStaff(StaffRole role)
+        {
+            Coach fired = role == StaffRole.HeadCoach ? HeadCoach : role == StaffRole.OffensiveCoordinator ? OffensiveCoordinator : DefensiveCoordinator;
+            if (fired != null)
+                fired.TeamID = 0;
+            if (role == StaffRole.HeadCoach)
+                HeadCoach = null;
+            else if (role == StaffRole.OffensiveCoordinator)
+                OffensiveCoordinator = null;
+            else
+                DefensiveCoordinator = null;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using IXDATOR.Enums;
+using ProtoBuf;
+
+namespace IXDATOR
+{
+    /// <summary>A play of a playbook: its kind (run, pass, defensive, kick), name and formation.</summary>
+    [Serializable]
+    [ProtoContract]
+    public class Play
+    {
+        [ProtoMember(1)] public string Type { get; set; }
+        [ProtoMember(2)] public string Name { get; set; }
+        [ProtoMember(3)] public Formation Formation { get; set; }
+        [ProtoMember(4)] public bool IsBlitz { get; set; }
+    }
+}

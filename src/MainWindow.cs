@@ -5,7 +5,7 @@ using IXDATOR;
 /// <summary>
 /// The program's main window on the active league.
 /// </summary>
-public sealed class MainWindow : Form
+public sealed partial class MainWindow : Form
 {
 	private readonly MenuStrip menu = new MenuStrip();
 

@@ -8,7 +8,7 @@ namespace IXDATOR
     /// <summary>A player's running streaks in the regular season.</summary>
     [Serializable]
     [ProtoContract]
-    public class PlayerStreaks
+    public partial class PlayerStreaks
     {
     }
 }

@@ -8,7 +8,7 @@ namespace IXDATOR.Libraries
     /// <summary>A team's coaching staff: three posts, each null while vacant, and the budget that pays them.</summary>
     [Serializable]
     [ProtoContract]
-    public class TeamStaff
+    public partial class TeamStaff
     {
         [ProtoMember(1)] public Coach HeadCoach { get; set; }
         [ProtoMember(2)] public Coach OffensiveCoordinator { get; set; }

@@ -18,9 +18,17 @@ public sealed partial class MainWindow : Form
 		leagueMenu.DropDownItems.Add("Save", null, (s, e) => SaveLeague(AppState.ActiveLeague.FileName));
 		leagueMenu.DropDownItems.Add("Save As...", null, (s, e) => SaveLeague(null));
 		this.menu.Items.Add(leagueMenu);
+		AddReportsMenu(this.menu);
 		this.MainMenuStrip = this.menu;
+		BuildHome();
 		this.Controls.Add(this.menu);
 	}
+
+	/// <summary>The menus of the league's reports and lists.</summary>
+	partial void AddReportsMenu(MenuStrip menu);
+
+	/// <summary>The home screen: the Top 25, the team leaders and the week's games or a team's page.</summary>
+	partial void BuildHome();
 
 	/// <summary>Saves the league to the file, or to one the user picks when none is given.</summary>
 	public void SaveLeague(string fileName)

@@ -151,19 +151,19 @@ namespace IXDATOR
                     foreach (var eachg in andsoon)
                     {
                         // Each game is scored on its own. A win over a higher-prestige opponent is
-                        // +2, home or away, and ties match no rule. An away loss to a
-                        // lower-prestige host costs 1, then 1 more if the gap exceeds 5 and
+                        // +2, home or away, and ties match no rule. A loss to a lower-prestige
+                        // opponent, home or away, costs 1, then 1 more if the gap exceeds 5 and
                         // another if it exceeds 10, so up to -3 per game.
                         if (eachg.HomeTeamID == thisteam.TeamID && eachg.HomeScore > eachg.AwayScore && thisteam.Prestige < eachg.AwayTeam.Prestige) { prestigeincrementdouble = prestigeincrementdouble + 2; }
                         if (eachg.AwayTeamID == thisteam.TeamID && eachg.HomeScore < eachg.AwayScore && thisteam.Prestige < eachg.HomeTeam.Prestige) { prestigeincrementdouble = prestigeincrementdouble + 2; }
                         if (eachg.AwayTeamID == thisteam.TeamID && eachg.HomeScore > eachg.AwayScore && thisteam.Prestige > eachg.HomeTeam.Prestige) { prestigeincrementdouble = prestigeincrementdouble - 1; }
-                        if (eachg.HomeTeamID == thisteam.TeamID && eachg.HomeScore < eachg.AwayScore && thisteam.Prestige < eachg.AwayTeam.Prestige) { prestigeincrementdouble = prestigeincrementdouble - 1; }
+                        if (eachg.HomeTeamID == thisteam.TeamID && eachg.HomeScore < eachg.AwayScore && thisteam.Prestige > eachg.AwayTeam.Prestige) { prestigeincrementdouble = prestigeincrementdouble - 1; }
 
                         if (eachg.AwayTeamID == thisteam.TeamID && eachg.HomeScore > eachg.AwayScore && thisteam.Prestige > eachg.HomeTeam.Prestige+5) { prestigeincrementdouble = prestigeincrementdouble - 1; }
-                        if (eachg.HomeTeamID == thisteam.TeamID && eachg.HomeScore < eachg.AwayScore && thisteam.Prestige < eachg.AwayTeam.Prestige+5) { prestigeincrementdouble = prestigeincrementdouble - 1; }
+                        if (eachg.HomeTeamID == thisteam.TeamID && eachg.HomeScore < eachg.AwayScore && thisteam.Prestige > eachg.AwayTeam.Prestige+5) { prestigeincrementdouble = prestigeincrementdouble - 1; }
 
                         if (eachg.AwayTeamID == thisteam.TeamID && eachg.HomeScore > eachg.AwayScore && thisteam.Prestige > eachg.HomeTeam.Prestige + 10) { prestigeincrementdouble = prestigeincrementdouble - 1; }
-                        if (eachg.HomeTeamID == thisteam.TeamID && eachg.HomeScore < eachg.AwayScore && thisteam.Prestige < eachg.AwayTeam.Prestige+10) { prestigeincrementdouble = prestigeincrementdouble - 1; }
+                        if (eachg.HomeTeamID == thisteam.TeamID && eachg.HomeScore < eachg.AwayScore && thisteam.Prestige > eachg.AwayTeam.Prestige+10) { prestigeincrementdouble = prestigeincrementdouble - 1; }
 
 
                     }

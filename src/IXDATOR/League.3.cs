@@ -267,7 +267,7 @@ namespace IXDATOR
         {
             PlayerStats CareerStats = inTeam.CareerStats;
             PlayerStats CareerBowlStats = inTeam.CareerBowlStats;
-            StringBuilder stringBuilder = new StringBuilder("<TR class=\"CSSTableGenerator\">");
+            StringBuilder stringBuilder = new StringBuilder();
 
             if (inTeam.CPURun)
                 stringBuilder.Append("<TR class=\"CSSTableGenerator\">");

@@ -75,7 +75,7 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.PassingTouchdowns).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "passing_ints_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.PassingInterceptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "rush_atts_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.GameStats.RushingAttempts).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -157,7 +157,7 @@ namespace IXDATOR
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.PassingTouchdowns).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_passing_ints_sort":
-                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.PassingInterceptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "season_rush_atts_sort":
                         l_sorted_players = l_all_players.OrderByDescending(a => a.SeasonStats.RushingAttempts).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();

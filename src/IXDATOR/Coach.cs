@@ -77,7 +77,7 @@ namespace IXDATOR
         /// <summary>The coach's ratings on a scale of 0 to 10.</summary>
         public double AbsoluteCoachRating
         {
-            get { return Ratings.Average / 10.0; }
+            get { return Ratings.Average; }
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace IXDATOR
         {
             League league = AppState.ActiveLeague;
             int level = 40 + team.Prestige / 3;
-            Func<int> rating = () => ActionSequenceFactory.hmr(level + ActionSequenceFactory.RandomBetween(-20, 20), 1, 99);
+            Func<int> rating = () => ActionSequenceFactory.hmr((level + ActionSequenceFactory.RandomBetween(-20, 20)) / 10, 1, 10);
             Coach coach = new Coach
             {
                 ID = ++league.LastCoachID,
@@ -99,8 +99,8 @@ namespace IXDATOR
                 Attitude = (CoachAttitude)ActionSequenceFactory.RandomBetween(0, 2),
                 Style = (CoachStyle)ActionSequenceFactory.RandomBetween(0, 2),
                 Background = (StaffBackground)ActionSequenceFactory.RandomBetween(0, 3),
-                Age = ActionSequenceFactory.RandomBetween(32, 66),
-                Reputation = rating(),
+                Age = ActionSequenceFactory.RandomBetween(32, 60),
+                Reputation = ActionSequenceFactory.hmr(level + ActionSequenceFactory.RandomBetween(-20, 20), 1, 99),
                 ContractYears = ActionSequenceFactory.RandomBetween(1, 5)
             };
             coach.Experience = ActionSequenceFactory.RandomBetween(0, coach.Age - 30);
@@ -137,7 +137,7 @@ namespace IXDATOR
         }
     }
 
-    /// <summary>A coach's 25 ratings, each 0 to 100, and his schemes.</summary>
+    /// <summary>A coach's 25 ratings, each 1 to 10 as CoachEditForm edits them, and his schemes.</summary>
     [Serializable]
     [ProtoContract]
     public class CoachRatings

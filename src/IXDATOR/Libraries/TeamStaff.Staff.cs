@@ -1,0 +1,21 @@
+namespace IXDATOR.Libraries
+{
+    public partial class TeamStaff
+    {
+        /// <summary>The coach in the post; null while it is vacant.</summary>
+        public Coach GetCoach(StaffRole role)
+        {
+            return role == StaffRole.HeadCoach ? HeadCoach : role == StaffRole.OffensiveCoordinator ? OffensiveCoordinator : DefensiveCoordinator;
+        }
+
+        public void SetCoach(StaffRole role, Coach coach)
+        {
+            if (role == StaffRole.HeadCoach)
+                HeadCoach = coach;
+            else if (role == StaffRole.OffensiveCoordinator)
+                OffensiveCoordinator = coach;
+            else
+                DefensiveCoordinator = coach;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// TEMPORARY: replaced by the simulation branch at merge.
+namespace IXDATOR
+{
+    public partial class Coach
+    {
+        public void GeneratePlaybooks() { }
+    }
+}

@@ -1,0 +1,144 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXDATOR;
+using IXDATOR.Enums;
+using Xunit;
+
+public class StaffTests
+{
+	private static T Field<T>(object owner, string name)
+	{
+		return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+	}
+
+	/// <summary>Answers the next message box that opens with the given result.</summary>
+	private static void Answer(DialogResult result)
+	{
+		var timer = new Timer { Interval = 50 };
+		timer.Tick += (s, e) => {
+			Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name.Contains("MessageBox"));
+			if (box != null) {
+				timer.Stop();
+				box.DialogResult = result;
+			}
+		};
+		timer.Start();
+	}
+
+	/// <summary>The user's team page in a form, shown, with the league in the given state.</summary>
+	private static Form TeamPage(Team team, LeagueState state, out TeamStaffForm page)
+	{
+		AppState.ActiveLeague.State = state;
+		page = new TeamStaffForm(team.TeamID);
+		var host = new Form { ClientSize = page.Size };
+		host.Controls.Add(page);
+		host.Show();
+		Application.DoEvents();
+		return host;
+	}
+
+	[Fact]
+	public void ReSigningACoachSetsHisNewContractAndPostsTheMessages()
+	{
+		League league = League.NewLeague(League.DefaultDataFile);
+		Team team = league.Teams.Single(t => !t.CPURun);
+		Coach coach = team.TeamStaff.OffensiveCoordinator;
+		coach.WantsNewContract = true;
+		TeamStaffForm page;
+		using (TeamPage(team, LeagueState.RegularSeason, out page))
+		{
+			Button resign = Field<Button>(page, "ocResignButton");
+			Assert.True(resign.Visible);
+			Answer(DialogResult.Yes);
+			resign.PerformClick();
+
+			Assert.True(coach.Resigned);
+			Assert.Equal(Coach.GetResignYears(coach, team), coach.ResignContractYears);
+			Assert.Equal(Coach.GetReSignSalary(coach, team), coach.ResignSalary);
+			Assert.False(coach.WantsNewContract);
+			Assert.False(resign.Visible);
+			Assert.Single(team.Messages, m => m.Subtype == MessageSubType.ContractExtension && m.TeamID == team.TeamID);
+			Assert.Single(coach.Messages, m => m.Type == MessageType.PlayerHistory);
+			Assert.Single(league.NewsMessages, n => n.Type == NewsMessageType.BigExtension && n.TeamID == team.TeamID);
+		}
+	}
+
+	[Fact]
+	public void FiringInASigningWeekEmptiesThePostAndTheTeamDialogFillsIt()
+	{
+		League league = League.NewLeague(League.DefaultDataFile);
+		Team team = league.Teams.Single(t => !t.CPURun);
+		Coach fired = team.TeamStaff.HeadCoach;
+		TeamStaffForm page;
+		using (TeamPage(team, LeagueState.StaffSigningWeek1, out page))
+		{
+			Answer(DialogResult.OK);
+			Field<Button>(page, "hcFireButton").PerformClick();
+
+			Assert.Null(team.TeamStaff.HeadCoach);
+			Assert.Equal(0, fired.TeamID);
+			Assert.False(Field<Button>(page, "hcViewButton").Visible);
+			Assert.Equal(string.Empty, Field<Label>(page, "hcNameLabel").Text);
+		}
+
+		using (var dialog = new TeamDialog(team.TeamID))
+		{
+			dialog.Show();
+			ListView candidates = Field<ListView>(dialog, "candidateList");
+			ListViewItem item = candidates.Items.Cast<ListViewItem>().First(i => ((Coach)i.Tag).Job == StaffRole.HeadCoach);
+			Coach hired = (Coach)item.Tag;
+			Assert.Same(hired, league.GetCoachByID(hired.ID));
+			item.Selected = true;
+			Field<Button>(dialog, "hireButton").PerformClick();
+
+			Assert.Same(hired, team.TeamStaff.HeadCoach);
+			Assert.Equal(team.TeamID, hired.TeamID);
+			Assert.DoesNotContain(hired, team.CoachCandidates);
+		}
+
+		// Outside a solo league, another team's page offers no firing, whatever the week.
+		league.LeagueType = LeagueType.Standard;
+		using (TeamPage(league.Teams.First(t => t.CPURun), LeagueState.StaffSigningWeek1, out page))
+			Assert.False(Field<Button>(page, "hcFireButton").Visible);
+	}
+
+	[Fact]
+	public void CoachEditorSavesTheEditsAndRefusesAnEmptyNameOrASalaryOutOfRange()
+	{
+		League league = League.NewLeague(League.DefaultDataFile);
+		Coach coach = league.Teams[2].TeamStaff.HeadCoach;
+		int recruiting = coach.Ratings.Recruiting;
+		using (var form = new CoachEditForm(coach, true))
+		{
+			form.Show();
+			Application.DoEvents();
+			Field<NumericUpDown>(form, "nudStaffDiscipline").Value = 9;
+			Field<TextBox>(form, "txtLastName").Text = "Newname";
+			Field<ComboBox>(form, "cmbBackground").SelectedItem = "Head Pro Coach";
+			Button save = Field<Button>(form, "btnSave");
+			TextBox salary = Field<TextBox>(form, "txtSalary");
+			foreach (string refused in new[] { "10.5", "0.5" })
+			{
+				salary.Text = refused;
+				Answer(DialogResult.OK);
+				save.PerformClick();
+				Assert.NotEqual("Newname", coach.LastName);
+			}
+			salary.Text = "10";
+			Field<TextBox>(form, "txtFirstName").Text = string.Empty;
+			Answer(DialogResult.OK);
+			save.PerformClick();
+			Assert.NotEqual("Newname", coach.LastName);
+
+			Field<TextBox>(form, "txtFirstName").Text = "Al";
+			save.PerformClick();
+			Assert.Equal(DialogResult.OK, form.DialogResult);
+		}
+		Assert.Equal("Al Newname", coach.FullName);
+		Assert.Equal(9, coach.Ratings.Discipline);
+		Assert.Equal(recruiting, coach.Ratings.Recruiting);
+		Assert.Equal(10.0, coach.Salary);
+		Assert.Equal(StaffBackground.ProCoach, coach.Background);
+	}
+}

@@ -107,7 +107,7 @@ namespace IXDATOR
             {
                 foreach (StaffRole role in new[] { StaffRole.HeadCoach, StaffRole.OffensiveCoordinator, StaffRole.DefensiveCoordinator })
                 {
-                    Coach coach = role == StaffRole.HeadCoach ? team.TeamStaff.HeadCoach : role == StaffRole.OffensiveCoordinator ? team.TeamStaff.OffensiveCoordinator : team.TeamStaff.DefensiveCoordinator;
+                    Coach coach = team.TeamStaff.GetCoach(role);
                     if (coach == null)
                         continue;
                     coach.Age++;

@@ -94,35 +94,33 @@ public sealed class TeamLeadersPanel : PanelBase {
                 // Take(5) yields fewer than five entries when fewer teams qualify. With 3 teams,
                 // ranks 4 and 5 are skipped and those labels keep whatever text they last had.
                 if (teams.Count >= rank) {
-                    // Controls are found by name: a prefix string plus the rank 1 to 5. The Name
-                    // values set in InitializeComponent must follow that pattern, because the
-                    // string indexer returns null for a name it does not find.
-                    Controls[StringTable.gvj(-69005462) + rank].Text = pointsLeaders[rank - 1].Abbreviation;
-                    Controls[StringTable.gvj(-69005447) + rank].Text = pointsLeaders[rank - 1].SeasonStats.PointsForPerGame.ToString(StringTable.gvj(-69005495));
+                    // The rank's labels are the designer fields of that category, rank 1 first.
+                    PointsTeams[rank - 1].Text = pointsLeaders[rank - 1].Abbreviation;
+                    PointsValues[rank - 1].Text = pointsLeaders[rank - 1].SeasonStats.PointsForPerGame.ToString(StringTable.gvj(-69005495));
                 }
             }
             yardsLeaders = (from team in teams orderby team.SeasonStats.YardsForPerGame descending select team).Take(5).ToList();
             YardsLogo.Image = yardsLeaders[0].TeamLogo;
             for (rank = 1; rank <= 5; rank++) {
                 if (teams.Count >= rank) {
-                    Controls[StringTable.gvj(-69005488) + rank].Text = yardsLeaders[rank - 1].Abbreviation;
-                    Controls[StringTable.gvj(-69005473) + rank].Text = yardsLeaders[rank - 1].SeasonStats.YardsForPerGame.ToString(StringTable.gvj(-69005495));
+                    YardsTeams[rank - 1].Text = yardsLeaders[rank - 1].Abbreviation;
+                    YardsValues[rank - 1].Text = yardsLeaders[rank - 1].SeasonStats.YardsForPerGame.ToString(StringTable.gvj(-69005495));
                 }
             }
             passingLeaders = (from team in teams orderby team.SeasonStats.PassingYardsPerGame descending select team).Take(5).ToList();
             PassingLogo.Image = passingLeaders[0].TeamLogo;
             for (rank = 1; rank <= 5; rank++) {
                 if (teams.Count >= rank) {
-                    Controls[StringTable.gvj(-69005524) + rank].Text = passingLeaders[rank - 1].Abbreviation;
-                    Controls[StringTable.gvj(-69005510) + rank].Text = passingLeaders[rank - 1].SeasonStats.PassingYardsPerGame.ToString(StringTable.gvj(-69005495));
+                    PassingTeams[rank - 1].Text = passingLeaders[rank - 1].Abbreviation;
+                    PassingValues[rank - 1].Text = passingLeaders[rank - 1].SeasonStats.PassingYardsPerGame.ToString(StringTable.gvj(-69005495));
                 }
             }
             rushingLeaders = (from team in teams orderby team.SeasonStats.RushingYardsPerGame descending select team).Take(5).ToList();
             RushingLogo.Image = rushingLeaders[0].TeamLogo;
             for (rank = 1; rank <= 5; rank++) {
                 if (teams.Count >= rank) {
-                    Controls[StringTable.gvj(-69005560) + rank].Text = rushingLeaders[rank - 1].Abbreviation;
-                    Controls[StringTable.gvj(-69005546) + rank].Text = rushingLeaders[rank - 1].SeasonStats.RushingYardsPerGame.ToString(StringTable.gvj(-69005495));
+                    RushingTeams[rank - 1].Text = rushingLeaders[rank - 1].Abbreviation;
+                    RushingValues[rank - 1].Text = rushingLeaders[rank - 1].SeasonStats.RushingYardsPerGame.ToString(StringTable.gvj(-69005495));
                 }
             }
         }
@@ -133,36 +131,46 @@ public sealed class TeamLeadersPanel : PanelBase {
             PointsLogo.Image = pointsLeaders[0].TeamLogo;
             for (rank = 1; rank <= 5; rank++) {
                 if (teams.Count >= rank) {
-                    Controls[StringTable.gvj(-69005462) + rank].Text = pointsLeaders[rank - 1].Abbreviation;
-                    Controls[StringTable.gvj(-69005447) + rank].Text = pointsLeaders[rank - 1].SeasonStats.PointsAgainstPerGame.ToString(StringTable.gvj(-69005495));
+                    PointsTeams[rank - 1].Text = pointsLeaders[rank - 1].Abbreviation;
+                    PointsValues[rank - 1].Text = pointsLeaders[rank - 1].SeasonStats.PointsAgainstPerGame.ToString(StringTable.gvj(-69005495));
                 }
             }
             yardsLeaders = (from team in teams orderby team.SeasonStats.YardsAgainstPerGame select team).Take(5).ToList();
             YardsLogo.Image = yardsLeaders[0].TeamLogo;
             for (rank = 1; rank <= 5; rank++) {
                 if (teams.Count >= rank) {
-                    Controls[StringTable.gvj(-69005488) + rank].Text = yardsLeaders[rank - 1].Abbreviation;
-                    Controls[StringTable.gvj(-69005473) + rank].Text = yardsLeaders[rank - 1].SeasonStats.YardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
+                    YardsTeams[rank - 1].Text = yardsLeaders[rank - 1].Abbreviation;
+                    YardsValues[rank - 1].Text = yardsLeaders[rank - 1].SeasonStats.YardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
                 }
             }
             passingLeaders = (from team in teams orderby team.SeasonStats.PassingYardsAgainstPerGame select team).Take(5).ToList();
             PassingLogo.Image = passingLeaders[0].TeamLogo;
             for (rank = 1; rank <= 5; rank++) {
                 if (teams.Count >= rank) {
-                    Controls[StringTable.gvj(-69005524) + rank].Text = passingLeaders[rank - 1].Abbreviation;
-                    Controls[StringTable.gvj(-69005510) + rank].Text = passingLeaders[rank - 1].SeasonStats.PassingYardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
+                    PassingTeams[rank - 1].Text = passingLeaders[rank - 1].Abbreviation;
+                    PassingValues[rank - 1].Text = passingLeaders[rank - 1].SeasonStats.PassingYardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
                 }
             }
             rushingLeaders = (from team in teams orderby team.SeasonStats.RushingYardsAgainstPerGame select team).Take(5).ToList();
             RushingLogo.Image = rushingLeaders[0].TeamLogo;
             for (rank = 1; rank <= 5; rank++) {
                 if (teams.Count >= rank) {
-                    Controls[StringTable.gvj(-69005560) + rank].Text = rushingLeaders[rank - 1].Abbreviation;
-                    Controls[StringTable.gvj(-69005546) + rank].Text = rushingLeaders[rank - 1].SeasonStats.RushingYardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
+                    RushingTeams[rank - 1].Text = rushingLeaders[rank - 1].Abbreviation;
+                    RushingValues[rank - 1].Text = rushingLeaders[rank - 1].SeasonStats.RushingYardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
                 }
             }
         }
     }
+
+    // The labels of each category's five ranks, rank 1 first.
+    Label[] PointsTeams => new[] { PointsLeader1Team, PointsLeader2Team, PointsLeader3Team, PointsLeader4Team, PointsLeader5Team };
+    Label[] PointsValues => new[] { PointsLeader1Value, PointsLeader2Value, PointsLeader3Value, PointsLeader4Value, PointsLeader5Value };
+    Label[] YardsTeams => new[] { YardsLeader1Team, YardsLeader2Team, YardsLeader3Team, YardsLeader4Team, YardsLeader5Team };
+    Label[] YardsValues => new[] { YardsLeader1Value, YardsLeader2Value, YardsLeader3Value, YardsLeader4Value, YardsLeader5Value };
+    Label[] PassingTeams => new[] { PassingLeader1Team, PassingLeader2Team, PassingLeader3Team, PassingLeader4Team, PassingLeader5Team };
+    Label[] PassingValues => new[] { PassingLeader1Value, PassingLeader2Value, PassingLeader3Value, PassingLeader4Value, PassingLeader5Value };
+    Label[] RushingTeams => new[] { RushingLeader1Team, RushingLeader2Team, RushingLeader3Team, RushingLeader4Team, RushingLeader5Team };
+    Label[] RushingValues => new[] { RushingLeader1Value, RushingLeader2Value, RushingLeader3Value, RushingLeader4Value, RushingLeader5Value };
 
     void OffenseLabel_Click(object a, EventArgs c) {
         selectedCategory = StringTable.gvj(-68986991);
@@ -228,10 +236,6 @@ public sealed class TeamLeadersPanel : PanelBase {
         label.TextAlign = ContentAlignment.MiddleCenter;
     }
 
-    /// <summary>
-    /// Each control's Name must match the prefix-plus-rank scheme that RefreshLeaders uses to look
-    /// it up.
-    /// </summary>
     private void InitializeComponent() {
         var resources = new ComponentResourceManager(typeof(TeamLeadersPanel));
         OffenseLabel = new Label();

@@ -118,10 +118,9 @@ public sealed class TopTeamsPanel : PanelBase
 
         for (int i = 0; i < 25; i++)
         {
-            // Finds row controls by a name prefix plus the 1-based slot, so the Name values set in
-            // InitializeComponent must follow that pattern or the cast gets null.
-            var label = (Label)this.Controls[string.Concat(StringTable.gvj(-68977707), i + 1)];
-            var pictureBox = (PictureBox)this.Controls[string.Concat(StringTable.gvj(-69006716), i + 1)];
+            // The slot's row controls are the designer fields of the 1-based slot.
+            var label = this.TeamLabels[i];
+            var pictureBox = this.LogoPictureBoxes[i];
             // Declared inside the loop so each click lambda captures its own team; capturing i
             // would read 25 once the loop ends.
             var team = top25[i];
@@ -152,6 +151,11 @@ public sealed class TopTeamsPanel : PanelBase
         }
         this.ResumeLayout();
     }
+
+    /// <summary>The rows' team labels and logos, slot 1 first.</summary>
+    private Label[] TeamLabels => new[] { this.teamLabel1, this.teamLabel2, this.teamLabel3, this.teamLabel4, this.teamLabel5, this.teamLabel6, this.teamLabel7, this.teamLabel8, this.teamLabel9, this.teamLabel10, this.teamLabel11, this.teamLabel12, this.teamLabel13, this.teamLabel14, this.teamLabel15, this.teamLabel16, this.teamLabel17, this.teamLabel18, this.teamLabel19, this.teamLabel20, this.teamLabel21, this.teamLabel22, this.teamLabel23, this.teamLabel24, this.teamLabel25 };
+
+    private PictureBox[] LogoPictureBoxes => new[] { this.logoPictureBox1, this.logoPictureBox2, this.logoPictureBox3, this.logoPictureBox4, this.logoPictureBox5, this.logoPictureBox6, this.logoPictureBox7, this.logoPictureBox8, this.logoPictureBox9, this.logoPictureBox10, this.logoPictureBox11, this.logoPictureBox12, this.logoPictureBox13, this.logoPictureBox14, this.logoPictureBox15, this.logoPictureBox16, this.logoPictureBox17, this.logoPictureBox18, this.logoPictureBox19, this.logoPictureBox20, this.logoPictureBox21, this.logoPictureBox22, this.logoPictureBox23, this.logoPictureBox24, this.logoPictureBox25 };
 
     private void SelectTeam(object sender, object e, int teamId)
     {

@@ -1,0 +1,107 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using IXDATOR;
+using IXDATOR.Enums;
+
+/// <summary>
+/// The home screen: the Top 25 down the left, the team leaders across the top, and a content area
+/// that shows the week's games or the selected team's page.
+/// </summary>
+public sealed partial class MainWindow : IScoreboardHost
+{
+	private TopTeamsPanel topTeamsPanel;
+	private TeamLeadersPanel teamLeadersPanel;
+	private ComboBox teamSelector;
+	private Panel contentPanel;
+
+	partial void BuildHome()
+	{
+		this.contentPanel = new Panel { Dock = DockStyle.Fill };
+		this.teamSelector = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "School", ValueMember = "TeamID", Width = 200 };
+		Button weekButton = new Button { Text = "Week's Games", AutoSize = true };
+		weekButton.Click += (s, e) => ShowWeek();
+		AppState.buq = new Button { Text = "Team Page", AutoSize = true };
+		AppState.buq.Click += (s, e) => ShowTeamPage();
+		FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+		bar.Controls.AddRange(new Control[] { weekButton, this.teamSelector, AppState.buq });
+		// Their background art is not part of this source: a plain light colour stands in for it.
+		this.topTeamsPanel = new TopTeamsPanel { Dock = DockStyle.Left, BackColor = SystemColors.Control };
+		this.teamLeadersPanel = new TeamLeadersPanel { Dock = DockStyle.Top, BackColor = SystemColors.Control };
+		// The window fits the panels' own sizes, the leaders across the top and the Top 25 below them.
+		Size size = new Size(this.teamLeadersPanel.Width, this.menu.Height + this.teamLeadersPanel.Height + this.topTeamsPanel.Height);
+		// The last added docks first: the leaders across the top, then the Top 25 down the left.
+		this.Controls.AddRange(new Control[] { this.contentPanel, bar, this.topTeamsPanel, this.teamLeadersPanel });
+		this.ClientSize = size;
+		eqn();
+		ShowWeek();
+	}
+
+	/// <summary>Fills the team selector with every team of the league, so that any can be selected.</summary>
+	public void eqn()
+	{
+		this.teamSelector.DataSource = AppState.ActiveLeague.Teams.OrderBy(a => a.School).ToList();
+	}
+
+	/// <summary>Selects the team, whose page the team-page button (AppState.buq) shows.</summary>
+	public void eqv(int teamId)
+	{
+		this.teamSelector.SelectedValue = teamId;
+	}
+
+	/// <summary>Holds the window's layout while games and weeks are processed.</summary>
+	public void SuspendDisplay()
+	{
+		this.Cursor = Cursors.WaitCursor;
+		this.SuspendLayout();
+	}
+
+	public void ResumeDisplay()
+	{
+		this.ResumeLayout();
+		this.Cursor = Cursors.Default;
+	}
+
+	/// <summary>Shows the panels again after a game: the Top 25, the leaders and the week's games.</summary>
+	public void RefreshView()
+	{
+		this.topTeamsPanel.RefreshTeams();
+		this.teamLeadersPanel.RefreshLeaders();
+		ShowWeek();
+	}
+
+	/// <summary>The games of the current week; in the bowl season, the bowl games too.</summary>
+	private void ShowWeek()
+	{
+		League league = AppState.ActiveLeague;
+		FlowLayoutPanel games = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+		foreach (Game game in league.Schedule.Games.Where(a => a.WeekNumber == league.CurrentWeek || (league.State == LeagueState.BowlGames && a.GameType == GameType.BowlGame)))
+			games.Controls.Add(GameView(game));
+		ShowContent(games);
+	}
+
+	/// <summary>One game of the week: its teams and, once shown, its final score.</summary>
+	private static Control GameView(Game game)
+	{
+		string text = game.Valid ? game.AwayTeam.TeamNameWithRecord + " @ " + game.HomeTeam.TeamNameWithRecord : "___ @ ___";
+		if (game.Simmed && game.ShowScore)
+			text += "   Final: " + game.AwayScore + " - " + game.HomeScore;
+		return new Label { Text = text, Width = 420, Height = 24, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleLeft };
+	}
+
+	/// <summary>The selected team's page.</summary>
+	private void ShowTeamPage()
+	{
+		Team team = this.teamSelector.SelectedItem as Team;
+		if (team == null)
+			return;
+		ShowContent(new Label { Dock = DockStyle.Fill, Tag = team.TeamID, Text = team.TeamName + ": the team page (TeamStaffForm) is not part of the program yet." });
+	}
+
+	private void ShowContent(Control content)
+	{
+		foreach (Control old in this.contentPanel.Controls.Cast<Control>().ToList())
+			old.Dispose();
+		this.contentPanel.Controls.Add(content);
+	}
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXDATOR;
+using IXDATOR.Enums;
+using Xunit;
+
+public class HomeTests
+{
+	private static T Field<T>(object owner, string name)
+	{
+		return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+	}
+
+	private static void Click(Control control)
+	{
+		typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+		Application.DoEvents();
+	}
+
+	private static MainWindow ShowMainWindow()
+	{
+		MainWindow window = new MainWindow();
+		window.Show();
+		Application.DoEvents();
+		return window;
+	}
+
+	[Fact]
+	public void TopTeamsListsTheBestRankedInOrderAndAClickShowsThatTeam()
+	{
+		League league = League.NewLeague(League.DefaultDataFile);
+		Random random = new Random(7);
+		int rank = 0;
+		foreach (Team team in league.Teams.OrderBy(a => random.Next()))
+			team.TeamRank = ++rank;
+		using (MainWindow window = ShowMainWindow())
+		{
+			TopTeamsPanel panel = Field<TopTeamsPanel>(window, "topTeamsPanel");
+			Label[] labels = Enumerable.Range(1, 25).Select(i => Field<Label>(panel, "teamLabel" + i)).ToArray();
+			Team[] best = league.Teams.OrderBy(a => a.TeamRank).Take(25).ToArray();
+			Assert.Equal(best.Select(a => a.TeamNameWithRecord), labels.Select(a => a.Text));
+			Assert.Equal(best.Select(a => !a.CPURun), labels.Select(a => a.Font.Bold));
+
+			Click(labels[3]);
+			Assert.Equal(best[3], Field<ComboBox>(window, "teamSelector").SelectedItem);
+			Assert.Equal(best[3].TeamID, Field<Panel>(window, "contentPanel").Controls[0].Tag);
+		}
+	}
+
+	[Fact]
+	public void LeadersShowTheTopFivePerCategoryForOffenseAndDefense()
+	{
+		League league = League.NewLeague(League.DefaultDataFile);
+		for (int i = 0; i < league.Teams.Count; i++)
+		{
+			PlayerStats s = league.Teams[i].SeasonStats;
+			s.Games = 2;
+			s.Wins = 2;
+			s.PassingAttempts = 1;
+			s.PointsFor = i * 7 % 32;
+			s.PassingYards = i * 5 % 32 + 1;
+			s.RushingYards = i * 11 % 32 + 1;
+			s.PointsAgainst = i * 13 % 32;
+			s.PassingYardsAgainst = i * 3 % 32;
+			s.RushingYardsAgainst = i * 9 % 32;
+		}
+		using (MainWindow window = ShowMainWindow())
+		{
+			TeamLeadersPanel panel = Field<TeamLeadersPanel>(window, "teamLeadersPanel");
+			Action<string, Func<PlayerStats, double>, bool> check = (category, value, offense) =>
+			{
+				var ordered = offense ? league.Teams.OrderByDescending(a => value(a.SeasonStats)) : league.Teams.OrderBy(a => value(a.SeasonStats));
+				Assert.Equal(ordered.Take(5).Select(a => a.Abbreviation), Enumerable.Range(1, 5).Select(r => Field<Label>(panel, category + "Leader" + r + "Team").Text));
+			};
+			check("Points", a => a.PointsForPerGame, true);
+			check("Yards", a => a.YardsForPerGame, true);
+			check("Passing", a => a.PassingYardsPerGame, true);
+			check("Rushing", a => a.RushingYardsPerGame, true);
+			Click(Field<Label>(panel, "DefenseLabel"));
+			check("Points", a => a.PointsAgainstPerGame, false);
+			check("Yards", a => a.YardsAgainstPerGame, false);
+			check("Passing", a => a.PassingYardsAgainstPerGame, false);
+			check("Rushing", a => a.RushingYardsAgainstPerGame, false);
+		}
+	}
+
+	[Fact]
+	public void BoxScoreHoldsEachSidesPassingRushingAndReceivingRows()
+	{
+		League league = League.NewLeague(League.DefaultDataFile);
+		Game game = league.Schedule.Games[0];
+		game.Simmed = game.ShowScore = true;
+		foreach (bool home in new[] { false, true })
+		{
+			Team team = home ? game.HomeTeam : game.AwayTeam;
+			int yards = home ? 200 : 100;
+			foreach (Position position in new[] { Position.QB, Position.RB, Position.WR })
+			{
+				Player player = team.Players.First(p => p.Position == position);
+				(home ? player.GameListHome : player.GameListAway).Add(game.GameID);
+				PlayerStats stats = new PlayerStats { ID = game.GameID };
+				if (position == Position.QB) { stats.PassingCompletions = 12; stats.PassingAttempts = 20; stats.PassingYards = yards + 1; }
+				if (position == Position.RB) { stats.RushingAttempts = 15; stats.RushingYards = yards + 2; }
+				if (position == Position.WR) { stats.Catches = 6; stats.ReceivingYards = yards + 3; }
+				player.Games.Add(stats);
+			}
+		}
+		string html = game.BoxScoreHTML(BoxScoreMode.Default, true);
+		foreach (bool home in new[] { false, true })
+		{
+			Team team = home ? game.HomeTeam : game.AwayTeam;
+			int yards = home ? 200 : 100;
+			Assert.Contains("<td>" + team.Players.First(p => p.Position == Position.QB).ShortName + "</td><td>12/20</td><td>" + (yards + 1) + "</td>", html);
+			Assert.Contains("<td>" + team.Players.First(p => p.Position == Position.RB).ShortName + "</td><td>15</td><td>" + (yards + 2) + "</td>", html);
+			Assert.Contains("<td>" + team.Players.First(p => p.Position == Position.WR).ShortName + "</td><td>6</td><td>" + (yards + 3) + "</td>", html);
+		}
+		Assert.True(html.IndexOf(game.AwayTeam.Players.First(p => p.Position == Position.QB).ShortName) < html.IndexOf(game.HomeTeam.Players.First(p => p.Position == Position.QB).ShortName));
+
+		// The dialogs open on the played game; the stats re-sort by a column and turn on a second click.
+		using (ScoreDetailsForm details = new ScoreDetailsForm("t", game))
+		{
+			details.Show();
+			ListView players = Field<ListView>(details, "playersView");
+			Assert.Equal(6, players.Items.Count);
+			details.SortPlayers("Name");
+			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName).OrderBy(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName));
+			details.SortPlayers("Name");
+			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName).OrderByDescending(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName));
+		}
+		game.GamePlayData.Add(new PlayData { DisplayTeamID = game.HomeTeamID, OffensivePlayName = "Dive", Sack = true });
+		foreach (Form form in new Form[] { new BoxScoreForm("t", html, game), new MatchupForm("t", game), new PlayByPlayForm(game) })
+			using (form)
+				form.Show();
+	}
+}

@@ -95,7 +95,7 @@ public sealed partial class MainWindow : IScoreboardHost
 		Team team = this.teamSelector.SelectedItem as Team;
 		if (team == null)
 			return;
-		ShowContent(new Label { Dock = DockStyle.Fill, Tag = team.TeamID, Text = team.TeamName + ": the team page (TeamStaffForm) is not part of the program yet." });
+		ShowContent(new TeamStaffForm(team.TeamID) { Dock = DockStyle.Fill });
 	}
 
 	private void ShowContent(Control content)

@@ -45,7 +45,7 @@ public class HomeTests
 
 			Click(labels[3]);
 			Assert.Equal(best[3], Field<ComboBox>(window, "teamSelector").SelectedItem);
-			Assert.Equal(best[3].TeamID, Field<Panel>(window, "contentPanel").Controls[0].Tag);
+			Assert.Same(best[3], Field<Team>(Field<Panel>(window, "contentPanel").Controls[0], "team"));
 		}
 	}
 

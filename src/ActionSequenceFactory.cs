@@ -1026,7 +1026,7 @@ public static partial class ActionSequenceFactory
                     list.Add(new Action(false, StringTable.gvj(-68957807), actionId++, 0, -15, 30));
                     break;
                 case 10:
-                    list.Add(new Action(false, StringTable.gvj(-68957807), actionId++, 0, 15, 25));
+                    list.Add(new Action(false, StringTable.gvj(-68957807), actionId++, 0, 15, 30));
                     break;
             }
         }

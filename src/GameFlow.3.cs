@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using IXDATOR;
 
 public static partial class GameFlow
 {
@@ -64,9 +65,9 @@ public static partial class GameFlow
         // PerformanceValue strictly above 0. If nobody qualifies, FirstOrDefault returns 0, which
         // the check below reads as "no pick".
         int offensivePlayerID = allPlayers.Where(p => ActionSequenceFactory.hlp.Contains(p.Position)).Where(p => p.GameStats != null && p.GameStats.PerformanceValue > 0).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
-        // This pick has no position filter. It takes the highest positive PerformanceValue across
-        // both rosters, with the same home-first tie order, and returns 0 when nobody qualifies.
-        int defensivePlayerID = allPlayers.Where(p => p.GameStats != null && p.GameStats.PerformanceValue > 0).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
+        // The same pick among the defensive positions (hlq), with the same home-first tie order,
+        // and 0 when nobody qualifies.
+        int defensivePlayerID = allPlayers.Where(p => ActionSequenceFactory.hlq.Contains(p.Position)).Where(p => p.GameStats != null && p.GameStats.PerformanceValue > 0).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
         // PlayerID 0 means no player was found, so this relies on real player IDs being nonzero.
         if (offensivePlayerID != 0)
         {

@@ -18,7 +18,7 @@ public static partial class GameFlow
 
         GamePlan offPlan = m_Game.OffensiveTeam.ActiveGamePlan;
 
-        GamePlan stratCheck = m_Game.OffensiveTeam.ActiveGamePlan;
+        GamePlan stratCheck = m_Game.DefensiveTeam.ActiveGamePlan;
 
         SetRunningPlay(m_OffensivePlay, m_DefensivePlay, m_Game);
 
@@ -35,7 +35,7 @@ public static partial class GameFlow
         });
 
         // These lines show each player's stats as they stood before this play.
-        foreach (Player p in act)
+        foreach (Player p in OffensivePlayers)
             CurrentPlay.OffensiveStats.Add(p.GameStats.ShortPerformanceDisplay(p));
 
         foreach (Player p in DefensivePlayers)
@@ -49,7 +49,7 @@ public static partial class GameFlow
         if (Injuries(m_Game, StringTable.Get(-68974827), StringTable.Get(-68978460), 0, CurrentPlay)) //Return, run injury check. Will send out whole play if someone gets hurt
             return;
 
-        AssignPlayActions(act, m_OffensivePlay, m_Game, m_OffensivePlay.Type == StringTable.Get(-68978661));
+        AssignPlayActions(OffensivePlayers, m_OffensivePlay, m_Game, m_OffensivePlay.Type == StringTable.Get(-68978661));
         // Both sides get the same flag, taken from the offensive play's Type.
         AssignPlayActions(DefensivePlayers, m_DefensivePlay, m_Game, m_OffensivePlay.Type == StringTable.Get(-68978661));
 
@@ -127,18 +127,18 @@ public static partial class GameFlow
             if (i % 2 == 0 || i % 3 == 0)
                 CalculateFirstDownYard(m_Game, 1);
 
-            foreach (Player p in act)
+            foreach (Player p in OffensivePlayers)
             {
                 // This check runs once for every offensive player on every frame until
-                // powerSwitched is set. act[0] is used as the current carrier and act[1] as the
+                // powerSwitched is set. OffensivePlayers[0] is used as the current carrier and OffensivePlayers[1] as the
                 // player who may take the ball.
                 if (m_OffensivePlay.Name.Contains(StringTable.Get(-68946109)) && m_Ballcarrier.Position == Position.QB && !powerSwitched && i > 1)
                 {
                     //We'll switch them
-                    act[1].Actions.Clear();
+                    OffensivePlayers[1].Actions.Clear();
 
-                    if (m_OffensivePlay.Name.Contains(StringTable.Get(-68974608))) act[1].Actions.Add(new Action(false, StringTable.Get(-68957820), 0, 0, act[0].X + 10, act[0].Y - 4));
-                    else act[1].Actions.Add(new Action(false, StringTable.Get(-68957820), 0, 0, act[0].X - 10, act[0].Y - 4));
+                    if (m_OffensivePlay.Name.Contains(StringTable.Get(-68974608))) OffensivePlayers[1].Actions.Add(new Action(false, StringTable.Get(-68957820), 0, 0, OffensivePlayers[0].X + 10, OffensivePlayers[0].Y - 4));
+                    else OffensivePlayers[1].Actions.Add(new Action(false, StringTable.Get(-68957820), 0, 0, OffensivePlayers[0].X - 10, OffensivePlayers[0].Y - 4));
 
                     //Switch Rusher
 
@@ -148,10 +148,10 @@ public static partial class GameFlow
                         // = 200 against a roll of 1 to 220 switches most of the time.
                         if (ActionSequenceFactory.RandomBetween(1, 220) < (m_Ballcarrier.Attributes.Intelligence + m_Ballcarrier.Attributes.Agility + m_Ballcarrier.Attributes.Hands)) //Switch him out
                         {
-                            m_Ballcarrier = act[1];
-                            act[0].HasBall = false;
-                            act[1].HasBall = true;
-                            act[1].Actions.Clear();
+                            m_Ballcarrier = OffensivePlayers[1];
+                            OffensivePlayers[0].HasBall = false;
+                            OffensivePlayers[1].HasBall = true;
+                            OffensivePlayers[1].Actions.Clear();
                             // X runs from 0 to 180, with the sidelines at the ends, so 90 is the
                             // middle. The new carrier angles away from the nearer sideline.
                             if (m_Ballcarrier.X > 90)
@@ -365,11 +365,11 @@ public static partial class GameFlow
                                         def.TargetPlayer = m_Ballcarrier;
                                     }
                                     else
-                                        def.TargetPlayer = act[0]; //Always goes at RB
+                                        def.TargetPlayer = OffensivePlayers[0]; //Always goes at RB
                                 }
                             }
                             else
-                                def.TargetPlayer = act[0];
+                                def.TargetPlayer = OffensivePlayers[0];
                         }
                         else if (def.TargetPlayer == null || def.TargetPlayer.PlayerID != m_Ballcarrier.PlayerID)
                         {
@@ -377,7 +377,7 @@ public static partial class GameFlow
                             if (ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus > 20)
                                 def.TargetPlayer = m_Ballcarrier;
                             else
-                                def.TargetPlayer = act[0]; //Performs everyone
+                                def.TargetPlayer = OffensivePlayers[0]; //Performs everyone
                         }
                     }
                     else if (action == StringTable.Get(-68974686))
@@ -387,13 +387,13 @@ public static partial class GameFlow
                         // the start. Example: above 60 they go once Y passes start - 6, which is
                         // two yards behind.
                         if (intelligence4 > 60) //Highly Intelligent
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 6 ? m_Ballcarrier : act[0]); //If the player has made a little progress downfield due to his route, let's not send everyone towards the ball
+                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 6 ? m_Ballcarrier : OffensivePlayers[0]); //If the player has made a little progress downfield due to his route, let's not send everyone towards the ball
                         else if (intelligence4 > 40) //60-40 is good
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 4 ? m_Ballcarrier : act[0]);
+                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 4 ? m_Ballcarrier : OffensivePlayers[0]);
                         else if (intelligence4 > 15) //40-15 is average
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 2 ? m_Ballcarrier : act[0]);
+                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 2 ? m_Ballcarrier : OffensivePlayers[0]);
                         else //Lower half, slow thinkers
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds ? m_Ballcarrier : act[0]);
+                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds ? m_Ballcarrier : OffensivePlayers[0]);
                     }
                     else if (action == StringTable.Get(-68974673))
                     {
@@ -468,9 +468,9 @@ public static partial class GameFlow
                         // overrides any result once the carrier is past the start.
                         int intelligence = ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus;
                         if (intelligence > 25)
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 3 ? m_Ballcarrier : act[1]);
+                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 3 ? m_Ballcarrier : OffensivePlayers[1]);
                         else if (intelligence < 5)
-                            def.TargetPlayer = act[0];
+                            def.TargetPlayer = OffensivePlayers[0];
                         if (m_Ballcarrier.Y > DefaultPlayClockSeconds) //Run Blitz
                             def.TargetPlayer = m_Ballcarrier;
                     }
@@ -600,27 +600,27 @@ public static partial class GameFlow
         {
             if (StopRun)
             {
-                DescribePlay(m_Game, String.Format(StringTable.Get(-68976576), m_Ballcarrier.ShortName), true, CurrentPlay, yardsGainedOnPlay, false);
+                CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976576), m_Ballcarrier.ShortName), true, CurrentPlay, yardsGainedOnPlay, false);
             }
             else if (!Touchdown)
             {
                 // tackler is set here, because the loop can end without a touchdown or
                 // out-of-bounds only through a tackle.
-                DescribePlay(m_Game, String.Format(StringTable.Get(-68976604), m_Ballcarrier.ShortName, tackler.ShortName), true, CurrentPlay, yardsGainedOnPlay, false);
+                CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976604), m_Ballcarrier.ShortName, tackler.ShortName), true, CurrentPlay, yardsGainedOnPlay, false);
             }
             else
             {
-                DescribePlay(m_Game, String.Format(StringTable.Get(-68976576), m_Ballcarrier.FullName), true, CurrentPlay, yardsGainedOnPlay, false);
+                CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976576), m_Ballcarrier.FullName), true, CurrentPlay, yardsGainedOnPlay, false);
             }
         }
         else
         {
             if (StopRun)
-                DescribePlay(m_Game, String.Format(StringTable.Get(-68976615), m_Ballcarrier.ShortName, yardsGainedOnPlay), true, CurrentPlay, yardsGainedOnPlay, false);
+                CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976615), m_Ballcarrier.ShortName, yardsGainedOnPlay), true, CurrentPlay, yardsGainedOnPlay, false);
             else if (!Touchdown)
-                DescribePlay(m_Game, String.Format(StringTable.Get(-68976394), m_Ballcarrier.ShortName, yardsGainedOnPlay, tackler.ShortName), true, CurrentPlay, yardsGainedOnPlay, false);
+                CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976394), m_Ballcarrier.ShortName, yardsGainedOnPlay, tackler.ShortName), true, CurrentPlay, yardsGainedOnPlay, false);
             else
-                DescribePlay(m_Game, String.Format(StringTable.Get(-68976615), m_Ballcarrier.FullName, yardsGainedOnPlay), true, CurrentPlay, yardsGainedOnPlay, false);
+                CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976615), m_Ballcarrier.FullName, yardsGainedOnPlay), true, CurrentPlay, yardsGainedOnPlay, false);
         }
 
         // After a touchdown DefaultPlayClockSeconds is 300, so the term subtracted from the yards
@@ -650,8 +650,9 @@ public static partial class GameFlow
             if (fumb == true)
             {
                 //Fumble Recovery
-                var mixed = act.Concat(DefensivePlayers);
+                var mixed = OffensivePlayers.Concat(DefensivePlayers);
                 List<Player> FumbleRecovered = mixed.Where(p => p.PlayerTraits == PlayerTraits.HandSmasher || p.PlayerTraits == PlayerTraits.BallHawk || p.PlayerTraits == PlayerTraits.BoxSafety).ToList();
+                if (FumbleRecovered.Count == 0) FumbleRecovered = mixed.ToList();
                 Player p2 = FumbleRecovered[ActionSequenceFactory.RandomBetween(0, FumbleRecovered.Count - 1)];
                 if (!IsOvertimeEnabled)
                 {
@@ -674,7 +675,7 @@ public static partial class GameFlow
 
                 // Only an offensive recovery goes on to the final description. A defensive
                 // recovery returns before it, through CreateTurnover.
-                if (act.Contains(p2))
+                if (OffensivePlayers.Contains(p2))
                 {
                     //Fumble recovered by Offense
                     DescribePlay(m_Game, String.Format(StringTable.Get(-68976476), m_Ballcarrier.ShortName, p2.ShortName), CurrentPlay);

@@ -28,32 +28,32 @@ public static partial class GameFlow
 
 			ActionSequenceFactory.hoz(game.DefensiveTeam, scenario);
 
-			ahc(offensivePlay, defensivePlay, game);
+			SetRunningPlay(offensivePlay, defensivePlay, game);
 
-			ahd(act, offensivePlay, game, offensivePlay.Type == "defensive");
+			AssignPlayActions(OffensivePlayers, offensivePlay, game, offensivePlay.Type == "defensive");
 
-			ahd(DefensivePlayers, defensivePlay, game, offensivePlay.Type == "defensive");
+			AssignPlayActions(DefensivePlayers, defensivePlay, game, offensivePlay.Type == "defensive");
 
 			return scenario;
 		}))();
 
 		// Setup Play Data to Record 
 		var playData = new PlayData() { DisplayTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = offensivePlay.Formation.ToString(), OffensivePlayName = offensivePlay.Name, DefensiveFormation = defensivePlay.Formation.ToString(), DefensivePlayName = defensivePlay.Name, GameID = game.GameID, OffensiveStats = new List<string>(), DefensiveStats = new List<string>() };
-		foreach (var player in act)
+		foreach (var player in OffensivePlayers)
 			playData.OffensiveStats.Add(player.GameStats.ShortPerformanceDisplay(player, false, false));
 		foreach (var player in DefensivePlayers)
 			playData.DefensiveStats.Add(player.GameStats.ShortPerformanceDisplay(player, false, false));
 		game.GamePlayData.Add(playData);
 
 		// A penalty before the snap ends the method before any ball carrier is set.
-		if (agt(game, "offside_against", "defensive", 0, playData))
+		if (Injuries(game, "offside_against", "defensive", 0, playData))
 			return;
 
 		// Set QB with Ball
 		var state = new PlayState();
-		// act[0] is the quarterback and act[1] the back. The play needs at least two offensive
+		// OffensivePlayers[0] is the quarterback and OffensivePlayers[1] the back. The play needs at least two offensive
 		// players.
-		state.BallCarrier = act[0];
+		state.BallCarrier = OffensivePlayers[0];
 
 		state.BallCarrier.HasBall = true;
 
@@ -65,13 +65,13 @@ public static partial class GameFlow
 			afz(game, 3, 7);
 
 		// Select Primary Receiver
-		var targetPlayer = afm(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
+		var targetPlayer = GetPlayerByPosition(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
 
 		Player endOfScrimmagePlayer = null; // Player who ended the play
-		var quarterback = act[0];
+		var quarterback = OffensivePlayers[0];
 
 		foreach (var defender in DefensivePlayers.Where(candidate => candidate.CurrentAction.Equals(StringTable.gvj(-68974620), StringComparison.OrdinalIgnoreCase)))
-			defender.TargetPlayer = ahg(defender);
+			defender.TargetPlayer = SelectDefensiveBlocker(defender);
 
 		int openness = ahm(defensivePlay.IsBlitz, quarterback, targetPlayer, defensivePlay, offensivePlay, game);
 		int morale = AppState.ActiveLeague.PersonalitiesEnabled ? quarterback.Personality.Morale : 90;
@@ -79,7 +79,7 @@ public static partial class GameFlow
 		// Check for blitz and adjust target player if the quarterback reads it
 		if (ActionSequenceFactory.RandomBetween(1, 200) < quarterback.Attributes.Intelligence + quarterback.Experience + morale / 10 && openness < 51)
 		{
-			var alternateTarget = afm(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
+			var alternateTarget = GetPlayerByPosition(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
 			if (ahm(defensivePlay.IsBlitz, quarterback, alternateTarget, defensivePlay, offensivePlay, game) > openness)
 			{
 				targetPlayer = alternateTarget;
@@ -95,19 +95,19 @@ public static partial class GameFlow
 			// 80 gives about 10.
 			if (defensivePlay.IsBlitz && ActionSequenceFactory.RandomBetween(1, 100) < quarterback.Intelligence / 8)
 			{
-				// The back is kept in to block, so the target is redrawn until afm returns someone
-				// other than act[1].
-				while (targetPlayer.PlayerID == act[1].PlayerID)
-					targetPlayer = afm(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
+				// The back is kept in to block, so the target is redrawn until GetPlayerByPosition returns someone
+				// other than OffensivePlayers[1].
+				while (targetPlayer.PlayerID == OffensivePlayers[1].PlayerID)
+					targetPlayer = GetPlayerByPosition(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
 
 				// Keep the back in to pick up the blitz
-				var firstAction = act[1].Actions[0];
-				act[1].Actions.Clear();
-				act[1].Actions.Add(firstAction);
+				var firstAction = OffensivePlayers[1].Actions[0];
+				OffensivePlayers[1].Actions.Clear();
+				OffensivePlayers[1].Actions.Add(firstAction);
 				// The back keeps his first action, then holds his X and moves to 3 units (one
 				// yard) behind the line.
-				act[1].Actions.Add(new Action(false, "run", 0, 0, act[1].X, (float)(DefaultPlayClockSeconds - 3)));
-				act[1].Actions.Add(new Action(false, StringTable.gvj(-68957795), 1, 3, 0f, 0f));
+				OffensivePlayers[1].Actions.Add(new Action(false, "run", 0, 0, OffensivePlayers[1].X, (float)(DefaultPlayClockSeconds - 3)));
+				OffensivePlayers[1].Actions.Add(new Action(false, StringTable.gvj(-68957795), 1, 3, 0f, 0f));
 			}
 		}
 
@@ -125,16 +125,16 @@ public static partial class GameFlow
 			// Increment number of cycles
 			cycles++;
 
-			// afy runs on cycles divisible by 2 or 3, which is four of every six cycles.
+			// CalculateFirstDownYard runs on cycles divisible by 2 or 3, which is four of every six cycles.
 			if (cycles % 2 == 0 || cycles % 3 == 0)
 			{
-				afy(game, 1);
+				CalculateFirstDownYard(game, 1);
 			}
 
 			// ============================================================================================
 			// Part 1: Adjust Player Coordinates for the offense
 			// ============================================================================================
-			foreach (var player in act)
+			foreach (var player in OffensivePlayers)
 			{
 				bool continueAction = false;
 				// Only the first incomplete action runs in a cycle. The break stops the scan after
@@ -186,7 +186,7 @@ public static partial class GameFlow
 								if (!IsOvertimeEnabled)
 									targetPlayer.GameStats.DroppedPasses += 1;
 
-								aga(game, string.Format("{0} to {1} - was dropped", state.BallCarrier.ShortName, targetPlayer.ShortName), true, playData, 0, false);
+								CommentaryMessage(game, string.Format("{0} to {1} - was dropped", state.BallCarrier.ShortName, targetPlayer.ShortName), true, playData, 0, false);
 							}
 							else
 							{
@@ -198,12 +198,12 @@ public static partial class GameFlow
 								GamePlan defensePlan = game.DefensiveTeam.ActiveGamePlan;
 
 								int defenderBonus = 0;
-								if (defensePlan.LBRole == LBRole.Coverage && ahh(targetPlayer).Position == Position.LB)
+								if (defensePlan.LBRole == LBRole.Coverage && FindClosePlayer(targetPlayer).Position == Position.LB)
 									defenderBonus += 10;
 								if (defensePlan.DefenseFocus == SchemeFocus.Pass)
 									defenderBonus += 5;
 
-								var coveringDefender = ahh(targetPlayer);
+								var coveringDefender = FindClosePlayer(targetPlayer);
 
 								if (coveringDefender.PlayerTraits == PlayerTraits.Centerfielder)
 									defenderBonus += 5;
@@ -222,11 +222,11 @@ public static partial class GameFlow
 									if (!IsOvertimeEnabled)
 										coveringDefender.GameStats.PassesDefensed += 1;
 
-									aga(game, string.Format("{0} to {1} - incomplete, defensed by {2} - bumped 200 points", state.BallCarrier.ShortName, targetPlayer.ShortName, coveringDefender.ShortName), true, playData, 0, false);
+									CommentaryMessage(game, string.Format("{0} to {1} - incomplete, defensed by {2} - bumped 200 points", state.BallCarrier.ShortName, targetPlayer.ShortName, coveringDefender.ShortName), true, playData, 0, false);
 								}
 								else
 								{
-									aga(game, string.Format("{0} to {1} - incomplete", state.BallCarrier.ShortName, targetPlayer.ShortName), true, playData, 0, false);
+									CommentaryMessage(game, string.Format("{0} to {1} - incomplete", state.BallCarrier.ShortName, targetPlayer.ShortName), true, playData, 0, false);
 								}
 							}
 
@@ -238,9 +238,9 @@ public static partial class GameFlow
 
 							BallWentOutOfBounds = true;
 
-							agb(game, playData);
+							DescribePlay(game, playData);
 
-							agz(game, offensivePlay.Type, quarterback, 0, null, playData);
+							ShouldPunsSimulate(game, offensivePlay.Type, quarterback, 0, null, playData);
 							// Returning here skips the frame loop and the end-of-play tally, so
 							// nothing after this line runs for a dropped or defensed pass.
 							return;
@@ -345,7 +345,7 @@ public static partial class GameFlow
 										{
 											if (player.Y - DefaultPlayClockSeconds > 15f)
 											{
-												var tPlayer = ahh(player);
+												var tPlayer = FindClosePlayer(player);
 												if (tPlayer.Y > player.Y)
 												{
 													int randomRight = ActionSequenceFactory.RandomBetween(3, 10);
@@ -436,7 +436,7 @@ public static partial class GameFlow
 					var action = player.CurrentAction;
 
 					// Weak linebackers may hesitate early in the play
-					if (cycles <= 5 && aho(DefensivePlayers.IndexOf(player), defensivePlay.Formation) == Position.LB)
+					if (cycles <= 5 && GetYPosition(DefensivePlayers.IndexOf(player), defensivePlay.Formation) == Position.LB)
 					{
 						int linebackerSkill = player.GetPositionSkill(Position.LB);
 						if (linebackerSkill < 60 && ActionSequenceFactory.RandomBetween(1, player.Intelligence) < 15)
@@ -453,13 +453,13 @@ public static partial class GameFlow
 							player.TargetPlayer = targetPlayer;
 						else if (state.BallCarrier.Y > DefaultPlayClockSeconds)
 							player.TargetPlayer = state.BallCarrier;
-						ahf(player, cycles, offensivePlay);
+						CreateRunningPlaysDefense(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974634))
 					{
 						// Run to where the ball was thrown
 						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : state.BallCarrier;
-						ahf(player, cycles, offensivePlay);
+						CreateRunningPlaysDefense(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974647))
 					{
@@ -480,13 +480,13 @@ public static partial class GameFlow
 						}
 						else if (coverRoll < 10)
 						{
-							player.TargetPlayer = ahg(player);
+							player.TargetPlayer = SelectDefensiveBlocker(player);
 						}
 						else if (state.BallCarrier.Y > DefaultPlayClockSeconds)
 						{
 							player.TargetPlayer = state.BallCarrier;
 						}
-						ahf(player, cycles, offensivePlay);
+						CreateRunningPlaysDefense(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974673))
 					{
@@ -514,26 +514,26 @@ public static partial class GameFlow
 
 									if (isRight)
 									{
-										zone = act.OrderByDescending(receiver => receiver.X).FirstOrDefault(ajc);
+										zone = OffensivePlayers.OrderByDescending(receiver => receiver.X).FirstOrDefault(ajc);
 									}
 									if (!isRight)
 									{
-										zone = act.OrderBy(receiver => receiver.X).FirstOrDefault(receiver => receiver.X < 90f && receiver.Y < DefaultPlayClockSeconds + 10);
+										zone = OffensivePlayers.OrderBy(receiver => receiver.X).FirstOrDefault(receiver => receiver.X < 90f && receiver.Y < DefaultPlayClockSeconds + 10);
 									}
 									if (zone != null)
 										player.TargetPlayer = zone;
 								}
 								catch
 								{
-									// Any exception while choosing a receiver falls back to ahg.
-									player.TargetPlayer = ahg(player);
+									// Any exception while choosing a receiver falls back to SelectDefensiveBlocker.
+									player.TargetPlayer = SelectDefensiveBlocker(player);
 								}
 							}
 							else
 								player.TargetPlayer = targetPlayer;
 						}
 
-						ahf(player, cycles, offensivePlay);
+						CreateRunningPlaysDefense(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974664))
 					{
@@ -556,9 +556,9 @@ public static partial class GameFlow
 								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, DefaultPlayClockSeconds + 20 - player.Y));
 						}
 						else
-							player.TargetPlayer = ahg(player);
+							player.TargetPlayer = SelectDefensiveBlocker(player);
 
-						ahf(player, cycles, offensivePlay);
+						CreateRunningPlaysDefense(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974715))
 					{
@@ -576,9 +576,9 @@ public static partial class GameFlow
 						else if (ActionSequenceFactory.RandomBetween(1, 100) > 80)
 							player.Actions.Add(new Action(false, "man_cover", 0, 3, (float)ActionSequenceFactory.RandomBetween(-2, 2), (float)ActionSequenceFactory.RandomBetween(-2, 2)));
 						else
-							player.TargetPlayer = ahg(player);
+							player.TargetPlayer = SelectDefensiveBlocker(player);
 
-						ahf(player, cycles, offensivePlay);
+						CreateRunningPlaysDefense(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974686))
 					{
@@ -588,15 +588,15 @@ public static partial class GameFlow
 						if (!holdForRun)
 						{
 							player.TargetPlayer = quarterback;
-							ahf(player, cycles, offensivePlay);
+							CreateRunningPlaysDefense(player, cycles, offensivePlay);
 						}
 					}
 					else if (currentAction == StringTable.gvj(-68974702))
 					{
 						// Before a catch the rusher goes after the quarterback on a roll above 40,
-						// otherwise act[1].
-						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : ActionSequenceFactory.RandomBetween(1, 100) > 40 ? quarterback : act[1];
-						ahf(player, cycles, offensivePlay);
+						// otherwise OffensivePlayers[1].
+						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : ActionSequenceFactory.RandomBetween(1, 100) > 40 ? quarterback : OffensivePlayers[1];
+						CreateRunningPlaysDefense(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68957795))
 					{
@@ -635,17 +635,17 @@ public static partial class GameFlow
 			{
 				foreach (var thisPlayer in DefensivePlayers)
 				{
-					if (state.BallCarrier.CollidesWith(thisPlayer) && ags(game, thisPlayer, state.BallCarrier, offensivePlay, defensivePlay))
+					if (state.BallCarrier.CollidesWith(thisPlayer) && DetermineFumble(game, thisPlayer, state.BallCarrier, offensivePlay, defensivePlay))
 					{
 						// This uses the same spot formula as the final yardage, so a penalty on
 						// the tackle is spotted where the carrier is.
 						int spotYards = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - DefaultPlayClockSeconds) / 3d);
 						if (passThrown)
 						{
-							if (agt(game, StringTable.gvj(-68976528), "defensive", spotYards, playData))
+							if (Injuries(game, StringTable.gvj(-68976528), "defensive", spotYards, playData))
 								return;
 						}
-						else if (agt(game, StringTable.gvj(-68976528), StringTable.gvj(-68978460), spotYards, playData))
+						else if (Injuries(game, StringTable.gvj(-68976528), StringTable.gvj(-68978460), spotYards, playData))
 						{
 							return;
 						}
@@ -732,7 +732,7 @@ public static partial class GameFlow
 										}
 									}
 
-									agv(game, quarterback, playData);
+									RunningFumble(game, quarterback, playData);
 								}
 							}
 							else if (!IsOvertimeEnabled)
@@ -749,7 +749,7 @@ public static partial class GameFlow
 
 						// Only one defender is processed per cycle, because the scan stops at the
 						// first successful tackle whether or not it forces a fumble.
-						if (interception || thrownAway || !agq(game, thisPlayer, state.BallCarrier, passThrown))
+						if (interception || thrownAway || !FumbleCheck(game, thisPlayer, state.BallCarrier, passThrown))
 							break;
 
 						// Fumble forced on the tackle
@@ -762,7 +762,7 @@ public static partial class GameFlow
 						}
 
 						fumble = true;
-						agv(game, state.BallCarrier, playData);
+						RunningFumble(game, state.BallCarrier, playData);
 						break;
 					}
 					else
@@ -804,22 +804,22 @@ public static partial class GameFlow
 			{
 				if (runout)
 				{
-					aga(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
+					CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
 				}
 				else if (!more)
 				{
-					aga(game, string.Format("{0} - attempted a run, but is tackled by {1}", state.BallCarrier.ShortName, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
+					CommentaryMessage(game, string.Format("{0} - attempted a run, but is tackled by {1}", state.BallCarrier.ShortName, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 				}
 				else
 				{
-					aga(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
+					CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
 				}
 			}
 			else if (state.BallCarrier.Y < DefaultPlayClockSeconds)
 			{
 				if (runout)
 				{
-					aga(game, string.Format("{0} - ran out of bounds, ball spotted {1} yards behind the LOS", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
+					CommentaryMessage(game, string.Format("{0} - ran out of bounds, ball spotted {1} yards behind the LOS", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
 				}
 				else if (thrownAway)
 				{
@@ -827,66 +827,66 @@ public static partial class GameFlow
 					playData.BallStart = new PlayerCoordinate { X = Convert.ToInt16(state.BallCarrier.X), Y = Convert.ToInt16(state.BallCarrier.Y) };
 					// The throw-away is drawn to the nearer sideline, 35 units downfield.
 					playData.BallEnd = new PlayerCoordinate { X = Convert.ToInt16(state.BallCarrier.X > 90f ? 180 : 0), Y = Convert.ToInt16(state.BallCarrier.Y + 35f) };
-					aga(game, string.Format("{0} - QB threw the ball away", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
+					CommentaryMessage(game, string.Format("{0} - QB threw the ball away", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
 				}
 				else if (!more)
 				{
 					playData.Sack = true;
-					aga(game, string.Format("{0} - sack for {1} yards, play ended by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer), true, playData, yardsAmount, false);
+					CommentaryMessage(game, string.Format("{0} - sack for {1} yards, play ended by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 				}
 				else
 				{
 					playData.Sack = true;
-					aga(game, string.Format("{0} - sack for {1} yards, play ended by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer), true, playData, yardsAmount, false);
+					CommentaryMessage(game, string.Format("{0} - sack for {1} yards, play ended by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 				}
 			}
 			else if (runout)
 			{
-				aga(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
+				CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
 			}
 			else if (!more)
 			{
-				aga(game, string.Format("{0} - made {1} yards before being tackled by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
+				CommentaryMessage(game, string.Format("{0} - made {1} yards before being tackled by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 			}
 			else
 			{
-				aga(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
+				CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
 			}
 		}
 		else if (yardsAmount == 0 && state.BallCarrier.Y > DefaultPlayClockSeconds)
 		{
 			if (runout)
 			{
-				aga(game, string.Format("{0} to {1} - missed", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
+				CommentaryMessage(game, string.Format("{0} to {1} - missed", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
 			}
 			else if (!more && !interception)
 			{
-				aga(game, string.Format("{0} to {1} - pass not caught, deflected by {2} for an incompletion", quarterback.ShortName, targetPlayer.ShortName, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
+				CommentaryMessage(game, string.Format("{0} to {1} - pass not caught, deflected by {2} for an incompletion", quarterback.ShortName, targetPlayer.ShortName, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 			}
 			else if (!interception)
 			{
-				aga(game, string.Format("{0} to {1} - missed", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
+				CommentaryMessage(game, string.Format("{0} to {1} - missed", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
 			}
 			else
 			{
-				aga(game, string.Format("{0} to {1} - pass intercepted", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
+				CommentaryMessage(game, string.Format("{0} to {1} - pass intercepted", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
 			}
 		}
 		else if (runout)
 		{
-			aga(game, string.Format("{0} to {1} - caught, {2} yards", quarterback.ShortName, targetPlayer.ShortName, yardsAmount), true, playData, yardsAmount, false);
+			CommentaryMessage(game, string.Format("{0} to {1} - caught, {2} yards", quarterback.ShortName, targetPlayer.ShortName, yardsAmount), true, playData, yardsAmount, false);
 		}
 		else if (!more && !interception)
 		{
-			aga(game, string.Format("{0} to {1} - caught, {2} yards before being tackled by {3}", quarterback.ShortName, targetPlayer.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
+			CommentaryMessage(game, string.Format("{0} to {1} - caught, {2} yards before being tackled by {3}", quarterback.ShortName, targetPlayer.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 		}
 		else if (!interception)
 		{
-			aga(game, string.Format("{0} to {1} - caught, {2} yards", quarterback.ShortName, targetPlayer.ShortName, yardsAmount), true, playData, yardsAmount, false);
+			CommentaryMessage(game, string.Format("{0} to {1} - caught, {2} yards", quarterback.ShortName, targetPlayer.ShortName, yardsAmount), true, playData, yardsAmount, false);
 		}
 		else
 		{
-			aga(game, string.Format("{0} to {1} - pass intercepted", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
+			CommentaryMessage(game, string.Format("{0} to {1} - pass intercepted", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
 		}
 
 		if (more)
@@ -895,7 +895,7 @@ public static partial class GameFlow
 		}
 		else
 		{
-			afw(yardsAmount);
+			SetFirstDownYard(yardsAmount);
 		}
 
 		if (passThrown)
@@ -918,10 +918,10 @@ public static partial class GameFlow
 				}
 
 				if (!IsOvertimeEnabled)
-					afl(game);
+					FlipFlopPossesionStat(game);
 
 				// Interceptions return here, so the completion stats below never count them.
-				agm(game, endOfScrimmagePlayer, StringTable.gvj(-68975755), playData);
+				CreateTurnover(game, endOfScrimmagePlayer, StringTable.gvj(-68975755), playData);
 				return;
 			}
 
@@ -956,7 +956,7 @@ public static partial class GameFlow
 
 			if (!more && fumble)
 			{
-				var recoveryCandidates = act.Concat(DefensivePlayers).Where(state.akr).ToList();
+				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.akr).ToList();
 				var mvp = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 				// With personalities on, a recoverer whose Agility plus Competitiveness loses the
 				// roll is redrawn once. The second draw stands.
@@ -968,18 +968,18 @@ public static partial class GameFlow
 
 				// Recovery by the offense lets the play finish normally. Recovery by the defense
 				// is a turnover and returns early.
-				if (act.Contains(mvp))
+				if (OffensivePlayers.Contains(mvp))
 				{
-					agc(game, string.Format("{0} fumbles the ball (forced by the defense), but it is recovered by {1}", state.BallCarrier.ShortName, mvp.ShortName), playData);
+					DescribePlay(game, string.Format("{0} fumbles the ball (forced by the defense), but it is recovered by {1}", state.BallCarrier.ShortName, mvp.ShortName), playData);
 				}
 				else
 				{
 					if (!IsOvertimeEnabled)
 					{
 						state.BallCarrier.GameStats.FumblesLost += 1;
-						afl(game);
+						FlipFlopPossesionStat(game);
 					}
-					agm(game, mvp, "fumbled", playData);
+					CreateTurnover(game, mvp, "fumbled", playData);
 					return;
 				}
 			}
@@ -1000,7 +1000,7 @@ public static partial class GameFlow
 
 			if (fumble)
 			{
-				var recoveryCandidates = act.Concat(DefensivePlayers).Where(state.IsOffensiveRunner).ToList();
+				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsOffensiveRunner).ToList();
 				var fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 				if (AppState.ActiveLeague.PersonalitiesEnabled && ActionSequenceFactory.RandomBetween(1, 150) > fumbleRecoverer.Agility + fumbleRecoverer.Personality.Competitiveness)
 					fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
@@ -1021,26 +1021,26 @@ public static partial class GameFlow
 				if (!IsOvertimeEnabled)
 					fumbleRecoverer.GameStats.RecoveredFumbles += 1;
 
-				if (act.Contains(fumbleRecoverer))
+				if (OffensivePlayers.Contains(fumbleRecoverer))
 				{
-					agc(game, string.Format("{0} fumbles the ball (forced by the defense), but it is recovered by {1}", state.BallCarrier.ShortName, fumbleRecoverer.ShortName), playData);
+					DescribePlay(game, string.Format("{0} fumbles the ball (forced by the defense), but it is recovered by {1}", state.BallCarrier.ShortName, fumbleRecoverer.ShortName), playData);
 				}
 				else
 				{
 					if (!IsOvertimeEnabled)
 					{
 						state.BallCarrier.GameStats.FumblesLost += 1;
-						afl(game);
+						FlipFlopPossesionStat(game);
 					}
-					agm(game, fumbleRecoverer, "fumbled", playData);
+					CreateTurnover(game, fumbleRecoverer, "fumbled", playData);
 					return;
 				}
 			}
 		}
 
-		agb(game, playData);
+		DescribePlay(game, playData);
 		// When the ball reaches the end zone, DefaultPlayClockSeconds was set to 300 above, so the
 		// subtracted term is zero and yardsAmount passes through unchanged.
-		agz(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (DefaultPlayClockSeconds - 300), endOfScrimmagePlayer, playData);
+		ShouldPunsSimulate(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (DefaultPlayClockSeconds - 300), endOfScrimmagePlayer, playData);
 	}
 }

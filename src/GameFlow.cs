@@ -236,23 +236,23 @@ public static partial class GameFlow
             return;
         if (playType == StringTable.gvj(-68978661))
         {
-            agf(a, offensePlay, defensePlay);
-            agu(a, a.GamePlayData.Last());
+            BlockPass(a, offensePlay, defensePlay);
+            CheckForSafetyOrTouchBackAfterKickOff(a, a.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68978460))
         {
             SimulatePlay(a, offensePlay, defensePlay);
-            agu(a, a.GamePlayData.Last());
+            CheckForSafetyOrTouchBackAfterKickOff(a, a.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68969802))
         {
-            agg(a);
+            KickOff(a);
             // Both kick branches mark the ball out of bounds, unlike the two play branches above.
             BallWentOutOfBounds = true;
         }
         else if (playType == StringTable.gvj(-68969823))
         {
-            agn(a);
+            Punt(a);
             BallWentOutOfBounds = true;
         }
     }
@@ -291,16 +291,16 @@ public static partial class GameFlow
 			switch(CurrentQuarter)
 			{
 				case 1:
-                    aga(a, StringTable.gvj(-68975467), true, pd, 0, false);
+                    CommentaryMessage(a, StringTable.gvj(-68975467), true, pd, 0, false);
 					break;
 				case 2:
-                    aga(a, StringTable.gvj(-68975247), true, pd, 0, false);
+                    CommentaryMessage(a, StringTable.gvj(-68975247), true, pd, 0, false);
 					break;
 				case 3:
-                    aga(a, StringTable.gvj(-68975284), true, pd, 0, false);
+                    CommentaryMessage(a, StringTable.gvj(-68975284), true, pd, 0, false);
 					break;
 				case 4:
-                    aga(a, StringTable.gvj(-68975320), true, pd, 0, false);
+                    CommentaryMessage(a, StringTable.gvj(-68975320), true, pd, 0, false);
 					break;
 			}
             
@@ -347,7 +347,7 @@ public static partial class GameFlow
                 }
                 #endregion
 
-                agh(a);
+                SaveGame(a);
             }
 
             if (i == 3)
@@ -396,19 +396,19 @@ public static partial class GameFlow
                 a.HomeTimeOuts = 3;
                 a.AwayTimeOuts = 3;
 
-                agh(a);
+                SaveGame(a);
             }
 
             while (PlayClock > 0)
             {
                 // while game clock is above 0
-                var a2 = afp(a, StringTable.gvj(-68986991));
-                var b2 = afp(a, StringTable.gvj(-68987005));
+                var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
+                var b2 = ChoosePlayType(a, StringTable.gvj(-68987005));
                 if (a.OffensiveTeam.CallPlays)
                 {
                     AppState.GameConsole.TellMeTheUsersPlay(a.OffensiveTeam, StringTable.gvj(-68986991));
                     // Waits for the UI to return a play. If CallPlays is switched off while
-                    // waiting, the afp pick made above stands.
+                    // waiting, the ChoosePlayType pick made above stands.
                     while (AppState.GameConsole.GetTheUsersPlay() == null && a.OffensiveTeam.CallPlays)
                     {
                         Application.DoEvents();
@@ -420,8 +420,8 @@ public static partial class GameFlow
                 }
                 else
                 {
-                    // ahr runs only for a side the computer is calling.
-                    ahr(a, StringTable.gvj(-68986991));
+                    // UpdatePlayCallingStats runs only for a side the computer is calling.
+                    UpdatePlayCallingStats(a, StringTable.gvj(-68986991));
                 }
                 if (a.DefensiveTeam.CallPlays)
                 {
@@ -437,9 +437,9 @@ public static partial class GameFlow
                 }
                 else
                 {
-                    ahr(a, StringTable.gvj(-68987005));
+                    UpdatePlayCallingStats(a, StringTable.gvj(-68987005));
                 }
-                afx(a);
+                ResetTime(a);
                 RunPlay(a, a2, b2);
 			}
             // end of regulation time (end of quarter)
@@ -463,10 +463,10 @@ public static partial class GameFlow
                     a.Overtime = true;
                     var data2 = new PlayData();
                     a.GamePlayData.Add(data2);
-                    aga(a, StringTable.gvj(-68975353), true, data2, 0, false);
+                    CommentaryMessage(a, StringTable.gvj(-68975353), true, data2, 0, false);
                     #region Kickers
 
-                    agh(a);
+                    SaveGame(a);
                     #endregion
                     // loop until no time on game clock
                     while (PlayClock > 0 && a.HomeScore == a.AwayScore)
@@ -474,12 +474,12 @@ public static partial class GameFlow
                     
                         #region Play Select
 
-                        afx(a);
-                        // Overtime plays always come from afp. Human play calling applies only to
+                        ResetTime(a);
+                        // Overtime plays always come from ChoosePlayType. Human play calling applies only to
                         // regulation.
-                        var a2 = afp(a, StringTable.gvj(-68986991));
+                        var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
                         var b2 =
-                            afp(a, StringTable.gvj(-68987005));
+                            ChoosePlayType(a, StringTable.gvj(-68987005));
 
                         RunPlay(a, a2, b2);
                         #endregion
@@ -502,13 +502,13 @@ public static partial class GameFlow
                     a.Overtime = true;
 					var data2 = new PlayData();
                     a.GamePlayData.Add(data2);
-                    aga(a, StringTable.gvj(-68975353), true, data2, 0, false);
+                    CommentaryMessage(a, StringTable.gvj(-68975353), true, data2, 0, false);
 					#region Kickers
 
-                    agj(a);
+                    ResetTimeForOT(a);
 					#endregion
 					IsOvertimeDecided = false;
-                    // The starting team is whichever team agj leaves on offense. Each period's
+                    // The starting team is whichever team ResetTimeForOT leaves on offense. Each period's
                     // pair of possessions is measured from it.
                     OvertimeStartTeamId = a.OffensiveTeam.TeamID;
 					// loop until no time on game clock
@@ -540,9 +540,9 @@ public static partial class GameFlow
                             IsOvertimeOpponentTurn = true;
                         }
                         #region Play Select
-                        afx(a);
-                        var a2 = afp(a, StringTable.gvj(-68986991));
-                        var b2 = afp(a, StringTable.gvj(-68987005));
+                        ResetTime(a);
+                        var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
+                        var b2 = ChoosePlayType(a, StringTable.gvj(-68987005));
 
                         RunPlay(a, a2, b2);
                         #endregion

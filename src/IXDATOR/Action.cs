@@ -25,5 +25,7 @@ namespace IXDATOR
         public EngageTarget Target { get; set; }
         public float X { get; set; }
         public float Y { get; set; }
+        /// <summary>The frames the player has spent on this step so far.</summary>
+        public int Frames { get; set; }
     }
 }

@@ -115,6 +115,7 @@ namespace IXDATOR
             coach.Salary = GetReSignSalary(coach, team);
             coach.WantsNewContract = coach.ContractYears == 1;
             coach.SeasonStats = new PlayerStats(league.CurrentSeason, null, null);
+            coach.GeneratePlaybooks();
             return coach;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using IXDATOR.Enums;
 using ProtoBuf;
 
@@ -13,5 +14,10 @@ namespace IXDATOR
         [ProtoMember(2)] public string Name { get; set; }
         [ProtoMember(3)] public Formation Formation { get; set; }
         [ProtoMember(4)] public bool IsBlitz { get; set; }
+        /// <summary>
+        /// The movement (a sequence name of ActionSequenceFactory) of each of the formation's 11
+        /// slots, by slot; empty for a slot with none.
+        /// </summary>
+        [ProtoMember(5)] public List<string> Movements { get; set; } = new List<string>();
     }
 }

@@ -38,6 +38,18 @@ namespace IXDATOR
         [ProtoMember(15)] public bool Interception { get; set; }
         [ProtoMember(16)] public bool Incompletion { get; set; }
         [ProtoMember(17)] public bool Sack { get; set; }
+        /// <summary>What happened, one line per remark.</summary>
+        [ProtoMember(18)] public string Description { get; set; }
+        // The situation at the snap: quarter (5 is overtime), seconds left, down, yards to go and
+        // the line of scrimmage (field units, 0 to 300, towards the offense's goal).
+        [ProtoMember(19)] public int Quarter { get; set; }
+        [ProtoMember(20)] public int TimeLeft { get; set; }
+        [ProtoMember(21)] public int Down { get; set; }
+        [ProtoMember(22)] public int Distance { get; set; }
+        [ProtoMember(23)] public int YardLine { get; set; }
+        [ProtoMember(24)] public int Yards { get; set; }
+        /// <summary>The ball changed hands on the play.</summary>
+        [ProtoMember(25)] public bool Turnover { get; set; }
 
         public int OffensiveTeamID
         {

@@ -1,43 +1,17 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using IXDATOR;
 using IXDATOR.Enums;
 using Xunit;
 
 public class SeasonTests
 {
-	// Sets a result by hand as ApplyGameResults would, until GameFlow.SimulateGame plays games here.
-	private static void Play(Game game)
-	{
-		League league = AppState.ActiveLeague;
-		game.HomeScore1Q = ActionSequenceFactory.RandomBetween(0, 35);
-		game.AwayScore1Q = ActionSequenceFactory.RandomBetween(0, 35);
-		if (game.HomeScore == game.AwayScore)
-			game.HomeScore4Q = 3;
-		Team winner = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-		Team loser = winner == game.HomeTeam ? game.AwayTeam : game.HomeTeam;
-		winner.SeasonStats.Wins++;
-		loser.SeasonStats.Losses++;
-		game.HomeTeam.SeasonStats.PointsFor += game.HomeScore;
-		game.AwayTeam.SeasonStats.PointsFor += game.AwayScore;
-		winner.Players.ForEach(p => p.SeasonStats.Wins++);
-		game.Simmed = true;
-		if (game.BowlGameType == BowlType.SemiFinal)
-			PlayoffScheduler.exs(game);
-		if (game.GameType == GameType.BowlGame && game.BowlGameType == BowlType.Championship)
-			league.Schedule.ChampionshipWinner = winner.TeamID;
-		if (game.GameType == GameType.BowlGame && game.BowlGameType == BowlType.Regular)
-		{
-			league.UpdateRankings();
-			league.Schedule.ProcessYearEndReports();
-			league.State = LeagueState.EndOfYearAwards;
-		}
-	}
-
 	// The scoreboard's sim link (GameScoreboardPanel) on the game.
 	private static void SimLink(Game game)
 	{
-		Play(game);
+		GameFlow.SimulateGame(game);
+		Assert.True(game.Simmed);
 		League league = AppState.ActiveLeague;
 		if (league.Schedule.CheckWeekDone(game.WeekNumber, null) && !league.Schedule.SeasonComplete())
 		{
@@ -65,6 +39,7 @@ public class SeasonTests
 	public void PlayedWeekAdvancesWithRankingsUpdated()
 	{
 		League league = League.NewLeague(League.DefaultDataFile);
+		league.Teams.ForEach(t => t.CPURun = true);
 		List<Game> week = league.Schedule.Games.Where(g => g.WeekNumber == 1).ToList();
 		week.Take(week.Count - 1).ToList().ForEach(SimLink);
 		Assert.Equal(1, league.CurrentWeek);
@@ -81,7 +56,7 @@ public class SeasonTests
 	}
 
 	[Fact]
-	public void SeasonRunsThroughTheBowlsAndChampionshipToANewSeason()
+	public void SeasonRunsThroughTheBowlsAndChampionshipToANewSeasonAndTheThirdIsRefused()
 	{
 		League league = League.NewLeague(League.DefaultDataFile);
 		league.Teams.ForEach(t => t.CPURun = true);
@@ -116,7 +91,8 @@ public class SeasonTests
 		Assert.Contains(league.AllActivePlayers, p => recruits.Contains(p.PlayerID) && p.Experience == 0);
 		Assert.All(league.Teams, t =>
 		{
-			Assert.Equal(53, t.Players.Count);
+			Assert.InRange(t.Players.Count, 53, League.RosterLimit);
+			Assert.Contains(t.Players, p => p.Position == Position.K);
 			Assert.Equal(0, t.Wins);
 			Assert.All(t.Players, p => Assert.NotEqual(-999, p.TrainingCampGains));
 			Coach before = headCoaches[t.TeamID];
@@ -124,5 +100,18 @@ public class SeasonTests
 			Assert.NotNull(t.TeamStaff.OffensiveCoordinator);
 			Assert.NotNull(t.TeamStaff.DefensiveCoordinator);
 		});
+
+		// The second season's end brings the third schedule, whose games the trial refuses.
+		for (Game game; league.Schedules.Count == 2 && (game = NextGame(league)) != null; )
+			SimLink(game);
+		Assert.Equal(3, league.Schedules.Count);
+		Game refused = league.Schedule.Games[0];
+		using (Timer closer = new Timer { Interval = 200 })
+		{
+			closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+			closer.Start();
+			GameFlow.SimulateGame(refused);
+		}
+		Assert.False(refused.Simmed);
 	}
 }

@@ -7,7 +7,7 @@ using IXDATOR.Libraries;
 namespace IXDATOR
 {
     /// <summary>
-    /// The league's weekly work (rankings, recruiting, roster cuts) and the year's end, through
+    /// The league's weekly work (rankings, recruiting) and the year's end, through
     /// the season's states from the awards to a new season.
     /// </summary>
     public partial class League
@@ -58,24 +58,6 @@ namespace IXDATOR
             List<Team> classes = teams.OrderByDescending(t => m_RecruitingClass.Recruits.Where(a => a.TeamID == t.TeamID).Sum(a => a.PlayerValue)).ToList();
             for (int i = 0; i < classes.Count; i++)
                 classes[i].RecruitingCenter.ClassRanking = classes[i].CareerStats.RecruitingClassRank = i + 1;
-        }
-
-        /// <summary>
-        /// Keeps the roster at its size: at each position the least valuable players beyond its
-        /// spots leave the team. The computer cuts its own teams, and the user's only when asked.
-        /// </summary>
-        public void RunRosterCuts(Team team, bool cutUserTeam)
-        {
-            if (!team.CPURun && !cutUserTeam)
-                return;
-            foreach (KeyValuePair<Position, int> spot in RosterSpots)
-            {
-                foreach (Player cut in team.Players.Where(a => a.Position == spot.Key).OrderByDescending(a => a.PlayerValue).Skip(spot.Value).ToList())
-                {
-                    team.Players.Remove(cut);
-                    retiredplayers.Add(cut);
-                }
-            }
         }
 
         /// <summary>
@@ -157,7 +139,7 @@ namespace IXDATOR
                         team.Players.Add(walkOn);
                     }
                 }
-                RunRosterCuts(team, true);
+                RunRosterCuts(team, false);
             }
             StartNewSeason();
         }

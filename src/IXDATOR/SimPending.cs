@@ -1,8 +1,0 @@
-// TEMPORARY: replaced by the simulation branch at merge.
-namespace IXDATOR
-{
-    public partial class Coach
-    {
-        public void GeneratePlaybooks() { }
-    }
-}

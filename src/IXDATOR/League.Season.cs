@@ -7,8 +7,8 @@ using IXDATOR.Libraries;
 namespace IXDATOR
 {
     /// <summary>
-    /// The league's weekly work (rankings, recruiting) and the year's end, through
-    /// the season's states from the awards to a new season.
+    /// The league's weekly work (rankings, recruiting) and the year's end, through the season's
+    /// states from the awards to a new season.
     /// </summary>
     public partial class League
     {

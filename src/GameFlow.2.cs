@@ -180,7 +180,7 @@ public static partial class GameFlow
                 string playType = offensivePlayType.Type;
                 if (playType == StringTable.GetString(-68978661))
                 {
-                    RunPlayOutcome(CurrentGame, offensivePlayType, defensivePlayType);
+                    BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
                     // Last() is the newest PlayData record. It throws only on an empty list, which
                     // the quarter record prevents.
                     CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
@@ -267,7 +267,7 @@ public static partial class GameFlow
                         string playType = offensivePlayType.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            RunPlayOutcome(CurrentGame, offensivePlayType, defensivePlayType);
+                            BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
                             CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
@@ -391,7 +391,7 @@ public static partial class GameFlow
                         string playType = offensivePlayType.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            RunPlayOutcome(CurrentGame, offensivePlayType, defensivePlayType);
+                            BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
                             CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))

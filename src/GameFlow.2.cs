@@ -289,7 +289,7 @@ public static partial class GameFlow
                 }
             }
 
-            // SuddenDeath and Alternative are separate format values, so at most one overtime
+            // SuddenDeath and ExtraPeriods are separate format values, so at most one overtime
             // block runs.
             if (AppState.ActiveLeague.LeagueOvertimeFormat == Enums.OvertimeFormat.ExtraPeriods)
             {
@@ -417,7 +417,7 @@ public static partial class GameFlow
         }
 
         // Both overtime loops exit only with unequal scores. A tie here means the league format
-        // was neither SuddenDeath nor Alternative. The exception skips ApplyGameResults and leaves
+        // was neither SuddenDeath nor ExtraPeriods. The exception skips ApplyGameResults and leaves
         // the console open.
         if (CurrentGame.HomeScore == CurrentGame.AwayScore)
         {

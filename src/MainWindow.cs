@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using IXDATOR;
+using IXDATOR.Enums;
 
 /// <summary>
 /// The program's main window on the active league.
@@ -17,11 +18,20 @@ public sealed partial class MainWindow : Form
 		ToolStripMenuItem leagueMenu = new ToolStripMenuItem("League");
 		leagueMenu.DropDownItems.Add("Save", null, (s, e) => SaveLeague(AppState.ActiveLeague.FileName));
 		leagueMenu.DropDownItems.Add("Save As...", null, (s, e) => SaveLeague(null));
+		ToolStripItem advance = leagueMenu.DropDownItems.Add("Next Signing Week", null, (s, e) => AdvanceSigningWeek());
+		leagueMenu.DropDownOpening += (s, e) => advance.Enabled = AppState.ActiveLeague.State == LeagueState.StaffSigningWeek1 || AppState.ActiveLeague.State == LeagueState.StaffSigningWeek2;
 		this.menu.Items.Add(leagueMenu);
 		AddReportsMenu(this.menu);
 		this.MainMenuStrip = this.menu;
 		BuildHome();
 		this.Controls.Add(this.menu);
+	}
+
+	/// <summary>Moves the staff signing weeks on, to the new season after the second.</summary>
+	public void AdvanceSigningWeek()
+	{
+		AppState.ActiveLeague.AdvanceSigningWeek();
+		RefreshView();
 	}
 
 	/// <summary>The menus of the league's reports and lists.</summary>

@@ -65,8 +65,16 @@ public class SeasonTests
 		List<int> recruits = league.RecruitingClass.Recruits.Select(r => r.PlayerID).ToList();
 		Dictionary<int, Coach> headCoaches = league.Teams.ToDictionary(t => t.TeamID, t => t.TeamStaff.HeadCoach);
 		int lastWeek = 0;
-		for (Game game; league.Schedules.Count == 1 && (game = NextGame(league)) != null; )
+		while (league.Schedules.Count == 1)
 		{
+			Game game = NextGame(league);
+			if (game == null)
+			{
+				// After the last bowl the year waits in the staff signing weeks until moved on.
+				Assert.Contains(league.State, new[] { LeagueState.StaffSigningWeek1, LeagueState.StaffSigningWeek2 });
+				league.AdvanceSigningWeek();
+				continue;
+			}
 			Assert.True(game.WeekNumber >= lastWeek);
 			lastWeek = game.WeekNumber;
 			if (game.BowlGameType == BowlType.Championship)
@@ -102,8 +110,13 @@ public class SeasonTests
 		});
 
 		// The second season's end brings the third schedule, whose games the trial refuses.
-		for (Game game; league.Schedules.Count == 2 && (game = NextGame(league)) != null; )
-			SimLink(game);
+		for (Game game; league.Schedules.Count == 2; )
+		{
+			if ((game = NextGame(league)) != null)
+				SimLink(game);
+			else
+				league.AdvanceSigningWeek();
+		}
 		Assert.Equal(3, league.Schedules.Count);
 		Game refused = league.Schedule.Games[0];
 		using (Timer closer = new Timer { Interval = 200 })

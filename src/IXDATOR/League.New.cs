@@ -102,6 +102,7 @@ namespace IXDATOR
             }
             league.GenerateRecruitingClass();
             league.schedules.Add(Schedule.Create(league));
+            league.UpdateRankings();
             league.LogIn();
             return league;
         }

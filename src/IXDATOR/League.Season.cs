@@ -61,11 +61,9 @@ namespace IXDATOR
         }
 
         /// <summary>
-        /// The year's end, through the season's states in order: the year's awards are recorded
-        /// and the season's records join the careers; in the staff signing weeks contracts run
-        /// down, coaches whose contracts end leave and the vacant posts are filled; at the end of
-        /// the season the seniors graduate, the signed recruits and walk-ons join their teams and
-        /// the rosters are cut; then a new season begins.
+        /// The year's end: the year's awards are recorded and the season's records join the
+        /// careers; then the first staff signing week opens, in which contracts run down and the
+        /// coaches whose contracts end leave. The signing weeks are left by AdvanceSigningWeek.
         /// </summary>
         public void EndYear()
         {
@@ -108,7 +106,25 @@ namespace IXDATOR
                     coach.WantsNewContract = coach.ContractYears == 1;
                 }
             }
-            state = LeagueState.StaffSigningWeek2;
+        }
+
+        /// <summary>
+        /// Moves the staff signing weeks on: from the first week to the second, in which the
+        /// computer's teams fill their vacant posts; from the second to the end of the season, in
+        /// which every post still vacant is filled, the seniors graduate, the signed recruits and
+        /// walk-ons join their teams and the rosters are cut; then a new season begins.
+        /// </summary>
+        public void AdvanceSigningWeek()
+        {
+            if (state == LeagueState.StaffSigningWeek1)
+            {
+                state = LeagueState.StaffSigningWeek2;
+                foreach (Team team in teams.Where(a => a.CPURun))
+                    team.TeamStaff.CPUFillStaff(team);
+                return;
+            }
+            if (state != LeagueState.StaffSigningWeek2)
+                return;
             foreach (Team team in teams)
                 team.TeamStaff.CPUFillStaff(team);
 

@@ -180,7 +180,7 @@ public static partial class GameFlow
                 string playType = offensivePlayType.Type;
                 if (playType == StringTable.GetString(-68978661))
                 {
-                    RunPlayOutcome(CurrentGame, offensivePlayType, defensivePlayType);
+                    BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
                     // Last() is the newest PlayData record. It throws only on an empty list, which
                     // the quarter record prevents.
                     CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
@@ -267,7 +267,7 @@ public static partial class GameFlow
                         string playType = offensivePlayType.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            RunPlayOutcome(CurrentGame, offensivePlayType, defensivePlayType);
+                            BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
                             CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
@@ -289,7 +289,7 @@ public static partial class GameFlow
                 }
             }
 
-            // SuddenDeath and Alternative are separate format values, so at most one overtime
+            // SuddenDeath and ExtraPeriods are separate format values, so at most one overtime
             // block runs.
             if (AppState.ActiveLeague.LeagueOvertimeFormat == Enums.OvertimeFormat.ExtraPeriods)
             {
@@ -391,7 +391,7 @@ public static partial class GameFlow
                         string playType = offensivePlayType.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            RunPlayOutcome(CurrentGame, offensivePlayType, defensivePlayType);
+                            BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
                             CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
@@ -417,7 +417,7 @@ public static partial class GameFlow
         }
 
         // Both overtime loops exit only with unequal scores. A tie here means the league format
-        // was neither SuddenDeath nor Alternative. The exception skips ApplyGameResults and leaves
+        // was neither SuddenDeath nor ExtraPeriods. The exception skips ApplyGameResults and leaves
         // the console open.
         if (CurrentGame.HomeScore == CurrentGame.AwayScore)
         {

@@ -9,10 +9,10 @@ public sealed partial class NicknameGenerator
 	/// <summary>BuildOfferReport's offer score (fhi), made on first use.</summary>
 	private static Func<SchoolOffer, double> offerScoreSelector;
 
-	/// <summary>Keeps the offers of the schools the user has not visited him with: the computer-run ones.</summary>
+	/// <summary>Keeps the offers on which a school has spent recruiting points.</summary>
 	private static bool fhg(SchoolOffer offer)
 	{
-		return offer.School.CPURun;
+		return offer.RctPts > 0;
 	}
 
 	/// <summary>An offer's weight: its recruiting points, counted by the school's prestige.</summary>

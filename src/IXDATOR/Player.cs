@@ -150,23 +150,7 @@ namespace IXDATOR
         /// <summary>The rating of the skill the player's position calls for.</summary>
         public int Overall
         {
-            get
-            {
-                switch (Position)
-                {
-                    case Position.QB: return (TotalPAS * 3 + TotalSCR) / 4;
-                    case Position.RB: return TotalRUN;
-                    case Position.FB: return (TotalRUN + TotalOFF) / 2;
-                    case Position.WR: return TotalREC;
-                    case Position.TE: return (TotalREC + TotalOFF) / 2;
-                    case Position.T:
-                    case Position.G:
-                    case Position.C: return TotalOFF;
-                    case Position.K:
-                    case Position.P: return TotalFG;
-                    default: return TotalDEF;
-                }
-            }
+            get { return GetPositionSkill(Position); }
         }
 
         public int PlayerRating

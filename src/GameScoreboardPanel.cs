@@ -675,7 +675,8 @@ public sealed class GameScoreboardPanel : PanelBase
         statsLink.TabIndex = 29;
         statsLink.TabStop = true;
         statsLink.Text = "Stats";
-        statsLink.TextAlign = ContentAlignment.MiddleRight;
+        // Mono draws a LinkLabel's right-aligned text outside its bounds, where it can be neither seen nor clicked.
+        statsLink.TextAlign = ContentAlignment.MiddleLeft;
         statsLink.LinkClicked += new LinkLabelLinkClickedEventHandler(delegate (object sender, LinkLabelLinkClickedEventArgs args)
         {
             using (ScoreDetailsForm scoreDetailsForm = new ScoreDetailsForm(game.AwayTeam.School + " @ " + game.HomeTeam.School, game))

@@ -76,17 +76,8 @@ public sealed partial class MainWindow : IScoreboardHost
 		League league = AppState.ActiveLeague;
 		FlowLayoutPanel games = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
 		foreach (Game game in league.Schedule.Games.Where(a => a.WeekNumber == league.CurrentWeek || (league.State == LeagueState.BowlGames && a.GameType == GameType.BowlGame)))
-			games.Controls.Add(GameView(game));
+			games.Controls.Add(new GameScoreboardPanel(game));
 		ShowContent(games);
-	}
-
-	/// <summary>One game of the week: its teams and, once shown, its final score.</summary>
-	private static Control GameView(Game game)
-	{
-		string text = game.Valid ? game.AwayTeam.TeamNameWithRecord + " @ " + game.HomeTeam.TeamNameWithRecord : "___ @ ___";
-		if (game.Simmed && game.ShowScore)
-			text += "   Final: " + game.AwayScore + " - " + game.HomeScore;
-		return new Label { Text = text, Width = 420, Height = 24, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleLeft };
 	}
 
 	/// <summary>The selected team's page.</summary>

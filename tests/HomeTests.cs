@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -133,5 +134,47 @@ public class HomeTests
 		foreach (Form form in new Form[] { new BoxScoreForm("t", html, game), new MatchupForm("t", game), new PlayByPlayForm(game) })
 			using (form)
 				form.Show();
+	}
+
+	private static GameScoreboardPanel Scoreboard(MainWindow window, Game game)
+	{
+		return Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>().Single(a => Field<Game>(a, "game") == game);
+	}
+
+	private static void ClickLink(LinkLabel link)
+	{
+		typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+		Application.DoEvents();
+	}
+
+	[Fact]
+	public void SimLinkPlaysAComputerGameShowsItsFinalScoreAndTheLastGameMovesTheWindowToTheNextWeek()
+	{
+		League league = League.NewLeague(League.DefaultDataFile);
+		using (MainWindow window = ShowMainWindow())
+		{
+			List<Game> week = league.Schedule.Games.Where(g => g.WeekNumber == 1).ToList();
+			Assert.Equal(week, Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>().Select(a => Field<Game>(a, "game")));
+			Game game = week.First(g => g.HomeTeam.CPURun && g.AwayTeam.CPURun);
+			ClickLink(Field<LinkLabel>(Scoreboard(window, game), "actionLink"));
+			Assert.True(game.Simmed);
+			GameScoreboardPanel panel = Scoreboard(window, game);
+			LinkLabel action = Field<LinkLabel>(panel, "actionLink");
+			Assert.Equal("View Final Score", action.Text);
+			ClickLink(action);
+			Assert.Equal(game.HomeScore.ToString(), Field<Label>(panel, "homeTotalLabel").Text);
+			Assert.Equal(game.AwayScore.ToString(), Field<Label>(panel, "awayTotalLabel").Text);
+			Assert.Equal("Box Score", action.Text);
+
+			// The week's last game moves the league on: the window shows the next week's games and the new poll.
+			league.Teams.ForEach(t => t.CPURun = true);
+			foreach (Game next in week.Where(g => !g.Simmed))
+				ClickLink(Field<LinkLabel>(Scoreboard(window, next), "actionLink"));
+			Assert.Equal(2, league.CurrentWeek);
+			Assert.All(Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>(), a => Assert.Equal(2, Field<Game>(a, "game").WeekNumber));
+			Team first = league.Teams.Single(t => t.TeamRank == 1);
+			Assert.Equal(first.TeamNameWithRecord, Field<Label>(Field<TopTeamsPanel>(window, "topTeamsPanel"), "teamLabel1").Text);
+			Assert.Equal(1, first.Wins);
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,7 +31,7 @@ public sealed class PlayByPlayForm : BaseForm
 				play.OffensiveFormation + " " + play.OffensivePlayName,
 				play.DefensiveFormation + " " + play.DefensivePlayName,
 				result,
-				string.Join(" ", play.OffensiveStats.Concat(play.DefensiveStats))
+				(play.Description ?? string.Empty).Replace(Environment.NewLine, " ")
 			}));
 		}
 		this.Controls.Add(plays);

@@ -1,18 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using IXDATOR;
 using Xunit;
 
 public class ConsoleTests
 {
-	private static T Field<T>(object owner, string name)
-	{
-		return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-	}
-
 	/// <summary>Opens the console on the game as the scoreboard does; a timer calls a play from the console's list whenever one is asked for, or closes it after that many calls.</summary>
 	private static HashSet<string> PlayThroughConsole(Game game, int closeAfter)
 	{
@@ -21,8 +15,8 @@ public class ConsoleTests
 		using (GameplayForm form = new GameplayForm(game))
 		using (Timer user = new Timer { Interval = 1 })
 		{
-			ListBox plays = Field<ListBox>(form, "playList");
-			Button call = Field<Button>(form, "callButton");
+			ListBox plays = Ui.Field<ListBox>(form, "playList");
+			Button call = Ui.Field<Button>(form, "callButton");
 			user.Tick += delegate
 			{
 				if (!call.Enabled)

@@ -9,11 +9,6 @@ using Xunit;
 
 public class HomeTests
 {
-	private static T Field<T>(object owner, string name)
-	{
-		return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-	}
-
 	private static void Click(Control control)
 	{
 		typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
@@ -38,15 +33,15 @@ public class HomeTests
 			team.TeamRank = ++rank;
 		using (MainWindow window = ShowMainWindow())
 		{
-			TopTeamsPanel panel = Field<TopTeamsPanel>(window, "topTeamsPanel");
-			Label[] labels = Enumerable.Range(1, 25).Select(i => Field<Label>(panel, "teamLabel" + i)).ToArray();
+			TopTeamsPanel panel = Ui.Field<TopTeamsPanel>(window, "topTeamsPanel");
+			Label[] labels = Enumerable.Range(1, 25).Select(i => Ui.Field<Label>(panel, "teamLabel" + i)).ToArray();
 			Team[] best = league.Teams.OrderBy(a => a.TeamRank).Take(25).ToArray();
 			Assert.Equal(best.Select(a => a.TeamNameWithRecord), labels.Select(a => a.Text));
 			Assert.Equal(best.Select(a => !a.CPURun), labels.Select(a => a.Font.Bold));
 
 			Click(labels[3]);
-			Assert.Equal(best[3], Field<ComboBox>(window, "teamSelector").SelectedItem);
-			Assert.Same(best[3], Field<Team>(Field<Panel>(window, "contentPanel").Controls[0], "team"));
+			Assert.Equal(best[3], Ui.Field<ComboBox>(window, "teamSelector").SelectedItem);
+			Assert.Same(best[3], Ui.Field<Team>(Ui.Field<Panel>(window, "contentPanel").Controls[0], "team"));
 		}
 	}
 
@@ -69,17 +64,17 @@ public class HomeTests
 		}
 		using (MainWindow window = ShowMainWindow())
 		{
-			TeamLeadersPanel panel = Field<TeamLeadersPanel>(window, "teamLeadersPanel");
+			TeamLeadersPanel panel = Ui.Field<TeamLeadersPanel>(window, "teamLeadersPanel");
 			Action<string, Func<PlayerStats, double>, bool> check = (category, value, offense) =>
 			{
 				var ordered = offense ? league.Teams.OrderByDescending(a => value(a.SeasonStats)) : league.Teams.OrderBy(a => value(a.SeasonStats));
-				Assert.Equal(ordered.Take(5).Select(a => a.Abbreviation), Enumerable.Range(1, 5).Select(r => Field<Label>(panel, category + "Leader" + r + "Team").Text));
+				Assert.Equal(ordered.Take(5).Select(a => a.Abbreviation), Enumerable.Range(1, 5).Select(r => Ui.Field<Label>(panel, category + "Leader" + r + "Team").Text));
 			};
 			check("Points", a => a.PointsForPerGame, true);
 			check("Yards", a => a.YardsForPerGame, true);
 			check("Passing", a => a.PassingYardsPerGame, true);
 			check("Rushing", a => a.RushingYardsPerGame, true);
-			Click(Field<Label>(panel, "DefenseLabel"));
+			Click(Ui.Field<Label>(panel, "DefenseLabel"));
 			check("Points", a => a.PointsAgainstPerGame, false);
 			check("Yards", a => a.YardsAgainstPerGame, false);
 			check("Passing", a => a.PassingYardsAgainstPerGame, false);
@@ -123,7 +118,7 @@ public class HomeTests
 		using (ScoreDetailsForm details = new ScoreDetailsForm("t", game))
 		{
 			details.Show();
-			ListView players = Field<ListView>(details, "playersView");
+			ListView players = Ui.Field<ListView>(details, "playersView");
 			Assert.Equal(6, players.Items.Count);
 			details.SortPlayers("Name");
 			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName).OrderBy(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName));
@@ -138,7 +133,7 @@ public class HomeTests
 
 	private static GameScoreboardPanel Scoreboard(MainWindow window, Game game)
 	{
-		return Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>().Single(a => Field<Game>(a, "game") == game);
+		return Ui.Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>().Single(a => Ui.Field<Game>(a, "game") == game);
 	}
 
 	private static void ClickLink(LinkLabel link)
@@ -154,26 +149,26 @@ public class HomeTests
 		using (MainWindow window = ShowMainWindow())
 		{
 			List<Game> week = league.Schedule.Games.Where(g => g.WeekNumber == 1).ToList();
-			Assert.Equal(week, Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>().Select(a => Field<Game>(a, "game")));
+			Assert.Equal(week, Ui.Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>().Select(a => Ui.Field<Game>(a, "game")));
 			Game game = week.First(g => g.HomeTeam.CPURun && g.AwayTeam.CPURun);
-			ClickLink(Field<LinkLabel>(Scoreboard(window, game), "actionLink"));
+			ClickLink(Ui.Field<LinkLabel>(Scoreboard(window, game), "actionLink"));
 			Assert.True(game.Simmed);
 			GameScoreboardPanel panel = Scoreboard(window, game);
-			LinkLabel action = Field<LinkLabel>(panel, "actionLink");
+			LinkLabel action = Ui.Field<LinkLabel>(panel, "actionLink");
 			Assert.Equal("View Final Score", action.Text);
 			ClickLink(action);
-			Assert.Equal(game.HomeScore.ToString(), Field<Label>(panel, "homeTotalLabel").Text);
-			Assert.Equal(game.AwayScore.ToString(), Field<Label>(panel, "awayTotalLabel").Text);
+			Assert.Equal(game.HomeScore.ToString(), Ui.Field<Label>(panel, "homeTotalLabel").Text);
+			Assert.Equal(game.AwayScore.ToString(), Ui.Field<Label>(panel, "awayTotalLabel").Text);
 			Assert.Equal("Box Score", action.Text);
 
 			// The week's last game moves the league on: the window shows the next week's games and the new poll.
 			league.Teams.ForEach(t => t.CPURun = true);
 			foreach (Game next in week.Where(g => !g.Simmed))
-				ClickLink(Field<LinkLabel>(Scoreboard(window, next), "actionLink"));
+				ClickLink(Ui.Field<LinkLabel>(Scoreboard(window, next), "actionLink"));
 			Assert.Equal(2, league.CurrentWeek);
-			Assert.All(Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>(), a => Assert.Equal(2, Field<Game>(a, "game").WeekNumber));
+			Assert.All(Ui.Field<Panel>(window, "contentPanel").Controls[0].Controls.Cast<GameScoreboardPanel>(), a => Assert.Equal(2, Ui.Field<Game>(a, "game").WeekNumber));
 			Team first = league.Teams.Single(t => t.TeamRank == 1);
-			Assert.Equal(first.TeamNameWithRecord, Field<Label>(Field<TopTeamsPanel>(window, "topTeamsPanel"), "teamLabel1").Text);
+			Assert.Equal(first.TeamNameWithRecord, Ui.Field<Label>(Ui.Field<TopTeamsPanel>(window, "topTeamsPanel"), "teamLabel1").Text);
 			Assert.Equal(1, first.Wins);
 		}
 	}

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using IXDATOR;
 using IXDATOR.Enums;
@@ -7,11 +6,6 @@ using Xunit;
 
 public class StaffTests
 {
-	private static T Field<T>(object owner, string name)
-	{
-		return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-	}
-
 	/// <summary>Answers the next message box that opens with the given result.</summary>
 	private static void Answer(DialogResult result)
 	{
@@ -48,7 +42,7 @@ public class StaffTests
 		TeamStaffForm page;
 		using (TeamPage(team, LeagueState.RegularSeason, out page))
 		{
-			Button resign = Field<Button>(page, "ocResignButton");
+			Button resign = Ui.Field<Button>(page, "ocResignButton");
 			Assert.True(resign.Visible);
 			Answer(DialogResult.Yes);
 			resign.PerformClick();
@@ -74,23 +68,23 @@ public class StaffTests
 		using (TeamPage(team, LeagueState.StaffSigningWeek1, out page))
 		{
 			Answer(DialogResult.OK);
-			Field<Button>(page, "hcFireButton").PerformClick();
+			Ui.Field<Button>(page, "hcFireButton").PerformClick();
 
 			Assert.Null(team.TeamStaff.HeadCoach);
 			Assert.Equal(0, fired.TeamID);
-			Assert.False(Field<Button>(page, "hcViewButton").Visible);
-			Assert.Equal(string.Empty, Field<Label>(page, "hcNameLabel").Text);
+			Assert.False(Ui.Field<Button>(page, "hcViewButton").Visible);
+			Assert.Equal(string.Empty, Ui.Field<Label>(page, "hcNameLabel").Text);
 		}
 
 		using (var dialog = new TeamDialog(team.TeamID))
 		{
 			dialog.Show();
-			ListView candidates = Field<ListView>(dialog, "candidateList");
+			ListView candidates = Ui.Field<ListView>(dialog, "candidateList");
 			ListViewItem item = candidates.Items.Cast<ListViewItem>().First(i => ((Coach)i.Tag).Job == StaffRole.HeadCoach);
 			Coach hired = (Coach)item.Tag;
 			Assert.Same(hired, league.GetCoachByID(hired.ID));
 			item.Selected = true;
-			Field<Button>(dialog, "hireButton").PerformClick();
+			Ui.Field<Button>(dialog, "hireButton").PerformClick();
 
 			Assert.Same(hired, team.TeamStaff.HeadCoach);
 			Assert.Equal(team.TeamID, hired.TeamID);
@@ -100,7 +94,7 @@ public class StaffTests
 		// Outside a solo league, another team's page offers no firing, whatever the week.
 		league.LeagueType = LeagueType.Standard;
 		using (TeamPage(league.Teams.First(t => t.CPURun), LeagueState.StaffSigningWeek1, out page))
-			Assert.False(Field<Button>(page, "hcFireButton").Visible);
+			Assert.False(Ui.Field<Button>(page, "hcFireButton").Visible);
 	}
 
 	[Fact]
@@ -113,11 +107,11 @@ public class StaffTests
 		{
 			form.Show();
 			Application.DoEvents();
-			Field<NumericUpDown>(form, "nudStaffDiscipline").Value = 9;
-			Field<TextBox>(form, "txtLastName").Text = "Newname";
-			Field<ComboBox>(form, "cmbBackground").SelectedItem = "Head Pro Coach";
-			Button save = Field<Button>(form, "btnSave");
-			TextBox salary = Field<TextBox>(form, "txtSalary");
+			Ui.Field<NumericUpDown>(form, "nudStaffDiscipline").Value = 9;
+			Ui.Field<TextBox>(form, "txtLastName").Text = "Newname";
+			Ui.Field<ComboBox>(form, "cmbBackground").SelectedItem = "Head Pro Coach";
+			Button save = Ui.Field<Button>(form, "btnSave");
+			TextBox salary = Ui.Field<TextBox>(form, "txtSalary");
 			foreach (string refused in new[] { "10.5", "0.5" })
 			{
 				salary.Text = refused;
@@ -126,12 +120,12 @@ public class StaffTests
 				Assert.NotEqual("Newname", coach.LastName);
 			}
 			salary.Text = "10";
-			Field<TextBox>(form, "txtFirstName").Text = string.Empty;
+			Ui.Field<TextBox>(form, "txtFirstName").Text = string.Empty;
 			Answer(DialogResult.OK);
 			save.PerformClick();
 			Assert.NotEqual("Newname", coach.LastName);
 
-			Field<TextBox>(form, "txtFirstName").Text = "Al";
+			Ui.Field<TextBox>(form, "txtFirstName").Text = "Al";
 			save.PerformClick();
 			Assert.Equal(DialogResult.OK, form.DialogResult);
 		}

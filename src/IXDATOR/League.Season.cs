@@ -73,7 +73,7 @@ namespace IXDATOR
             {
                 AddRecord(team.CareerStats, team.SeasonStats);
                 AddRecord(team.CareerBowlStats, team.BowlStats);
-                foreach (Coach coach in Staff(team))
+                foreach (Coach coach in team.TeamStaff.Coaches)
                 {
                     AddRecord(coach.CareerStats, coach.SeasonStats);
                     AddRecord(coach.CareerBowlStats, coach.BowlStats);
@@ -173,7 +173,7 @@ namespace IXDATOR
                 team.SeasonStats = new PlayerStats(currentseason, null, null) { Team = team.TeamID };
                 team.BowlStats = new PlayerStats(currentseason, null, null) { Team = team.TeamID };
                 team.LastWeekSeasonStatsIndividual = null;
-                foreach (Coach coach in Staff(team))
+                foreach (Coach coach in team.TeamStaff.Coaches)
                 {
                     coach.SeasonStats = new PlayerStats(currentseason, null, null);
                     coach.BowlStats = new PlayerStats();
@@ -206,11 +206,6 @@ namespace IXDATOR
             r.Hands = camp(r.Hands); r.Endurance = camp(r.Endurance); r.Accuracy = camp(r.Accuracy); r.Arm = camp(r.Arm);
             r.PassBlocking = camp(r.PassBlocking); r.RunBlocking = camp(r.RunBlocking); r.Tackling = camp(r.Tackling);
             player.TrainingCampGains = player.Overall - before;
-        }
-
-        private static IEnumerable<Coach> Staff(Team team)
-        {
-            return new[] { team.TeamStaff.HeadCoach, team.TeamStaff.OffensiveCoordinator, team.TeamStaff.DefensiveCoordinator }.Where(a => a != null);
         }
 
         /// <summary>Adds a season's record (games, results, bowls, playoffs and titles) to a career's.</summary>

@@ -8,9 +8,9 @@ namespace IXDATOR
         public Coach GetCoachByID(int id)
         {
             return teams.Where(a => a.TeamStaff != null)
-                .SelectMany(a => new[] { a.TeamStaff.HeadCoach, a.TeamStaff.OffensiveCoordinator, a.TeamStaff.DefensiveCoordinator })
+                .SelectMany(a => a.TeamStaff.Coaches)
                 .Concat(teams.SelectMany(a => a.CoachCandidates))
-                .FirstOrDefault(a => a != null && a.ID == id);
+                .FirstOrDefault(a => a.ID == id);
         }
     }
 }

@@ -21,7 +21,8 @@ namespace IXDATOR.Libraries
             get { return Math.Round(StaffBudget - Coaches.Sum(a => a.Salary), 2); }
         }
 
-        private IEnumerable<Coach> Coaches
+        /// <summary>The coaches in the posts that are filled.</summary>
+        public IEnumerable<Coach> Coaches
         {
             get { return new[] { HeadCoach, OffensiveCoordinator, DefensiveCoordinator }.Where(a => a != null); }
         }

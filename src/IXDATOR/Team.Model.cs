@@ -108,7 +108,7 @@ namespace IXDATOR
 
         public string TeamNameWithRecord
         {
-            get { return string.Format("{0} ({1}-{2})", School, Wins, Losses); }
+            get { return string.Format("{0} ({1})", School, Record); }
         }
 
         /// <summary>This season's regular-season games that this team has played.</summary>

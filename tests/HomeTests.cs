@@ -126,9 +126,18 @@ public class HomeTests
 			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName).OrderByDescending(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName));
 		}
 		game.GamePlayData.Add(new PlayData { DisplayTeamID = game.HomeTeamID, OffensivePlayName = "Dive", Sack = true });
-		foreach (Form form in new Form[] { new BoxScoreForm("t", html, game), new MatchupForm("t", game), new PlayByPlayForm(game) })
+		game.AwayScore1Q = 7; game.AwayScore2Q = game.AwayScore3Q = 28; game.AwayScore4Q = 14;
+		foreach (Form form in new Form[] { new BoxScoreForm("t", game.BoxScoreHTML(BoxScoreMode.Default, true), game), new MatchupForm("t", game), new PlayByPlayForm(game) })
 			using (form)
+			{
 				form.Show();
+				if (form is BoxScoreForm)
+				{
+					string text = form.Controls.OfType<TextBox>().Single().Text;
+					Assert.Contains(game.AwayTeam.Abbreviation + " | 7 | 28 | 28 | 14 | 0 | 77 |", text);
+					Assert.DoesNotContain("<td>", text);
+				}
+			}
 	}
 
 	private static GameScoreboardPanel Scoreboard(MainWindow window, Game game)

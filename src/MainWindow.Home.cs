@@ -17,7 +17,7 @@ public sealed partial class MainWindow : IScoreboardHost
 
 	partial void BuildHome()
 	{
-		this.contentPanel = new Panel { Dock = DockStyle.Fill };
+		this.contentPanel = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
 		this.teamSelector = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "School", ValueMember = "TeamID", Width = 200 };
 		Button weekButton = new Button { Text = "Week's Games", AutoSize = true };
 		weekButton.Click += (s, e) => ShowWeek();
@@ -80,13 +80,13 @@ public sealed partial class MainWindow : IScoreboardHost
 		ShowContent(games);
 	}
 
-	/// <summary>The selected team's page.</summary>
+	/// <summary>The selected team's page, at its own size: the content area scrolls to it.</summary>
 	private void ShowTeamPage()
 	{
 		Team team = this.teamSelector.SelectedItem as Team;
 		if (team == null)
 			return;
-		ShowContent(new TeamStaffForm(team.TeamID) { Dock = DockStyle.Fill });
+		ShowContent(new TeamStaffForm(team.TeamID));
 	}
 
 	private void ShowContent(Control content)

@@ -18,7 +18,7 @@ public static partial class GameFlow
     /// <summary>
     /// Moves the league (the active one when null) on to its next week. After the regular
     /// season's last week the postseason is scheduled; after the quarterfinals their winners are
-    /// placed in the semifinals.
+    /// placed in the semifinals. The new week's games get their forecast.
     /// </summary>
     public static void ProcessWeekAdvance(League league)
     {
@@ -29,5 +29,6 @@ public static partial class GameFlow
         else if (schedule.CurrentWeek == schedule.NumberOfWeeks + 1)
             PlayoffScheduler.ScheduleSemiFinals(schedule);
         schedule.CurrentWeek++;
+        Game.ForecastWeek(schedule);
     }
 }

@@ -35,7 +35,9 @@ public class ModelTests
 			var games = schedule.Games.Where(g => g.HomeTeamID == team.TeamID || g.AwayTeamID == team.TeamID).ToList();
 			Assert.Equal(Schedule.RegularSeasonWeeks, games.Select(g => g.WeekNumber).Distinct().Count());
 			Assert.Equal(games.Count, games.Select(g => g.HomeTeamID + g.AwayTeamID).Distinct().Count());
+			Assert.InRange(games.Count(g => g.HomeTeamID == team.TeamID), 5, 7);
 		}
+		Assert.All(schedule.Games.Where(g => g.WeekNumber == 1), g => Assert.False(string.IsNullOrEmpty(g.WeatherForecast)));
 	}
 
 	[Fact]

@@ -47,6 +47,7 @@ public class SeasonTests
 
 		SimLink(week.Last());
 		Assert.Equal(2, league.CurrentWeek);
+		Assert.All(league.Schedule.Games.Where(g => g.WeekNumber == 2), g => Assert.False(string.IsNullOrEmpty(g.WeatherForecast)));
 		List<Team> poll = league.Teams.OrderBy(t => t.TeamRank).ToList();
 		Assert.Equal(Enumerable.Range(1, 32), poll.Select(t => t.TeamRank));
 		Assert.All(poll.Take(16), t => Assert.Equal(1, t.Wins));

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using IXDATOR.Enums;
 using ProtoBuf;
 
 namespace IXDATOR
@@ -17,6 +18,13 @@ namespace IXDATOR
         public void SetWeather()
         {
             Weather = string.IsNullOrEmpty(WeatherForecast) ? Conditions[ActionSequenceFactory.RandomBetween(0, Conditions.Length - 1)] : WeatherForecast;
+        }
+
+        /// <summary>Gives the regular-season games of the schedule's current week their forecast, from the kickoff's conditions.</summary>
+        public static void ForecastWeek(Schedule schedule)
+        {
+            foreach (Game game in schedule.Games.Where(a => a.WeekNumber == schedule.CurrentWeek && a.GameType == GameType.RegularSeason))
+                game.WeatherForecast = Conditions[ActionSequenceFactory.RandomBetween(0, Conditions.Length - 1)];
         }
 
         /// <summary>Clears what a game played before would have left: scores, plays, players of the game and both rosters' game stats.</summary>

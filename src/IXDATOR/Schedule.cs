@@ -40,7 +40,7 @@ namespace IXDATOR
 
         /// <summary>
         /// The current season's regular season: each week pairs every team with one it has not
-        /// met (the rounds of a round robin), home and away in turn.
+        /// met (the rounds of a round robin), home and away in turn, the first week forecast.
         /// </summary>
         public static Schedule Create(League league)
         {
@@ -56,7 +56,7 @@ namespace IXDATOR
                     int home = ids[i], away = ids[n - 1 - i];
                     if (home == 0 || away == 0)
                         continue;
-                    if ((week + i) % 2 == 0)
+                    if (week % 2 == 0)
                     {
                         int swap = home; home = away; away = swap;
                     }
@@ -66,6 +66,7 @@ namespace IXDATOR
                 ids.Insert(1, ids[n - 1]);
                 ids.RemoveAt(n);
             }
+            Game.ForecastWeek(schedule);
             return schedule;
         }
 

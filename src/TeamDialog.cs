@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using IXDATOR;
+using IXDATOR.Libraries;
 
 /// <summary>
 /// A team's staff hiring in the signing weeks: the three posts, the budget, and the team's coach
@@ -64,7 +65,7 @@ public class TeamDialog : Form
 	{
 		this.budgetLabel.Text = "Staff budget: $" + this.team.TeamStaff.StaffBudget + "M   Remaining: $" + this.team.TeamStaff.RemainingBudget + "M";
 		this.staffList.Items.Clear();
-		foreach (StaffRole role in new[] { StaffRole.HeadCoach, StaffRole.OffensiveCoordinator, StaffRole.DefensiveCoordinator }) {
+		foreach (StaffRole role in TeamStaff.Roles) {
 			Coach coach = this.team.TeamStaff.GetCoach(role);
 			this.staffList.Items.Add(new ListViewItem(coach == null
 				? new[] { role.ToString(), "Vacant", string.Empty, string.Empty }

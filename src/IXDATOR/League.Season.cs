@@ -85,7 +85,7 @@ namespace IXDATOR
             state = LeagueState.StaffSigningWeek1;
             foreach (Team team in teams)
             {
-                foreach (StaffRole role in new[] { StaffRole.HeadCoach, StaffRole.OffensiveCoordinator, StaffRole.DefensiveCoordinator })
+                foreach (StaffRole role in TeamStaff.Roles)
                 {
                     Coach coach = team.TeamStaff.GetCoach(role);
                     if (coach == null)

@@ -1,4 +1,5 @@
 using System.Linq;
+using IXDATOR.Libraries;
 
 namespace IXDATOR
 {
@@ -13,7 +14,7 @@ namespace IXDATOR
         /// </summary>
         public void FillCoachCandidates()
         {
-            foreach (StaffRole role in new[] { StaffRole.HeadCoach, StaffRole.OffensiveCoordinator, StaffRole.DefensiveCoordinator })
+            foreach (StaffRole role in TeamStaff.Roles)
             {
                 if (TeamStaff.GetCoach(role) != null || CoachCandidates.Any(a => a.Job == role))
                     continue;

@@ -2,6 +2,9 @@ namespace IXDATOR.Libraries
 {
     public partial class TeamStaff
     {
+        /// <summary>The staff's posts.</summary>
+        public static readonly StaffRole[] Roles = { StaffRole.HeadCoach, StaffRole.OffensiveCoordinator, StaffRole.DefensiveCoordinator };
+
         /// <summary>The coach in the post; null while it is vacant.</summary>
         public Coach GetCoach(StaffRole role)
         {

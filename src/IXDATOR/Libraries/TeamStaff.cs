@@ -32,26 +32,18 @@ namespace IXDATOR.Libraries
         {
             if (StaffBudget <= 0)
                 StaffBudget = Math.Round(4 + team.Prestige / 10.0, 2);
-            if (HeadCoach == null)
-                HeadCoach = Coach.Generate(StaffRole.HeadCoach, team);
-            if (OffensiveCoordinator == null)
-                OffensiveCoordinator = Coach.Generate(StaffRole.OffensiveCoordinator, team);
-            if (DefensiveCoordinator == null)
-                DefensiveCoordinator = Coach.Generate(StaffRole.DefensiveCoordinator, team);
+            foreach (StaffRole role in Roles)
+                if (GetCoach(role) == null)
+                    SetCoach(role, Coach.Generate(role, team));
         }
 
         /// <summary>Empties the post; the fired coach leaves the team.</summary>
         public void FireStaff(StaffRole role)
         {
-            Coach fired = role == StaffRole.HeadCoach ? HeadCoach : role == StaffRole.OffensiveCoordinator ? OffensiveCoordinator : DefensiveCoordinator;
+            Coach fired = GetCoach(role);
             if (fired != null)
                 fired.TeamID = 0;
-            if (role == StaffRole.HeadCoach)
-                HeadCoach = null;
-            else if (role == StaffRole.OffensiveCoordinator)
-                OffensiveCoordinator = null;
-            else
-                DefensiveCoordinator = null;
+            SetCoach(role, null);
         }
     }
 }

@@ -13,7 +13,7 @@ public sealed class ReportForm : BaseForm
 	{
 		this.Text = title;
 		this.ClientSize = new Size(900, 600);
-		this.box.Text = text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+		this.box.Text = TextBoxLines(text);
 		this.Controls.Add(this.box);
 		this.Shown += (s, e) => { this.box.Select(0, 0); this.box.ScrollToCaret(); };
 	}
@@ -22,6 +22,12 @@ public sealed class ReportForm : BaseForm
 	public string ReportText
 	{
 		get { return this.box.Text; }
+	}
+
+	/// <summary>The text with its lines ended as a text box shows them.</summary>
+	public static string TextBoxLines(string text)
+	{
+		return text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
 	}
 
 	/// <summary>A report page's text: a line to each table row, heading and block, its cells apart by bars.</summary>

@@ -17,14 +17,19 @@ namespace IXDATOR
         /// <summary>The weather of the kickoff: the forecast when there is one.</summary>
         public void SetWeather()
         {
-            Weather = string.IsNullOrEmpty(WeatherForecast) ? Conditions[ActionSequenceFactory.RandomBetween(0, Conditions.Length - 1)] : WeatherForecast;
+            Weather = string.IsNullOrEmpty(WeatherForecast) ? RandomConditions() : WeatherForecast;
         }
 
         /// <summary>Gives the regular-season games of the schedule's current week their forecast, from the kickoff's conditions.</summary>
         public static void ForecastWeek(Schedule schedule)
         {
             foreach (Game game in schedule.Games.Where(a => a.WeekNumber == schedule.CurrentWeek && a.GameType == GameType.RegularSeason))
-                game.WeatherForecast = Conditions[ActionSequenceFactory.RandomBetween(0, Conditions.Length - 1)];
+                game.WeatherForecast = RandomConditions();
+        }
+
+        private static string RandomConditions()
+        {
+            return Conditions[ActionSequenceFactory.RandomBetween(0, Conditions.Length - 1)];
         }
 
         /// <summary>Clears what a game played before would have left: scores, plays, players of the game and both rosters' game stats.</summary>

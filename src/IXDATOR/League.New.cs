@@ -139,7 +139,7 @@ namespace IXDATOR
                 Age = ActionSequenceFactory.RandomBetween(18, 22),
                 Height = line ? ActionSequenceFactory.RandomBetween(74, 79) : ActionSequenceFactory.RandomBetween(68, 76),
                 Weight = line ? ActionSequenceFactory.RandomBetween(260, 320) : kicker ? ActionSequenceFactory.RandomBetween(170, 200) : ActionSequenceFactory.RandomBetween(180, 240),
-                HomeTown = LastNames[ActionSequenceFactory.RandomBetween(0, LastNames.Length - 1)] + "ville",
+                HomeTown = RandomLastName() + "ville",
                 Experience = ActionSequenceFactory.RandomBetween(0, 3),
                 PlayerTraits = (PlayerTraits)ActionSequenceFactory.RandomBetween(0, Enum.GetValues(typeof(PlayerTraits)).Length - 1),
                 InjurySeverity = 0

@@ -111,14 +111,14 @@ public static partial class GameFlow
                 }
 
                 // The second-half offense is chosen from the same PossessionSide and GameDirection
-                // pair as the first half, using the assignments in the lines below.
+                // pair as the first half: each pair gives the ball to the other team.
                 if (PossessionSide == Enums.ReceiveChoice.KickOff && GameDirection == Enums.KickReceiveCoin.Tails) { CurrentGame.OffensiveTeam = CurrentGame.AwayTeam; CurrentGame.DefensiveTeam = CurrentGame.HomeTeam; }
                 if (PossessionSide == Enums.ReceiveChoice.KickOff && GameDirection == Enums.KickReceiveCoin.Edge) { CurrentGame.OffensiveTeam = CurrentGame.HomeTeam; CurrentGame.DefensiveTeam = CurrentGame.AwayTeam; }
-                if (PossessionSide == Enums.ReceiveChoice.KickOff && GameDirection == Enums.KickReceiveCoin.Heads) { CurrentGame.OffensiveTeam = CurrentGame.HomeTeam; CurrentGame.DefensiveTeam = CurrentGame.AwayTeam; }
+                if (PossessionSide == Enums.ReceiveChoice.KickOff && GameDirection == Enums.KickReceiveCoin.Heads) { CurrentGame.OffensiveTeam = CurrentGame.AwayTeam; CurrentGame.DefensiveTeam = CurrentGame.HomeTeam; }
 
                 if (PossessionSide == Enums.ReceiveChoice.Receive && GameDirection == Enums.KickReceiveCoin.Tails) { CurrentGame.OffensiveTeam = CurrentGame.HomeTeam; CurrentGame.DefensiveTeam = CurrentGame.AwayTeam; }
                 if (PossessionSide == Enums.ReceiveChoice.Receive && GameDirection == Enums.KickReceiveCoin.Edge) { CurrentGame.OffensiveTeam = CurrentGame.AwayTeam; CurrentGame.DefensiveTeam = CurrentGame.HomeTeam; }
-                if (PossessionSide == Enums.ReceiveChoice.Receive && GameDirection == Enums.KickReceiveCoin.Heads) { CurrentGame.OffensiveTeam = CurrentGame.AwayTeam; CurrentGame.DefensiveTeam = CurrentGame.HomeTeam; }
+                if (PossessionSide == Enums.ReceiveChoice.Receive && GameDirection == Enums.KickReceiveCoin.Heads) { CurrentGame.OffensiveTeam = CurrentGame.HomeTeam; CurrentGame.DefensiveTeam = CurrentGame.AwayTeam; }
 
                 // Reset Timeouts
                 CurrentGame.HomeTimeOuts = 3;

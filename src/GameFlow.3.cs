@@ -228,8 +228,8 @@ public static partial class GameFlow
                 }
             }
             // These score checks are separate ifs, but the three comparisons exclude each other,
-            // so at most one of them runs.
-            if (game.HomeScore > game.AwayScore)
+            // so at most one of them runs. A bowl's wins and losses come from the bowl pass below.
+            if (game.HomeScore > game.AwayScore && game.GameType == IXDATOR.Enums.GameType.RegularSeason)
             {
                 foreach (IXDATOR.Player player in game.HomeTeam.Players)
                 {
@@ -300,7 +300,7 @@ public static partial class GameFlow
                 }
             }
             // Away win: same bands as the home-win case, with the sides swapped.
-            if (game.HomeScore < game.AwayScore)
+            if (game.HomeScore < game.AwayScore && game.GameType == IXDATOR.Enums.GameType.RegularSeason)
             {
                 foreach (IXDATOR.Player player in game.AwayTeam.Players)
                 {

@@ -229,7 +229,7 @@ public static partial class GameFlow
                                             }
                                             else
                                             {
-                                                int xset = ActionSequenceFactory.RandomBetween(-12, 3);
+                                                int xset = ActionSequenceFactory.RandomBetween(-12, -3);
                                                 int yset = ActionSequenceFactory.RandomBetween(1, 5);
                                                 p.Actions.Add(new Action(false, StringTable.Get(-68957820), 0, 0, p.X + xset, p.Y + yset));
                                             }
@@ -666,10 +666,10 @@ public static partial class GameFlow
                     int y3 = CurrentPlay.DefensiveTeam.Max(q => (int?)q.Frame) ?? 0;
                     int f = CurrentPlay.OffensiveTeam.Max(a => (int?)a.Frame) ?? 0;
 
-                    foreach (PlayerCoordinate p4 in CurrentPlay.DefensiveTeam.Where(a => a.Frame >= (y3 + 1) && (f + 3) > a.Frame))
+                    foreach (PlayerCoordinate p4 in CurrentPlay.DefensiveTeam.Where(a => a.Frame >= y3 && (f + 3) > a.Frame))
                         p4.HasBall = (p4.PlayerID == p2.PlayerID);
 
-                    foreach (PlayerCoordinate p3 in CurrentPlay.OffensiveTeam.Where(a => a.Frame >= (f + 1)))
+                    foreach (PlayerCoordinate p3 in CurrentPlay.OffensiveTeam.Where(a => a.Frame >= f))
                         p3.HasBall = (p3.PlayerID == p2.PlayerID);
                 }
 

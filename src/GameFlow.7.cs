@@ -398,8 +398,8 @@ public static partial class GameFlow
     }
 
     /// <summary>
-    /// The frames after a turnover, for the replay: the ball goes to the player who took it in the
-    /// frames after the last one recorded for each side.
+    /// The frames of a turnover, for the replay: the ball goes to the player who took it from the
+    /// last frame recorded for each side.
     /// </summary>
     private class FumbleDisplayContext
     {
@@ -409,12 +409,12 @@ public static partial class GameFlow
 
         public bool alk(PlayerCoordinate coordinate)
         {
-            return coordinate.Frame >= MaxDefensiveFrame + 1 && MaxOffensiveFrame + 3 > coordinate.Frame;
+            return coordinate.Frame >= MaxDefensiveFrame && MaxOffensiveFrame + 3 > coordinate.Frame;
         }
 
         public bool all(PlayerCoordinate coordinate)
         {
-            return coordinate.Frame >= MaxOffensiveFrame + 1;
+            return coordinate.Frame >= MaxOffensiveFrame;
         }
     }
 

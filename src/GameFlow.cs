@@ -93,7 +93,7 @@ public static partial class GameFlow
             a.HomeTeam.TeamStaff = bestTeam.TeamStaff;
             a.HomeTeam.ActiveGamePlan = bestTeam.ActiveGamePlan;
             // find worst team that isn't the current team.
-            Team worstTeam = ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderBy(dh => dh.TeamRank).Take(10).ToList());
+            Team worstTeam = ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderByDescending(dh => dh.TeamRank).Take(10).ToList());
 
             // The replacement pick orders teams by Wins rather than OverallRank and excludes only
             // the home pick. It is not restricted to away players' schools.
@@ -357,9 +357,8 @@ public static partial class GameFlow
                     player.Energy = Math.Min(100, 100 - player.InjurySeverity);
                 }
                 #region Kickoff Team
-                // For Home and Away directions, each case reverses the first-quarter table. The
-                // team that started the first half on offense therefore does not start the second
-                // half on offense.
+                // Each case reverses the first-quarter table. The team that started the first half
+                // on offense therefore does not start the second half on offense.
                 if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Tails)
                 {
                     a.OffensiveTeam = a.AwayTeam;
@@ -373,8 +372,8 @@ public static partial class GameFlow
 
                 if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Heads)
                 {
-                    a.OffensiveTeam = a.HomeTeam;
-                    a.DefensiveTeam = a.AwayTeam;
+                    a.OffensiveTeam = a.AwayTeam;
+                    a.DefensiveTeam = a.HomeTeam;
                 }
                 if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Tails)
                 {
@@ -388,8 +387,8 @@ public static partial class GameFlow
                 }
                 if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Heads)
                 {
-                    a.OffensiveTeam = a.AwayTeam;
-                    a.DefensiveTeam = a.HomeTeam;
+                    a.OffensiveTeam = a.HomeTeam;
+                    a.DefensiveTeam = a.AwayTeam;
                 }
                 #endregion
                 // Each team gets three timeouts at the start of the second half.

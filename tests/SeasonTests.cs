@@ -13,6 +13,9 @@ public class SeasonTests
 		GameFlow.SimulateGame(game);
 		Assert.True(game.Simmed);
 		League league = AppState.ActiveLeague;
+		// A bowl counts once in its winners' records.
+		if (game.GameType == GameType.BowlGame)
+			Assert.All(league.GetTeamByID(Winner(game)).Players, p => Assert.Equal(1, p.GameStats.Wins));
 		if (league.Schedule.CheckWeekDone(game.WeekNumber, null) && !league.Schedule.SeasonComplete())
 		{
 			GameFlow.ProcessWeekEnd(null);

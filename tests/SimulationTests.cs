@@ -54,6 +54,19 @@ public class SimulationTests
 		Assert.All(game.GamePlayData, p => Assert.False(string.IsNullOrEmpty(p.Description)));
 		Assert.All(plays, p => Assert.Contains(p.DisplayTeamID, new[] { game.HomeTeamID, game.AwayTeamID }));
 		Assert.Equal(new[] { 1, 2, 3, 4 }, game.GamePlayData.Select(p => p.Quarter).Where(q => q < 5).Distinct());
+
+		// A run fumbled with nobody on the field of the traits that favour a recovery is still recovered.
+		league.Teams.SelectMany(t => t.Players).ToList().ForEach(p => p.PlayerTraits = PlayerTraits.None);
+		List<string> runs = league.Teams.SelectMany(t => t.TeamStaff.Coaches).SelectMany(c => c.Playbook).Where(p => p.Type == Run).Select(p => p.Name).ToList();
+		Game fumbled = null;
+		foreach (Game next in ComputerGames(league).Skip(1).Take(40).TakeWhile(g => fumbled == null))
+		{
+			GameFlow.SimulateGame(next);
+			if (next.GamePlayData.Any(p => p.Fumble && runs.Contains(p.OffensivePlayName)))
+				fumbled = next;
+		}
+		Assert.NotNull(fumbled);
+		Assert.True(fumbled.Simmed);
 	}
 
 	[Fact]

@@ -279,6 +279,8 @@ public sealed class CoachEditForm : BaseForm
             this.cmbDefScheme.SelectedItem = this.coach.Ratings.DefensiveScheme;
         } catch {
         }
+        // Filling the scheme lists is no change of scheme: only the user's pick sets it again.
+        this.SchemeChanged = false;
         // cmbBackground is Sorted, so its indexes don't follow enum order. Save maps the selection
         // back by comparing text.
         foreach (object background in Enum.GetValues(typeof(IXDATOR.StaffBackground)))
@@ -399,6 +401,7 @@ public sealed class CoachEditForm : BaseForm
         this.coach.Ratings.Recruiting = (int)this.nudStaffRecruiting.Value;
         this.coach.Age = (int)this.nudAge.Value;
         this.coach.Experience = (int)this.nudExperience.Value;
+        this.coach.Reputation = (int)this.nudReputation.Value;
         // Both schemes are assigned before GeneratePlaybooks, so the rebuild sees the new pair.
         if (this.SchemeChanged)
         {

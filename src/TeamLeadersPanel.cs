@@ -92,11 +92,13 @@ public sealed class TeamLeadersPanel : PanelBase {
             PointsLogo.Image = pointsLeaders[0].TeamLogo;
             for (rank = 1; rank <= 5; rank++) {
                 // Take(5) yields fewer than five entries when fewer teams qualify. With 3 teams,
-                // ranks 4 and 5 are skipped and those labels keep whatever text they last had.
+                // ranks 4 and 5 are blanked, so no earlier listing's text stays.
                 if (teams.Count >= rank) {
                     // The rank's labels are the designer fields of that category, rank 1 first.
                     PointsTeams[rank - 1].Text = pointsLeaders[rank - 1].Abbreviation;
                     PointsValues[rank - 1].Text = pointsLeaders[rank - 1].SeasonStats.PointsForPerGame.ToString(StringTable.gvj(-69005495));
+                } else {
+                    PointsTeams[rank - 1].Text = PointsValues[rank - 1].Text = string.Empty;
                 }
             }
             yardsLeaders = (from team in teams orderby team.SeasonStats.YardsForPerGame descending select team).Take(5).ToList();
@@ -105,6 +107,8 @@ public sealed class TeamLeadersPanel : PanelBase {
                 if (teams.Count >= rank) {
                     YardsTeams[rank - 1].Text = yardsLeaders[rank - 1].Abbreviation;
                     YardsValues[rank - 1].Text = yardsLeaders[rank - 1].SeasonStats.YardsForPerGame.ToString(StringTable.gvj(-69005495));
+                } else {
+                    YardsTeams[rank - 1].Text = YardsValues[rank - 1].Text = string.Empty;
                 }
             }
             passingLeaders = (from team in teams orderby team.SeasonStats.PassingYardsPerGame descending select team).Take(5).ToList();
@@ -113,6 +117,8 @@ public sealed class TeamLeadersPanel : PanelBase {
                 if (teams.Count >= rank) {
                     PassingTeams[rank - 1].Text = passingLeaders[rank - 1].Abbreviation;
                     PassingValues[rank - 1].Text = passingLeaders[rank - 1].SeasonStats.PassingYardsPerGame.ToString(StringTable.gvj(-69005495));
+                } else {
+                    PassingTeams[rank - 1].Text = PassingValues[rank - 1].Text = string.Empty;
                 }
             }
             rushingLeaders = (from team in teams orderby team.SeasonStats.RushingYardsPerGame descending select team).Take(5).ToList();
@@ -121,6 +127,8 @@ public sealed class TeamLeadersPanel : PanelBase {
                 if (teams.Count >= rank) {
                     RushingTeams[rank - 1].Text = rushingLeaders[rank - 1].Abbreviation;
                     RushingValues[rank - 1].Text = rushingLeaders[rank - 1].SeasonStats.RushingYardsPerGame.ToString(StringTable.gvj(-69005495));
+                } else {
+                    RushingTeams[rank - 1].Text = RushingValues[rank - 1].Text = string.Empty;
                 }
             }
         }
@@ -133,6 +141,8 @@ public sealed class TeamLeadersPanel : PanelBase {
                 if (teams.Count >= rank) {
                     PointsTeams[rank - 1].Text = pointsLeaders[rank - 1].Abbreviation;
                     PointsValues[rank - 1].Text = pointsLeaders[rank - 1].SeasonStats.PointsAgainstPerGame.ToString(StringTable.gvj(-69005495));
+                } else {
+                    PointsTeams[rank - 1].Text = PointsValues[rank - 1].Text = string.Empty;
                 }
             }
             yardsLeaders = (from team in teams orderby team.SeasonStats.YardsAgainstPerGame select team).Take(5).ToList();
@@ -141,6 +151,8 @@ public sealed class TeamLeadersPanel : PanelBase {
                 if (teams.Count >= rank) {
                     YardsTeams[rank - 1].Text = yardsLeaders[rank - 1].Abbreviation;
                     YardsValues[rank - 1].Text = yardsLeaders[rank - 1].SeasonStats.YardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
+                } else {
+                    YardsTeams[rank - 1].Text = YardsValues[rank - 1].Text = string.Empty;
                 }
             }
             passingLeaders = (from team in teams orderby team.SeasonStats.PassingYardsAgainstPerGame select team).Take(5).ToList();
@@ -149,6 +161,8 @@ public sealed class TeamLeadersPanel : PanelBase {
                 if (teams.Count >= rank) {
                     PassingTeams[rank - 1].Text = passingLeaders[rank - 1].Abbreviation;
                     PassingValues[rank - 1].Text = passingLeaders[rank - 1].SeasonStats.PassingYardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
+                } else {
+                    PassingTeams[rank - 1].Text = PassingValues[rank - 1].Text = string.Empty;
                 }
             }
             rushingLeaders = (from team in teams orderby team.SeasonStats.RushingYardsAgainstPerGame select team).Take(5).ToList();
@@ -157,6 +171,8 @@ public sealed class TeamLeadersPanel : PanelBase {
                 if (teams.Count >= rank) {
                     RushingTeams[rank - 1].Text = rushingLeaders[rank - 1].Abbreviation;
                     RushingValues[rank - 1].Text = rushingLeaders[rank - 1].SeasonStats.RushingYardsAgainstPerGame.ToString(StringTable.gvj(-69005495));
+                } else {
+                    RushingTeams[rank - 1].Text = RushingValues[rank - 1].Text = string.Empty;
                 }
             }
         }

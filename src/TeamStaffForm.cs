@@ -119,9 +119,9 @@ public sealed class TeamStaffForm : PanelBase
 			GetTeam().TeamStaff = new IXDATOR.Libraries.TeamStaff();
 			GetTeam().TeamStaff.CPUFillStaff(GetTeam());
 		}
-		// Every text is cleared and every action button hidden first. Fields are filled only for
-		// coaches who exist, so an empty slot, for example after a firing, shows blanks instead of
-		// the previous coach.
+		// Every text and picture is cleared and every action button hidden first. Fields are filled
+		// only for coaches who exist, so an empty slot, for example after a firing, shows blanks
+		// instead of the previous coach.
 		this.dcNameLabel.Text = string.Empty;
 		this.dcSalaryLabel.Text = string.Empty;
 		this.dcAgeLabel.Text = string.Empty;
@@ -162,9 +162,12 @@ public sealed class TeamStaffForm : PanelBase
 		this.hcStyleLabel.Text = string.Empty;
 		this.hcWantsContractLabel.Visible = false;
 		this.teamDialogButton.Visible = this.dcFireButton.Visible = this.dcResignButton.Visible = this.hcFireButton.Visible = this.hcResignButton.Visible = this.ocFireButton.Visible = this.ocResignButton.Visible = false;
+		this.dcPicture.Image = this.ocPicture.Image = this.hcPicture.Image = null;
+		this.dcRatingPanel.BackgroundImage = this.ocRatingPanel.BackgroundImage = this.hcRatingPanel.BackgroundImage = null;
 		// Actions are offered only for the user's own team or in a solo league. In either signing
 		// week, fire and the team dialog are shown. In any other state except the start and end of
 		// the season, re-sign is shown only for a coach who wants a new contract.
+		bool resignOpen = AppState.ActiveLeague.State != IXDATOR.Enums.LeagueState.StaffSigningWeek1 && AppState.ActiveLeague.State != IXDATOR.Enums.LeagueState.StaffSigningWeek2 && AppState.ActiveLeague.State != IXDATOR.Enums.LeagueState.EndOfSeason && AppState.ActiveLeague.State != IXDATOR.Enums.LeagueState.BeginningOfSeason;
 		if (GetTeam().LoggedIn || AppState.ActiveLeague.LeagueType == IXDATOR.Enums.LeagueType.Solo) {
 			if (AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek1 || AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek2) {
 				this.teamDialogButton.Visible = this.dcFireButton.Visible = this.hcFireButton.Visible = this.ocFireButton.Visible = true;
@@ -180,8 +183,8 @@ public sealed class TeamStaffForm : PanelBase
 				}
 			}
 		}
-		// Filling a coach's slot also resets that coach's resign button from WantsNewContract
-		// alone, replacing what the state check above set.
+		// Filling a coach's slot also sets that coach's resign button from WantsNewContract, within
+		// the states the check above allows.
 		if (GetTeam().TeamStaff.DefensiveCoordinator != null) {
 			this.dcNameLabel.Text = string.Format(StringTable.gvj(-68999288), GetTeam().TeamStaff.DefensiveCoordinator.FullName, GetTeam().TeamStaff.DefensiveCoordinator.CareerStats.Wins, GetTeam().TeamStaff.DefensiveCoordinator.CareerStats.Losses);
 			this.dcSalaryLabel.Text = GetTeam().TeamStaff.DefensiveCoordinator.Salary.ToString(StringTable.gvj(-68994208)) + StringTable.gvj(-68978512);
@@ -204,7 +207,7 @@ public sealed class TeamStaffForm : PanelBase
 			// For the coordinators, the signing-week test sets Enabled, while their visibility
 			// comes from the block above.
 			this.dcFireButton.Enabled = AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek1 || AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek2;
-			this.dcResignButton.Visible = GetTeam().TeamStaff.DefensiveCoordinator.WantsNewContract;
+			this.dcResignButton.Visible = resignOpen && GetTeam().TeamStaff.DefensiveCoordinator.WantsNewContract;
 			this.dcViewButton.Visible = true;
 		} else {
 			this.dcFireButton.Visible = this.dcResignButton.Visible = this.dcViewButton.Visible = false;
@@ -227,7 +230,7 @@ public sealed class TeamStaffForm : PanelBase
 			this.ocStyleLabel.Text = GetTeam().TeamStaff.OffensiveCoordinator.Style.ToString();
 			this.ocWantsContractLabel.Visible = GetTeam().TeamStaff.OffensiveCoordinator.WantsNewContract;
 			this.ocFireButton.Enabled = AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek1 || AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek2;
-			this.ocResignButton.Visible = GetTeam().TeamStaff.OffensiveCoordinator.WantsNewContract;
+			this.ocResignButton.Visible = resignOpen && GetTeam().TeamStaff.OffensiveCoordinator.WantsNewContract;
 			this.ocViewButton.Visible = true;
 		} else {
 			this.ocFireButton.Visible = this.ocResignButton.Visible = this.ocViewButton.Visible = false;
@@ -251,7 +254,7 @@ public sealed class TeamStaffForm : PanelBase
 			this.hcWantsContractLabel.Visible = GetTeam().TeamStaff.HeadCoach.WantsNewContract;
 			// For the head coach, the same signing-week test sets Visible instead of Enabled.
 			this.hcFireButton.Visible = AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek1 || AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek2;
-			this.hcResignButton.Visible = GetTeam().TeamStaff.HeadCoach.WantsNewContract;
+			this.hcResignButton.Visible = resignOpen && GetTeam().TeamStaff.HeadCoach.WantsNewContract;
 			this.hcViewButton.Visible = true;
 		} else {
 			this.hcFireButton.Visible = this.hcResignButton.Visible = this.hcViewButton.Visible = false;

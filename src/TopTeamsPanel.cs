@@ -94,6 +94,9 @@ public sealed class TopTeamsPanel : PanelBase
     private Label teamLabel24;
     private Label teamLabel25;
 
+    /// <summary>Each slot's click handler, so that a refresh replaces it.</summary>
+    private readonly EventHandler[] slotClickHandlers = new EventHandler[25];
+
     public TopTeamsPanel()
     {
         this.InitializeComponent();
@@ -129,7 +132,8 @@ public sealed class TopTeamsPanel : PanelBase
             label.Text = team.TeamNameWithRecord;
 
             // Teams not run by the CPU are shown in bold. The new Font copies the current family
-            // and size and changes only the style.
+            // and size and changes only the style; the font it replaces is released.
+            var oldFont = label.Font;
             if (!team.CPURun)
             {
                 label.Font = new System.Drawing.Font(
@@ -142,12 +146,16 @@ public sealed class TopTeamsPanel : PanelBase
                     label.Font,
                     System.Drawing.FontStyle.Regular);
             }
+            oldFont.Dispose();
 
-            // click handlers
+            // click handlers: the slot's handler from an earlier load gives way to this team's.
             pictureBox.Cursor = Cursors.Hand;
             label.Cursor = Cursors.Hand;
-            pictureBox.Click += (a, c) => this.SelectTeam(a, c, team.TeamID);
-            label.Click += (a, c) => this.SelectTeam(a, c, team.TeamID);
+            pictureBox.Click -= this.slotClickHandlers[i];
+            label.Click -= this.slotClickHandlers[i];
+            this.slotClickHandlers[i] = (a, c) => this.SelectTeam(a, c, team.TeamID);
+            pictureBox.Click += this.slotClickHandlers[i];
+            label.Click += this.slotClickHandlers[i];
         }
         this.ResumeLayout();
     }

@@ -42,6 +42,17 @@ public class HomeTests
 			Click(labels[3]);
 			Assert.Equal(best[3], Ui.Field<ComboBox>(window, "teamSelector").SelectedItem);
 			Assert.Same(best[3], Ui.Field<Team>(Ui.Field<Panel>(window, "contentPanel").Controls[0], "team"));
+
+			// After a refresh with new ranks, a click selects the slot's new team and opens its page once.
+			foreach (Team team in league.Teams)
+				team.TeamRank = league.Teams.Count + 1 - team.TeamRank;
+			window.RefreshView();
+			int pages = 0;
+			AppState.buq.Click += (s, e) => pages++;
+			best = league.Teams.OrderBy(a => a.TeamRank).Take(25).ToArray();
+			Click(labels[3]);
+			Assert.Equal(best[3], Ui.Field<ComboBox>(window, "teamSelector").SelectedItem);
+			Assert.Equal(1, pages);
 		}
 	}
 
@@ -79,6 +90,12 @@ public class HomeTests
 			check("Yards", a => a.YardsAgainstPerGame, false);
 			check("Passing", a => a.PassingYardsAgainstPerGame, false);
 			check("Rushing", a => a.RushingYardsAgainstPerGame, false);
+
+			// With three teams played, ranks 4 and 5 are blank rather than left from the listing before.
+			league.Teams.Skip(3).ToList().ForEach(a => a.SeasonStats.Wins = 0);
+			Click(Ui.Field<Label>(panel, "OffenseLabel"));
+			Assert.Equal(new[] { "", "" }, new[] { 4, 5 }.Select(r => Ui.Field<Label>(panel, "PointsLeader" + r + "Team").Text + Ui.Field<Label>(panel, "RushingLeader" + r + "Value").Text));
+			Assert.Equal(league.Teams.Take(3).Select(a => a.Abbreviation).OrderBy(a => a), Enumerable.Range(1, 3).Select(r => Ui.Field<Label>(panel, "PointsLeader" + r + "Team").Text).OrderBy(a => a));
 		}
 	}
 

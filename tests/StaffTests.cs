@@ -56,6 +56,12 @@ public class StaffTests
 			Assert.Single(coach.Messages, m => m.Type == MessageType.PlayerHistory);
 			Assert.Single(league.NewsMessages, n => n.Type == NewsMessageType.BigExtension && n.TeamID == team.TeamID);
 		}
+
+		// At the season's start and end, and in the signing weeks, no re-signing is offered.
+		coach.WantsNewContract = true;
+		foreach (LeagueState closed in new[] { LeagueState.BeginningOfSeason, LeagueState.EndOfSeason, LeagueState.StaffSigningWeek1 })
+			using (TeamPage(team, closed, out page))
+				Assert.False(Ui.Field<Button>(page, "ocResignButton").Visible);
 	}
 
 	[Fact]
@@ -103,11 +109,13 @@ public class StaffTests
 		League league = League.NewLeague(League.DefaultDataFile);
 		Coach coach = league.Teams[2].TeamStaff.HeadCoach;
 		int recruiting = coach.Ratings.Recruiting;
+		var playbook = coach.Playbook;
 		using (var form = new CoachEditForm(coach, true))
 		{
 			form.Show();
 			Application.DoEvents();
 			Ui.Field<NumericUpDown>(form, "nudStaffDiscipline").Value = 9;
+			Ui.Field<NumericUpDown>(form, "nudReputation").Value = 42;
 			Ui.Field<TextBox>(form, "txtLastName").Text = "Newname";
 			Ui.Field<ComboBox>(form, "cmbBackground").SelectedItem = "Head Pro Coach";
 			Button save = Ui.Field<Button>(form, "btnSave");
@@ -134,5 +142,18 @@ public class StaffTests
 		Assert.Equal(recruiting, coach.Ratings.Recruiting);
 		Assert.Equal(10.0, coach.Salary);
 		Assert.Equal(StaffBackground.ProCoach, coach.Background);
+		Assert.Equal(42, coach.Reputation);
+		// Playbooks are rebuilt only when a scheme is changed.
+		Assert.Same(playbook, coach.Playbook);
+		using (var form = new CoachEditForm(coach, true))
+		{
+			form.Show();
+			Application.DoEvents();
+			ComboBox scheme = Ui.Field<ComboBox>(form, "cmbOffScheme");
+			scheme.SelectedIndex = (scheme.SelectedIndex + 1) % scheme.Items.Count;
+			Ui.Field<Button>(form, "btnSave").PerformClick();
+			Assert.Equal(scheme.SelectedItem, coach.Ratings.OffensiveScheme);
+		}
+		Assert.NotSame(playbook, coach.Playbook);
 	}
 }

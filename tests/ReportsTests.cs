@@ -84,6 +84,8 @@ public class ReportsTests
 		Team seed = league.Schedule.NFCDivision1_Team;
 		Assert.Equal(1, seed.Wins);
 		Assert.True(At(playoff, seed.TeamName) < league.Conferences[0].Divisions.SelectMany(d => d.Teams).Where(t => t.Losses == 1).Min(t => At(playoff, t.TeamName)));
+		// Each of a row's eleven cells stands under its heading: home and away records after the points.
+		Assert.Contains("<td class=\"HeaderCell\">PA</td><td class=\"HeaderCell\">HOME</td><td class=\"HeaderCell\">AWAY</td><td class=\"HeaderCell\">CONF</td>", playoff);
 
 		// A career row opens once.
 		string historical = league.HistoricalStandingsHTML(OutputFormat.Internal, league.Conferences[0]);
@@ -191,6 +193,15 @@ public class ReportsTests
 
 		a.SeasonStats.PassingAttempts = 100; b.SeasonStats.PassingAttempts = 50;
 		Assert.Equal(new[] { a }, league.GetPlayersSortedList("season_passer_rating_sort", true, all));
+		List<Player> grid = league.GetPlayersSortedList("player_value_grid", false, all);
+		Assert.Equal(league.AllActivePlayers.Count, grid.Count);
+		Assert.Equal(grid.Select(p => p.Position).OrderByDescending(p => p), grid.Select(p => p.Position));
+
+		// A game's players by sack yards, with the arrow or without.
+		a.SeasonStats.Sacks = 3; a.SeasonStats.SackYards = 10;
+		b.SeasonStats.Sacks = 1; b.SeasonStats.SackYards = 20;
+		foreach (string column in new[] { "Sack Yds", "Sack Yds \u2191" })
+			Assert.Equal(new[] { b, a }, league.Schedule.Games[0].GetPlayersSortedList(column, new List<Player> { a, b }));
 
 		List<Player> roster = team.Players;
 		List<Player> ovr = league.GetPlayersSortedList("OVRRating", roster);
@@ -204,6 +215,10 @@ public class ReportsTests
 		Assert.Equal(16, teams.Count);
 		Assert.All(teams, t => Assert.Same(conference, t.Conference));
 		Assert.Equal(teams.Select(t => t.WinPct).OrderByDescending(w => w), teams.Select(t => t.WinPct));
+		List<Team> byConference = league.GetTeamsSortedList("ConferenceRecord", conference);
+		Assert.Equal(16, byConference.Count);
+		Assert.Equal(byConference.Select(t => t.ConferenceWins).OrderByDescending(w => w), byConference.Select(t => t.ConferenceWins));
+		Assert.Contains(byConference, t => t.ConferenceWins > 0);
 		for (int i = 0; i < league.Teams.Count; i++)
 			league.Teams[i].TeamRank = league.Teams.Count - i;
 		Assert.Equal(league.Teams.AsEnumerable().Reverse(), Team.GetOrderedTeamListByRanking(league.Teams));

@@ -82,7 +82,7 @@ namespace IXDATOR
                         Results = ListToSearch.OrderByDescending(a => a.SeasonStats.ReceivingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "Sack Yds":
-                        Results = ListToSearch.OrderByDescending(a => a.SeasonStats.Sacks).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        Results = ListToSearch.OrderByDescending(a => a.SeasonStats.SackYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "Combine OVR":
                         Results = ListToSearch.OrderByDescending(a => a.SeasonStats.SackYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -142,7 +142,7 @@ namespace IXDATOR
                         Results = ListToSearch.OrderByDescending(a => a.SeasonStats.ReceivingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "Sack Yds":
-                        Results = ListToSearch.OrderByDescending(a => a.SeasonStats.Sacks).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        Results = ListToSearch.OrderByDescending(a => a.SeasonStats.SackYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "Combine OVR":
                         Results = ListToSearch.OrderByDescending(a => a.SeasonStats.SackYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();

@@ -308,7 +308,7 @@ namespace IXDATOR
                             var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
                             if (apchancereturn22 < prestigeincrementdouble * 4d) { var rval = ActionSequenceFactory.RandomBetween(1, 2);  negativechange = true; changdelta = changdelta - rval; }
                         }
-                        else if (thisteam.Prestige > 74)
+                        else if (thisteam.Prestige > 84)
                         {
                             var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
                             if (apchancereturn22 < prestigeincrementdouble * 2.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }

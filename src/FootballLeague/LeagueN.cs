@@ -51,7 +51,7 @@ namespace IXDATOR
                         break;
                     case "CONFERENCERECORD":
                         sortedlist =
-                        templist.OrderByDescending(a => a.Conference).ToList();
+                        templist.OrderByDescending(a => a.ConferenceWins / Math.Max(1.0, a.ConferenceWins + a.ConferenceLosses)).ToList();
                         break;
                     case "PASSYARDS":
                         // Statistic sorts break ties by TeamName in ascending order, so equal
@@ -236,7 +236,7 @@ namespace IXDATOR
                             break;
                         case "CONFERENCERECORD":
                             sortedlist =
-                            AppState.ActiveLeague.Teams.OrderByDescending(a => a.LastWeekRecordOverall.WLT.WinPct).ToList();
+                            AppState.ActiveLeague.Teams.OrderByDescending(a => a.LastWeekRecordConf.WLT.WinPct).ToList();
                             break;
                         case "PASSYARDS":
                             // No TeamName tie-break in this branch. Ties keep their order from the

@@ -31,7 +31,7 @@ namespace IXDATOR
             o.Append("<div class=\"PowerRankings\"> " + AppState.ActiveLeague.Conferences[0].Name + " </div>");
             o.Append("<table class=\"Data_02\" width=\"100%\">");
             o.Append("<tr class=\"CSSTableGenerator\">");
-            o.Append("<td class=\"TableStandingsHeader\">Team</td><td class=\"HeaderCell\">W</td><td class=\"HeaderCell\">L</td><td class=\"HeaderCell\">PCT</td><td class=\"HeaderCell\">PF</td><td class=\"HeaderCell\">PA</td><td class=\"HeaderCell\">CONF</td><td class=\"HeaderCell\">DIV</td><td class=\"HeaderCell\">STREAK</td><td class=\"HeaderCellLast\">POWER RANKING</td>");
+            o.Append("<td class=\"TableStandingsHeader\">Team</td><td class=\"HeaderCell\">W</td><td class=\"HeaderCell\">L</td><td class=\"HeaderCell\">PCT</td><td class=\"HeaderCell\">PF</td><td class=\"HeaderCell\">PA</td><td class=\"HeaderCell\">HOME</td><td class=\"HeaderCell\">AWAY</td><td class=\"HeaderCell\">CONF</td><td class=\"HeaderCell\">DIV</td><td class=\"HeaderCell\">STREAK</td>");
             o.Append("</tr>");
 
             // The seeded teams come first, in a fixed order: the four division slots, then the two
@@ -75,7 +75,7 @@ namespace IXDATOR
             o.Append("<div class=\"PowerRankings\"> " + AppState.ActiveLeague.Conferences[1].Name + " </div>");
             o.Append("<table class=\"Data_02\" width=\"100%\">");
             o.Append("<tr class=\"CSSTableGenerator\">");
-            o.Append("<td class=\"TableStandingsHeader\">Team</td><td class=\"HeaderCell\">W</td><td class=\"HeaderCell\">L</td><td class=\"HeaderCell\">PCT</td><td class=\"HeaderCell\">PF</td><td class=\"HeaderCell\">PA</td><td class=\"HeaderCell\">CONF</td><td class=\"HeaderCell\">DIV</td><td class=\"HeaderCell\">STREAK</td><td class=\"HeaderCellLast\">POWER RANKING</td>");
+            o.Append("<td class=\"TableStandingsHeader\">Team</td><td class=\"HeaderCell\">W</td><td class=\"HeaderCell\">L</td><td class=\"HeaderCell\">PCT</td><td class=\"HeaderCell\">PF</td><td class=\"HeaderCell\">PA</td><td class=\"HeaderCell\">HOME</td><td class=\"HeaderCell\">AWAY</td><td class=\"HeaderCell\">CONF</td><td class=\"HeaderCell\">DIV</td><td class=\"HeaderCell\">STREAK</td>");
             o.Append("</tr>");
 
             if (AppState.ActiveLeague.Schedule.AFCDivision1_Team != null)

@@ -46,7 +46,7 @@ namespace IXDATOR
                         // stable, so equal names keep the order of AllActivePlayers.
                         l_sorted_players = l_all_players.OrderBy(a => a.PlayerName).ToList();
                         break;
-                    case "player_value_grid":
+                    case "player_value_grid_stats":
                         // Position is ordered by its enum value, highest first, and ties fall to
                         // last name and then first name.
                         l_sorted_players = l_all_players.OrderByDescending(a => a.Position).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();

@@ -171,7 +171,7 @@ public sealed class TeamStaffForm : PanelBase
 		if (GetTeam().LoggedIn || AppState.ActiveLeague.LeagueType == IXDATOR.Enums.LeagueType.Solo) {
 			if (AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek1 || AppState.ActiveLeague.State == IXDATOR.Enums.LeagueState.StaffSigningWeek2) {
 				this.teamDialogButton.Visible = this.dcFireButton.Visible = this.hcFireButton.Visible = this.ocFireButton.Visible = true;
-			} else if (AppState.ActiveLeague.State != IXDATOR.Enums.LeagueState.EndOfSeason && AppState.ActiveLeague.State != IXDATOR.Enums.LeagueState.BeginningOfSeason) {
+			} else if (resignOpen) {
 				if (GetTeam().TeamStaff.DefensiveCoordinator != null && GetTeam().TeamStaff.DefensiveCoordinator.WantsNewContract) {
 					this.dcResignButton.Visible = true;
 				}

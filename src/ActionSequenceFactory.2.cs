@@ -15,17 +15,17 @@ public static partial class ActionSequenceFactory
     private static readonly Random random = new Random();
 
     /// <summary>The offensive positions.</summary>
-    public static readonly List<Position> hlp = new List<Position> { Position.QB, Position.RB, Position.FB, Position.WR, Position.TE, Position.T, Position.G, Position.C };
+    public static readonly List<Position> OffensivePositions = new List<Position> { Position.QB, Position.RB, Position.FB, Position.WR, Position.TE, Position.T, Position.G, Position.C };
     /// <summary>The defensive positions.</summary>
-    public static readonly List<Position> hlq = new List<Position> { Position.DE, Position.DT, Position.LB, Position.CB, Position.SS, Position.FS };
+    public static readonly List<Position> DefensivePositions = new List<Position> { Position.DE, Position.DT, Position.LB, Position.CB, Position.SS, Position.FS };
     /// <summary>The offensive line.</summary>
-    public static readonly List<Position> hls = new List<Position> { Position.T, Position.G, Position.C };
+    public static readonly List<Position> OffensiveLinePositions = new List<Position> { Position.T, Position.G, Position.C };
     /// <summary>The interior of the defensive line.</summary>
-    public static readonly List<Position> hlt = new List<Position> { Position.DT };
+    public static readonly List<Position> DefensiveLinePositions = new List<Position> { Position.DT };
     /// <summary>The edge rushers.</summary>
-    public static readonly List<Position> hlu = new List<Position> { Position.DE };
+    public static readonly List<Position> EdgePositions = new List<Position> { Position.DE };
     /// <summary>The defensive backs.</summary>
-    public static readonly List<Position> hlv = new List<Position> { Position.CB, Position.SS, Position.FS };
+    public static readonly List<Position> DefensiveBackPositions = new List<Position> { Position.CB, Position.SS, Position.FS };
 
     /// <summary>A random whole number from min to max, both included; min when max is below min.</summary>
     public static int RandomBetween(int min, int max)
@@ -36,19 +36,19 @@ public static partial class ActionSequenceFactory
     }
 
     /// <summary>A random real number from min to max.</summary>
-    public static double hog(double min, double max)
+    public static double RandomDouble(double min, double max)
     {
         return min + random.NextDouble() * (max - min);
     }
 
     /// <summary>The value held between min and max.</summary>
-    public static int hmr(int value, int min, int max)
+    public static int Clamp(int value, int min, int max)
     {
         return Math.Max(min, Math.Min(max, value));
     }
 
     /// <summary>A random item of the list.</summary>
-    public static T hoj<T>(List<T> items)
+    public static T RandomItem<T>(List<T> items)
     {
         return items[random.Next(items.Count)];
     }
@@ -67,13 +67,13 @@ public static partial class ActionSequenceFactory
     }
 
     /// <summary>The picture of a rating of 0 to 5 stars; the art is not here, so it is a blank placeholder.</summary>
-    public static Image hnc(double stars)
+    public static Image StarRatingImage(double stars)
     {
         return new Bitmap(100, 20);
     }
 
     /// <summary>An amount of money as text, such as "$1,250,000".</summary>
-    public static string hny(double amount)
+    public static string MoneyText(double amount)
     {
         return "$" + amount.ToString("#,0", CultureInfo.InvariantCulture);
     }

@@ -20,16 +20,16 @@ public static partial class ActionSequenceFactory
     /// <summary>The name of the movement that BuildActionSequence numbers so (0 to 63).</summary>
     public static string SequenceName(int sequenceId)
     {
-        if (SortIndexCache.aqk == null)
+        if (SortIndexCache.SequenceIndex == null)
         {
             int unused = 0;
             BuildActionSequence(string.Empty, ref unused);
         }
-        return SortIndexCache.aqk.First(a => a.Value == sequenceId).Key;
+        return SortIndexCache.SequenceIndex.First(a => a.Value == sequenceId).Key;
     }
 
     /// <summary>The defense's game plan turns to the situation: the run near the goal and on short yardage, the pass on long yardage and in a two-minute drill.</summary>
-    public static void hoz(Team team, ScenarioType scenario)
+    public static void AdjustDefenseToScenario(Team team, ScenarioType scenario)
     {
         switch (scenario)
         {

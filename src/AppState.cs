@@ -12,7 +12,7 @@ public static class AppState
 	public static MainWindow MainWindow;
 
 	/// <summary>The main window's button that shows the selected team's page.</summary>
-	public static Button buq;
+	public static Button TeamPageButton;
 
 	/// <summary>The game console of the game being played with the user's team.</summary>
 	public static GameplayForm GameConsole;

@@ -39,7 +39,7 @@ public class CoachDialog : Form
 
 	private void ShowCoach()
 	{
-		this.picture.Image = this.coach.CoachPicture ?? ImageResources.fxk();
+		this.picture.Image = this.coach.CoachPicture ?? ImageResources.DefaultCoachPicture();
 		this.nameLabel.Text = this.coach.FullName + "\n" + this.coach.Job + (this.coach.Team == null ? string.Empty : ", " + this.coach.Team.TeamName);
 		List<string> lines = new List<string> {
 			"Age: " + this.coach.Age,

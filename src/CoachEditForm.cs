@@ -880,7 +880,7 @@ public sealed class CoachEditForm : BaseForm
         this.playerTabContentsPanel.Font = new Font("Calibri", 7.8f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.playerTabContentsPanel.RenderMode = ToolStripRenderMode.Professional;
         this.playerTabContentsPanel.Size = new Size(766, 546);
-        this.picCoach.Image = (Image)ImageResources.fxk();
+        this.picCoach.Image = (Image)ImageResources.DefaultCoachPicture();
         this.picCoach.Location = new Point(72, 74);
         this.picCoach.Name = "pictureBox1";
         this.picCoach.Size = new Size(65, 90);

@@ -27,8 +27,8 @@ public static partial class GameFlow
         {
             // Every quarter starts with a full clock of 900, and the play loop below runs until
             // the clock reaches zero.
-            PlayClock = 900;
-            PlayClockReset = 900;
+            GameClock = 900;
+            ClockAtSnap = 900;
             BallWentOutOfBounds = true;
             CurrentQuarter = index;
 
@@ -129,8 +129,8 @@ public static partial class GameFlow
                 SaveGame(CurrentGame);
             }
 
-            // The quarter ends only when the play handlers bring PlayClock to zero or below.
-            while (PlayClock > 0)
+            // The quarter ends only when the play handlers bring GameClock to zero or below.
+            while (GameClock > 0)
             {
                 // Computer picks are made for both sides first. They stay in use if a human coach
                 // stops calling plays while the console is waiting.
@@ -212,8 +212,8 @@ public static partial class GameFlow
                 // inner loop also stops mid-period on the first score change.
                 while (CurrentGame.HomeScore == CurrentGame.AwayScore)
                 {
-                    PlayClock = 900;
-                    PlayClockReset = 900;
+                    GameClock = 900;
+                    ClockAtSnap = 900;
                     BallWentOutOfBounds = true;
                     CurrentQuarter = 5;
 
@@ -228,7 +228,7 @@ public static partial class GameFlow
                     // The game is saved at the start of each sudden-death period.
                     SaveGame(CurrentGame);
 
-                    while (PlayClock > 0 && CurrentGame.HomeScore == CurrentGame.AwayScore)
+                    while (GameClock > 0 && CurrentGame.HomeScore == CurrentGame.AwayScore)
                     {
                         Play offensivePlayType = ChoosePlayType(CurrentGame, StringTable.GetString(-68986991));
                         Play defensivePlayType = ChoosePlayType(CurrentGame, StringTable.GetString(-68987005));
@@ -304,8 +304,8 @@ public static partial class GameFlow
                     IsOvertimeOpponentTurn = false;
                     OvertimePeriod = 1;
 
-                    PlayClock = 900;
-                    PlayClockReset = 900;
+                    GameClock = 900;
+                    ClockAtSnap = 900;
                     BallWentOutOfBounds = true;
                     CurrentQuarter = 5;
 
@@ -327,7 +327,7 @@ public static partial class GameFlow
 
                     // When the clock runs out undecided, the outer loop starts a new period with a
                     // fresh clock and reset turn state.
-                    while (PlayClock > 0 && IsOvertimeDecided == false)
+                    while (GameClock > 0 && IsOvertimeDecided == false)
                     {
                         // The game is decided when the ball returns to the starting team after the
                         // opponent's turn and the scores differ. For example, team A scores 7,

@@ -61,13 +61,13 @@ public static partial class GameFlow
         // tie on PerformanceValue, the home player listed earliest wins the pick.
         allPlayers.AddRange(game.HomeTeam.Players);
         allPlayers.AddRange(game.AwayTeam.Players);
-        // Only players whose Position is in hlp can be picked. GameStats must be non-null and
+        // Only players whose Position is in OffensivePositions can be picked. GameStats must be non-null and
         // PerformanceValue strictly above 0. If nobody qualifies, FirstOrDefault returns 0, which
         // the check below reads as "no pick".
-        int offensivePlayerID = allPlayers.Where(p => ActionSequenceFactory.hlp.Contains(p.Position)).Where(p => p.GameStats != null && p.GameStats.PerformanceValue > 0).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
-        // The same pick among the defensive positions (hlq), with the same home-first tie order,
+        int offensivePlayerID = allPlayers.Where(p => ActionSequenceFactory.OffensivePositions.Contains(p.Position)).Where(p => p.GameStats != null && p.GameStats.PerformanceValue > 0).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
+        // The same pick among the defensive positions (DefensivePositions), with the same home-first tie order,
         // and 0 when nobody qualifies.
-        int defensivePlayerID = allPlayers.Where(p => ActionSequenceFactory.hlq.Contains(p.Position)).Where(p => p.GameStats != null && p.GameStats.PerformanceValue > 0).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
+        int defensivePlayerID = allPlayers.Where(p => ActionSequenceFactory.DefensivePositions.Contains(p.Position)).Where(p => p.GameStats != null && p.GameStats.PerformanceValue > 0).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
         // PlayerID 0 means no player was found, so this relies on real player IDs being nonzero.
         if (offensivePlayerID != 0)
         {
@@ -80,10 +80,10 @@ public static partial class GameFlow
                 offensivePlayer.GameStats.PlayerOfGame = 1;
                 if (AppState.ActiveLeague.PersonalitiesEnabled)
                 {
-                    // The player-of-the-game bonus is hof(10, 20). hmr is then given the new
+                    // The player-of-the-game bonus is RandomBetween(10, 20). Clamp is then given the new
                     // morale with bounds 1 and 100.
                     offensivePlayer.Personality.Morale += ActionSequenceFactory.RandomBetween(10, 20);
-                    offensivePlayer.Personality.Morale = ActionSequenceFactory.hmr(offensivePlayer.Personality.Morale, 1, 100);
+                    offensivePlayer.Personality.Morale = ActionSequenceFactory.Clamp(offensivePlayer.Personality.Morale, 1, 100);
                 }
                 IXDATOR.Message message = new IXDATOR.Message();
                 message.Type = IXDATOR.Enums.MessageType.PlayerHistory;
@@ -113,7 +113,7 @@ public static partial class GameFlow
                 if (AppState.ActiveLeague.PersonalitiesEnabled)
                 {
                     defensivePlayer.Personality.Morale += ActionSequenceFactory.RandomBetween(10, 20);
-                    defensivePlayer.Personality.Morale = ActionSequenceFactory.hmr(defensivePlayer.Personality.Morale, 1, 100);
+                    defensivePlayer.Personality.Morale = ActionSequenceFactory.Clamp(defensivePlayer.Personality.Morale, 1, 100);
                 }
                 IXDATOR.Message message = new IXDATOR.Message();
                 message.Type = IXDATOR.Enums.MessageType.PlayerHistory;
@@ -240,7 +240,7 @@ public static partial class GameFlow
                         // The competitiveness bands set the largest possible morale swing: below
                         // 20 gives 3, 20–39 gives 5, 40–59 gives 7, 60–79 gives 10, and 80 or more
                         // gives 12. For example, Competitiveness 65 gives a range of 10, so this
-                        // player moves by hof(1, 10).
+                        // player moves by RandomBetween(1, 10).
                         if (player.Personality.Competitiveness < 20)
                         {
                             moraleRange = 3;
@@ -261,10 +261,10 @@ public static partial class GameFlow
                         {
                             moraleRange = 12;
                         }
-                        // Winners add the banded amount and losers subtract it. hmr then gets the
+                        // Winners add the banded amount and losers subtract it. Clamp then gets the
                         // result with bounds 1 and 100. A tie changes no morale.
                         player.Personality.Morale += ActionSequenceFactory.RandomBetween(1, moraleRange);
-                        player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
+                        player.Personality.Morale = ActionSequenceFactory.Clamp(player.Personality.Morale, 1, 100);
                     }
                 }
                 foreach (IXDATOR.Player player in game.AwayTeam.Players)
@@ -294,7 +294,7 @@ public static partial class GameFlow
                         }
                         // Losers subtract the same banded amount winners would gain.
                         player.Personality.Morale -= ActionSequenceFactory.RandomBetween(1, moraleRange);
-                        player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
+                        player.Personality.Morale = ActionSequenceFactory.Clamp(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Losses;
                 }
@@ -328,7 +328,7 @@ public static partial class GameFlow
                             moraleRange = 12;
                         }
                         player.Personality.Morale += ActionSequenceFactory.RandomBetween(1, moraleRange);
-                        player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
+                        player.Personality.Morale = ActionSequenceFactory.Clamp(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Wins;
                 }
@@ -358,7 +358,7 @@ public static partial class GameFlow
                             moraleRange = 12;
                         }
                         player.Personality.Morale -= ActionSequenceFactory.RandomBetween(1, moraleRange);
-                        player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
+                        player.Personality.Morale = ActionSequenceFactory.Clamp(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Losses;
                 }
@@ -756,7 +756,7 @@ public static partial class GameFlow
                             moraleRange = 12;
                         }
                         player.Personality.Morale += ActionSequenceFactory.RandomBetween(1, moraleRange);
-                        player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
+                        player.Personality.Morale = ActionSequenceFactory.Clamp(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Wins;
                 }
@@ -786,7 +786,7 @@ public static partial class GameFlow
                             moraleRange = 12;
                         }
                         player.Personality.Morale -= ActionSequenceFactory.RandomBetween(1, moraleRange);
-                        player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
+                        player.Personality.Morale = ActionSequenceFactory.Clamp(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Losses;
                 }
@@ -819,7 +819,7 @@ public static partial class GameFlow
                             moraleRange = 12;
                         }
                         player.Personality.Morale += ActionSequenceFactory.RandomBetween(1, moraleRange);
-                        player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
+                        player.Personality.Morale = ActionSequenceFactory.Clamp(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Wins;
                 }
@@ -849,7 +849,7 @@ public static partial class GameFlow
                             moraleRange = 12;
                         }
                         player.Personality.Morale -= ActionSequenceFactory.RandomBetween(1, moraleRange);
-                        player.Personality.Morale = ActionSequenceFactory.hmr(player.Personality.Morale, 1, 100);
+                        player.Personality.Morale = ActionSequenceFactory.Clamp(player.Personality.Morale, 1, 100);
                     }
                     ++player.GameStats.Losses;
                 }
@@ -1035,7 +1035,7 @@ public static partial class GameFlow
         if (game.BowlGameType == IXDATOR.Enums.BowlType.SemiFinal)
         {
             // This is gated on BowlGameType alone, not GameType, and runs after Simmed is set.
-            PlayoffScheduler.exs(game);
+            PlayoffScheduler.AdvanceSemifinalWinner(game);
         }
         if (game.GameType == IXDATOR.Enums.GameType.BowlGame && game.BowlGameType == IXDATOR.Enums.BowlType.Regular)
         {

@@ -12,7 +12,7 @@ public static partial class GameFlow
     {
         //This function simulates the actual running play Draft Day Sports College Football
 
-        PlayClockReset = PlayClock;
+        ClockAtSnap = GameClock;
 
         BallWentOutOfBounds = false;
 
@@ -182,8 +182,8 @@ public static partial class GameFlow
                         if (ActionSequenceFactory.RandomBetween(1, p.Intelligence) > turboLimit)
                         {
                             //Move back towards LOS, but not always.
-                            if ((p.Y - DefaultPlayClockSeconds) > 60) { } //Already far.
-                            else if ((p.Y - DefaultPlayClockSeconds) > 15)
+                            if ((p.Y - LineOfScrimmage) > 60) { } //Already far.
+                            else if ((p.Y - LineOfScrimmage) > 15)
                             {
                                 //Pick closest player
                                 Player m_CloseMan = FindClosePlayer(p);
@@ -199,7 +199,7 @@ public static partial class GameFlow
                                     p.Actions.Add(new Action(false, StringTable.Get(-68957820), 0, 0, p.X + xset, p.Y + yset));
                                 }
                             }
-                            else if ((p.Y - DefaultPlayClockSeconds) < 3)
+                            else if ((p.Y - LineOfScrimmage) < 3)
                             {
                                 // Cut-back moves are considered only outside the middle band of X
                                 // from 75 to 105.
@@ -338,7 +338,7 @@ public static partial class GameFlow
                     }
                     else if (action == StringTable.Get(-68974596))
                     {
-                        if (m_Ballcarrier.Position == Position.QB && m_Ballcarrier.Y < DefaultPlayClockSeconds || ActionSequenceFactory.RandomBetween(1, def.Attributes.Intelligence) <= 5) { } //are scanning backfield
+                        if (m_Ballcarrier.Position == Position.QB && m_Ballcarrier.Y < LineOfScrimmage || ActionSequenceFactory.RandomBetween(1, def.Attributes.Intelligence) <= 5) { } //are scanning backfield
                         else
                             def.TargetPlayer = m_Ballcarrier;
                     }
@@ -387,13 +387,13 @@ public static partial class GameFlow
                         // the start. Example: above 60 they go once Y passes start - 6, which is
                         // two yards behind.
                         if (intelligence4 > 60) //Highly Intelligent
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 6 ? m_Ballcarrier : OffensivePlayers[0]); //If the player has made a little progress downfield due to his route, let's not send everyone towards the ball
+                            def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 6 ? m_Ballcarrier : OffensivePlayers[0]); //If the player has made a little progress downfield due to his route, let's not send everyone towards the ball
                         else if (intelligence4 > 40) //60-40 is good
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 4 ? m_Ballcarrier : OffensivePlayers[0]);
+                            def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 4 ? m_Ballcarrier : OffensivePlayers[0]);
                         else if (intelligence4 > 15) //40-15 is average
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 2 ? m_Ballcarrier : OffensivePlayers[0]);
+                            def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 2 ? m_Ballcarrier : OffensivePlayers[0]);
                         else //Lower half, slow thinkers
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds ? m_Ballcarrier : OffensivePlayers[0]);
+                            def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage ? m_Ballcarrier : OffensivePlayers[0]);
                     }
                     else if (action == StringTable.Get(-68974673))
                     {
@@ -410,7 +410,7 @@ public static partial class GameFlow
                             {
                                 if ((ActionSequenceFactory.RandomBetween(1, def.Attributes.Intelligence) + bonus) < 8) //No other chance
                                     def.Actions.Add(new Action(false, StringTable.Get(-68976541), 0, 3, 10, 0));
-                                else if ((m_Ballcarrier.Position == Position.QB && m_Ballcarrier.Y < DefaultPlayClockSeconds))
+                                else if ((m_Ballcarrier.Position == Position.QB && m_Ballcarrier.Y < LineOfScrimmage))
                                     def.Actions.Add(new Action(false, StringTable.Get(-68976541), 0, 2, 5, 0));
                                 else
                                     def.TargetPlayer = m_Ballcarrier;
@@ -424,7 +424,7 @@ public static partial class GameFlow
                             {
                                 if ((ActionSequenceFactory.RandomBetween(1, def.Attributes.Intelligence) + bonus) < 8) //No other chance
                                     def.Actions.Add(new Action(false, StringTable.Get(-68976541), 0, 3, 10, 0));
-                                else if ((m_Ballcarrier.Position == Position.QB && m_Ballcarrier.Y < DefaultPlayClockSeconds))
+                                else if ((m_Ballcarrier.Position == Position.QB && m_Ballcarrier.Y < LineOfScrimmage))
                                     def.Actions.Add(new Action(false, StringTable.Get(-68976541), 0, 2, 5, 0));
                                 else
                                     def.TargetPlayer = m_Ballcarrier;
@@ -452,7 +452,7 @@ public static partial class GameFlow
                             else
                                 def.Actions.Add(new Action(false, StringTable.Get(-68976541), 0, 2, 0, 1));
                         }
-                        else if ((m_Ballcarrier.Position == Position.QB && m_Ballcarrier.Y < DefaultPlayClockSeconds))
+                        else if ((m_Ballcarrier.Position == Position.QB && m_Ballcarrier.Y < LineOfScrimmage))
                         {
                             if (def.Position == Position.LB)
                                 def.Actions.Add(new Action(false, StringTable.Get(-68976541), 0, 2, 0, 2));
@@ -468,10 +468,10 @@ public static partial class GameFlow
                         // overrides any result once the carrier is past the start.
                         int intelligence = ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus;
                         if (intelligence > 25)
-                            def.TargetPlayer = (m_Ballcarrier.Y > DefaultPlayClockSeconds - 3 ? m_Ballcarrier : OffensivePlayers[1]);
+                            def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 3 ? m_Ballcarrier : OffensivePlayers[1]);
                         else if (intelligence < 5)
                             def.TargetPlayer = OffensivePlayers[0];
-                        if (m_Ballcarrier.Y > DefaultPlayClockSeconds) //Run Blitz
+                        if (m_Ballcarrier.Y > LineOfScrimmage) //Run Blitz
                             def.TargetPlayer = m_Ballcarrier;
                     }
                     else if (action == StringTable.Get(-68957795))
@@ -531,7 +531,7 @@ public static partial class GameFlow
                     {
                         // An injury on the tackle exits before any tackle, fumble or rushing stats
                         // are recorded.
-                        if (Injuries(m_Game, StringTable.Get(-68976528), StringTable.Get(-68978460), (int)((m_Ballcarrier.Y - DefaultPlayClockSeconds) / 3), CurrentPlay))
+                        if (Injuries(m_Game, StringTable.Get(-68976528), StringTable.Get(-68978460), (int)((m_Ballcarrier.Y - LineOfScrimmage) / 3), CurrentPlay))
                             return;
 
                         // Tackle stats are skipped when IsOvertimeEnabled is set, like every other
@@ -542,7 +542,7 @@ public static partial class GameFlow
 
                             // A tackle with the carrier behind the start also counts as a tackle
                             // for loss.
-                            if (m_Ballcarrier.Y < DefaultPlayClockSeconds)
+                            if (m_Ballcarrier.Y < LineOfScrimmage)
                             {
                                 d.GameStats.TacklesForLoss += 1;
                             }
@@ -584,19 +584,19 @@ public static partial class GameFlow
 
         #endregion
 
-        // Y is in thirds of a yard measured from DefaultPlayClockSeconds and capped at 300.
+        // Y is in thirds of a yard measured from LineOfScrimmage and capped at 300.
         // Example: start 120, carrier at 200 gives (200 - 120) / 3 = 26 yards, with integer
         // truncation.
-        int yardsGainedOnPlay = (int)((Math.Min(300, (float)m_Ballcarrier.Y) - DefaultPlayClockSeconds) / 3);
+        int yardsGainedOnPlay = (int)((Math.Min(300, (float)m_Ballcarrier.Y) - LineOfScrimmage) / 3);
 
-        // A touchdown, or a carrier at or past DriveCount, is credited at least one yard even when
+        // A touchdown, or a carrier at or past LineToGain, is credited at least one yard even when
         // truncation gives zero.
-        if (yardsGainedOnPlay == 0 && (Touchdown || m_Ballcarrier.Y >= DriveCount))
+        if (yardsGainedOnPlay == 0 && (Touchdown || m_Ballcarrier.Y >= LineToGain))
             yardsGainedOnPlay = 1;
 
         // Zero yards with Y above the start means less than one yard was gained. Example: start
         // 120, Y 122 gives 0.
-        if (yardsGainedOnPlay == 0 && m_Ballcarrier.Y > DefaultPlayClockSeconds)
+        if (yardsGainedOnPlay == 0 && m_Ballcarrier.Y > LineOfScrimmage)
         {
             if (StopRun)
             {
@@ -623,10 +623,10 @@ public static partial class GameFlow
                 CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976615), m_Ballcarrier.FullName, yardsGainedOnPlay), true, CurrentPlay, yardsGainedOnPlay, false);
         }
 
-        // After a touchdown DefaultPlayClockSeconds is 300, so the term subtracted from the yards
+        // After a touchdown LineOfScrimmage is 300, so the term subtracted from the yards
         // in the last call becomes zero.
         if (Touchdown)
-            DefaultPlayClockSeconds = 300;
+            LineOfScrimmage = 300;
         else
             SetFirstDownYard(yardsGainedOnPlay);
 
@@ -719,6 +719,6 @@ public static partial class GameFlow
 
         DescribePlay(m_Game, CurrentPlay);
 
-        ShouldPunsSimulate(m_Game, m_OffensivePlay.Type, m_Ballcarrier, yardsGainedOnPlay - (DefaultPlayClockSeconds - 300), tackler, CurrentPlay);
+        ShouldPunsSimulate(m_Game, m_OffensivePlay.Type, m_Ballcarrier, yardsGainedOnPlay - (LineOfScrimmage - 300), tackler, CurrentPlay);
     }
 }

@@ -19,14 +19,14 @@ public static partial class GameFlow
 		ScenarioType defensiveScenario = ((Func<ScenarioType>)(() =>
 		{
 			// Setup variables for later evaluation
-			PlayClockReset = PlayClock;
+			ClockAtSnap = GameClock;
 			// This is reset every play. An incompletion, the sideline or a throw-away sets it
 			// again.
 			BallWentOutOfBounds = false;
 
-			var scenario = afo(game);
+			var scenario = ReadScenario(game);
 
-			ActionSequenceFactory.hoz(game.DefensiveTeam, scenario);
+			ActionSequenceFactory.AdjustDefenseToScenario(game.DefensiveTeam, scenario);
 
 			SetRunningPlay(offensivePlay, defensivePlay, game);
 
@@ -61,8 +61,8 @@ public static partial class GameFlow
 			game.OffensiveTeam.AutoSetStrategy();
 
 		// Set Safety Blitz if necessary
-		if (PlayClock > 120 || CurrentQuarter == 1 || CurrentQuarter == 3)
-			afz(game, 3, 7);
+		if (GameClock > 120 || CurrentQuarter == 1 || CurrentQuarter == 3)
+			SendSafetyBlitz(game, 3, 7);
 
 		// Select Primary Receiver
 		var targetPlayer = GetPlayerByPosition(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
@@ -73,22 +73,22 @@ public static partial class GameFlow
 		foreach (var defender in DefensivePlayers.Where(candidate => candidate.CurrentAction.Equals(StringTable.gvj(-68974620), StringComparison.OrdinalIgnoreCase)))
 			defender.TargetPlayer = SelectDefensiveBlocker(defender);
 
-		int openness = ahm(defensivePlay.IsBlitz, quarterback, targetPlayer, defensivePlay, offensivePlay, game);
+		int openness = TargetOpenness(defensivePlay.IsBlitz, quarterback, targetPlayer, defensivePlay, offensivePlay, game);
 		int morale = AppState.ActiveLeague.PersonalitiesEnabled ? quarterback.Personality.Morale : 90;
 
 		// Check for blitz and adjust target player if the quarterback reads it
 		if (ActionSequenceFactory.RandomBetween(1, 200) < quarterback.Attributes.Intelligence + quarterback.Experience + morale / 10 && openness < 51)
 		{
 			var alternateTarget = GetPlayerByPosition(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, game.OffensiveTeam.ActiveGamePlan);
-			if (ahm(defensivePlay.IsBlitz, quarterback, alternateTarget, defensivePlay, offensivePlay, game) > openness)
+			if (TargetOpenness(defensivePlay.IsBlitz, quarterback, alternateTarget, defensivePlay, offensivePlay, game) > openness)
 			{
 				targetPlayer = alternateTarget;
-				openness = ahm(defensivePlay.IsBlitz, quarterback, alternateTarget, defensivePlay, offensivePlay, game);
+				openness = TargetOpenness(defensivePlay.IsBlitz, quarterback, alternateTarget, defensivePlay, offensivePlay, game);
 			}
 			else if (!defensivePlay.IsBlitz)
 			{
 				double drift = 5d;
-				quarterback.Actions.Add(new Action(false, "run", 0, 0, quarterback.X + (int)ActionSequenceFactory.hog(-drift, drift), quarterback.Y));
+				quarterback.Actions.Add(new Action(false, "run", 0, 0, quarterback.X + (int)ActionSequenceFactory.RandomDouble(-drift, drift), quarterback.Y));
 			}
 
 			// The chance of keeping the back in is roughly Intelligence/8 percent, so Intelligence
@@ -106,7 +106,7 @@ public static partial class GameFlow
 				OffensivePlayers[1].Actions.Add(firstAction);
 				// The back keeps his first action, then holds his X and moves to 3 units (one
 				// yard) behind the line.
-				OffensivePlayers[1].Actions.Add(new Action(false, "run", 0, 0, OffensivePlayers[1].X, (float)(DefaultPlayClockSeconds - 3)));
+				OffensivePlayers[1].Actions.Add(new Action(false, "run", 0, 0, OffensivePlayers[1].X, (float)(LineOfScrimmage - 3)));
 				OffensivePlayers[1].Actions.Add(new Action(false, StringTable.gvj(-68957795), 1, 3, 0f, 0f));
 			}
 		}
@@ -271,11 +271,11 @@ public static partial class GameFlow
 							// driven by the run-after-catch branch below on later cycles.
 							targetPlayer.Actions.Clear();
 
-							var defender = ahi(targetPlayer);
+							var defender = FindInterceptor(targetPlayer);
 							// On an interception only the defender's HasBall is set. Recorded
 							// frames rely on the interception flag instead, and the flags are
 							// corrected after the loop.
-							if (agr(game, defender, quarterback))
+							if (IsIntercepted(game, defender, quarterback))
 							{
 								playData.BallStart = new PlayerCoordinate { X = Convert.ToInt16(quarterback.X), Y = Convert.ToInt16(quarterback.Y) };
 								playData.BallEnd = new PlayerCoordinate { X = Convert.ToInt16(defender.X), Y = Convert.ToInt16(defender.Y) };
@@ -308,7 +308,7 @@ public static partial class GameFlow
 							if (ActionSequenceFactory.RandomBetween(1, 250) > leadership + player.Attributes.Intelligence + player.Experience)
 							{
 								double drift = 15 - player.Attributes.Intelligence / 10;
-								player.Actions.Add(new Action(false, "run", 0, 0, player.X + (int)ActionSequenceFactory.hog(-drift, drift), player.Y));
+								player.Actions.Add(new Action(false, "run", 0, 0, player.X + (int)ActionSequenceFactory.RandomDouble(-drift, drift), player.Y));
 							}
 						}
 						else if (player.HasBall && player.Position != Position.QB)
@@ -316,7 +316,7 @@ public static partial class GameFlow
 							// passAffectAmount starts at 25 (15 for a SlotReceiver). A player with
 							// Agility plus Speed 170, Endurance 85 and Speed 75 gets 18, and
 							// sidesteps or runs when a roll up to his Intelligence beats it.
-							if (player.Actions.All(aiz))
+							if (player.Actions.All(IsComplete))
 							{
 								if (player.PlayerTraits != PlayerTraits.PowerRunner)
 								{
@@ -341,9 +341,9 @@ public static partial class GameFlow
 										// straight on. The step moves away from a downfield
 										// covering defender by 3 to 10 units sideways and 4 to 8
 										// units forward.
-										if (player.Y - DefaultPlayClockSeconds <= 60f)
+										if (player.Y - LineOfScrimmage <= 60f)
 										{
-											if (player.Y - DefaultPlayClockSeconds > 15f)
+											if (player.Y - LineOfScrimmage > 15f)
 											{
 												var tPlayer = FindClosePlayer(player);
 												if (tPlayer.Y > player.Y)
@@ -451,7 +451,7 @@ public static partial class GameFlow
 					{
 						if (targetPlayer.HasBall)
 							player.TargetPlayer = targetPlayer;
-						else if (state.BallCarrier.Y > DefaultPlayClockSeconds)
+						else if (state.BallCarrier.Y > LineOfScrimmage)
 							player.TargetPlayer = state.BallCarrier;
 						CreateRunningPlaysDefense(player, cycles, offensivePlay);
 					}
@@ -482,7 +482,7 @@ public static partial class GameFlow
 						{
 							player.TargetPlayer = SelectDefensiveBlocker(player);
 						}
-						else if (state.BallCarrier.Y > DefaultPlayClockSeconds)
+						else if (state.BallCarrier.Y > LineOfScrimmage)
 						{
 							player.TargetPlayer = state.BallCarrier;
 						}
@@ -514,11 +514,11 @@ public static partial class GameFlow
 
 									if (isRight)
 									{
-										zone = OffensivePlayers.OrderByDescending(receiver => receiver.X).FirstOrDefault(ajc);
+										zone = OffensivePlayers.OrderByDescending(receiver => receiver.X).FirstOrDefault(IsRightSideNearLine);
 									}
 									if (!isRight)
 									{
-										zone = OffensivePlayers.OrderBy(receiver => receiver.X).FirstOrDefault(receiver => receiver.X < 90f && receiver.Y < DefaultPlayClockSeconds + 10);
+										zone = OffensivePlayers.OrderBy(receiver => receiver.X).FirstOrDefault(receiver => receiver.X < 90f && receiver.Y < LineOfScrimmage + 10);
 									}
 									if (zone != null)
 										player.TargetPlayer = zone;
@@ -550,10 +550,10 @@ public static partial class GameFlow
 							else if (player.X < 82f)
 								lateralShift = -3;
 
-							if (player.Y >= DefaultPlayClockSeconds + 20)
-								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, -(player.Y - (DefaultPlayClockSeconds + 20))));
+							if (player.Y >= LineOfScrimmage + 20)
+								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, -(player.Y - (LineOfScrimmage + 20))));
 							else
-								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, DefaultPlayClockSeconds + 20 - player.Y));
+								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, LineOfScrimmage + 20 - player.Y));
 						}
 						else
 							player.TargetPlayer = SelectDefensiveBlocker(player);
@@ -568,10 +568,10 @@ public static partial class GameFlow
 						{
 							// Until cycle 8 the defender moves to 35 units (about 12 yards) past
 							// the line.
-							if (player.Y >= DefaultPlayClockSeconds + 35)
-								player.Actions.Add(new Action(false, "man_cover", 0, 3, 0f, -(player.Y - (DefaultPlayClockSeconds + 35))));
+							if (player.Y >= LineOfScrimmage + 35)
+								player.Actions.Add(new Action(false, "man_cover", 0, 3, 0f, -(player.Y - (LineOfScrimmage + 35))));
 							else
-								player.Actions.Add(new Action(false, "man_cover", 0, 3, 0f, DefaultPlayClockSeconds + 35 - player.Y));
+								player.Actions.Add(new Action(false, "man_cover", 0, 3, 0f, LineOfScrimmage + 35 - player.Y));
 						}
 						else if (ActionSequenceFactory.RandomBetween(1, 100) > 80)
 							player.Actions.Add(new Action(false, "man_cover", 0, 3, (float)ActionSequenceFactory.RandomBetween(-2, 2), (float)ActionSequenceFactory.RandomBetween(-2, 2)));
@@ -609,7 +609,7 @@ public static partial class GameFlow
 						// forced again.
 						player.CurrentAction = action;
 						if (ActionSequenceFactory.RandomBetween(1, player.Agility) > 20)
-							player.Actions.RemoveAll(ajf);
+							player.Actions.RemoveAll(IsActiveBlockHold);
 					}
 
 					// Write an already played frame to the game record
@@ -639,7 +639,7 @@ public static partial class GameFlow
 					{
 						// This uses the same spot formula as the final yardage, so a penalty on
 						// the tackle is spotted where the carrier is.
-						int spotYards = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - DefaultPlayClockSeconds) / 3d);
+						int spotYards = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - LineOfScrimmage) / 3d);
 						if (passThrown)
 						{
 							if (Injuries(game, StringTable.gvj(-68976528), "defensive", spotYards, playData))
@@ -656,7 +656,7 @@ public static partial class GameFlow
 							if (!IsOvertimeEnabled)
 							{
 								thisPlayer.GameStats.Tackles += 1;
-								if (state.BallCarrier.Y < DefaultPlayClockSeconds)
+								if (state.BallCarrier.Y < LineOfScrimmage)
 									thisPlayer.GameStats.TacklesForLoss += 1;
 							}
 
@@ -674,7 +674,7 @@ public static partial class GameFlow
 
 							// Sack-or-throw-away only applies to the quarterback caught behind the
 							// line. Anyone else is a plain tackle.
-							if (quarterback == state.BallCarrier && state.BallCarrier.Y < DefaultPlayClockSeconds)
+							if (quarterback == state.BallCarrier && state.BallCarrier.Y < LineOfScrimmage)
 							{
 								// Quarterback caught behind the line: sack or throw the ball away
 								int sackChance = 90;
@@ -692,20 +692,20 @@ public static partial class GameFlow
 								if (defensivePlay.IsBlitz && quarterback.Attributes.Intelligence + managerBonus > 70 && ActionSequenceFactory.RandomBetween(1, quarterback.Attributes.Intelligence) > 50)
 									sackChance -= quarterback.Attributes.Intelligence / 6;
 
-								if (quarterback.X > 110f || quarterback.X < 70f || DefaultPlayClockSeconds - quarterback.Y > 25f)
+								if (quarterback.X > 110f || quarterback.X < 70f || LineOfScrimmage - quarterback.Y > 25f)
 									sackChance -= 5;
 
 								// Ties count as not leading.
 								bool notLeading = quarterback.TeamID == game.AwayTeamID ? game.AwayScore <= game.HomeScore : game.AwayScore >= game.HomeScore;
-								if (CurrentQuarter == 4 && PlayClock < 120)
+								if (CurrentQuarter == 4 && GameClock < 120)
 								{
-									if (notLeading && InitialDown < 4)
+									if (notLeading && CurrentDown < 4)
 										sackChance -= 10;
 								}
 
 								// A throw-away is only possible on first or second down. Otherwise
 								// the play is always a sack.
-								if (InitialDown < 3 && ActionSequenceFactory.RandomBetween(1, 100) > sackChance)
+								if (CurrentDown < 3 && ActionSequenceFactory.RandomBetween(1, 100) > sackChance)
 								{
 									thrownAway = true;
 									BallWentOutOfBounds = true;
@@ -738,7 +738,7 @@ public static partial class GameFlow
 							else if (!IsOvertimeEnabled)
 							{
 								thisPlayer.GameStats.Tackles += 1;
-								if (state.BallCarrier.Y < DefaultPlayClockSeconds)
+								if (state.BallCarrier.Y < LineOfScrimmage)
 									thisPlayer.GameStats.TacklesForLoss += 1;
 							}
 
@@ -779,18 +779,18 @@ public static partial class GameFlow
 		}   // End of the Play in terms of Frames, Each Player has been Moved.
 
 		// Y is in field units of three per yard, capped at 300, measured from
-		// DefaultPlayClockSeconds as the line. With the line at 90 and the carrier at 150 this is
+		// LineOfScrimmage as the line. With the line at 90 and the carrier at 150 this is
 		// 20 yards; at 75 it is -5. Integer division truncates toward zero.
-		int yardsAmount = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - DefaultPlayClockSeconds) / 3d);
+		int yardsAmount = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - LineOfScrimmage) / 3d);
 
 		if (thrownAway)
 			yardsAmount = 0;
 
 		// A gain of under three units truncates to 0. It is raised to 1 only when the end zone was
-		// reached or Y is at least DriveCount.
+		// reached or Y is at least LineToGain.
 		if (yardsAmount == 0)
 		{
-			if (more || state.BallCarrier.Y >= DriveCount)
+			if (more || state.BallCarrier.Y >= LineToGain)
 				yardsAmount = 1;
 		}
 
@@ -800,7 +800,7 @@ public static partial class GameFlow
 
 		if (!passThrown)
 		{
-			if (yardsAmount == 0 && state.BallCarrier.Y > DefaultPlayClockSeconds)
+			if (yardsAmount == 0 && state.BallCarrier.Y > LineOfScrimmage)
 			{
 				if (runout)
 				{
@@ -815,7 +815,7 @@ public static partial class GameFlow
 					CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
 				}
 			}
-			else if (state.BallCarrier.Y < DefaultPlayClockSeconds)
+			else if (state.BallCarrier.Y < LineOfScrimmage)
 			{
 				if (runout)
 				{
@@ -853,7 +853,7 @@ public static partial class GameFlow
 				CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
 			}
 		}
-		else if (yardsAmount == 0 && state.BallCarrier.Y > DefaultPlayClockSeconds)
+		else if (yardsAmount == 0 && state.BallCarrier.Y > LineOfScrimmage)
 		{
 			if (runout)
 			{
@@ -891,7 +891,7 @@ public static partial class GameFlow
 
 		if (more)
 		{
-			DefaultPlayClockSeconds = 300;
+			LineOfScrimmage = 300;
 		}
 		else
 		{
@@ -908,12 +908,12 @@ public static partial class GameFlow
 					display.State = state;
 					var interceptingPlayer = DefensivePlayers.First(defender => defender.HasBall);
 
-					display.MaxDefensiveFrame = playData.DefensiveTeam.Max(ajj) ?? 0;
-					display.MaxOffensiveFrame = playData.OffensiveTeam.Max(ajk) ?? 0;
+					display.MaxDefensiveFrame = playData.DefensiveTeam.Max(CoordinateFrame) ?? 0;
+					display.MaxOffensiveFrame = playData.OffensiveTeam.Max(CoordinateFrame) ?? 0;
 
-					foreach (var defTeamCoords in playData.DefensiveTeam.Where(display.alk))
+					foreach (var defTeamCoords in playData.DefensiveTeam.Where(display.IsDefensiveReplayFrame))
 						defTeamCoords.HasBall = defTeamCoords.PlayerID == interceptingPlayer.PlayerID;
-					foreach (var offTeamCoords in playData.OffensiveTeam.Where(display.all))
+					foreach (var offTeamCoords in playData.OffensiveTeam.Where(display.IsOffensiveReplayFrame))
 						offTeamCoords.HasBall = offTeamCoords.PlayerID == interceptingPlayer.PlayerID;
 				}
 
@@ -956,7 +956,7 @@ public static partial class GameFlow
 
 			if (!more && fumble)
 			{
-				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.akr).ToList();
+				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsAtLooseBall).ToList();
 				var mvp = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 				// With personalities on, a recoverer whose Agility plus Competitiveness loses the
 				// roll is redrawn once. The second draw stands.
@@ -1000,21 +1000,21 @@ public static partial class GameFlow
 
 			if (fumble)
 			{
-				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsOffensiveRunner).ToList();
+				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsAtLooseBall).ToList();
 				var fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 				if (AppState.ActiveLeague.PersonalitiesEnabled && ActionSequenceFactory.RandomBetween(1, 150) > fumbleRecoverer.Agility + fumbleRecoverer.Personality.Competitiveness)
 					fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 
 				if (!AppState.ActiveLeague.DisablePlayDisplay)
 				{
-					var display = new PlayDisplayContext();
+					var display = new FumbleDisplayContext();
 					display.State = state;
 					display.MaxDefensiveFrame = playData.DefensiveTeam.Max(coordinate => (int?)coordinate.Frame) ?? 0;
-					display.MaxOffensiveFrame = playData.OffensiveTeam.Max(ajh) ?? 0;
+					display.MaxOffensiveFrame = playData.OffensiveTeam.Max(CoordinateFrame) ?? 0;
 
-					foreach (var defTeamCoords in playData.DefensiveTeam.Where(display.alx))
+					foreach (var defTeamCoords in playData.DefensiveTeam.Where(display.IsDefensiveReplayFrame))
 						defTeamCoords.HasBall = defTeamCoords.PlayerID == fumbleRecoverer.PlayerID;
-					foreach (var offTeamCoords in playData.OffensiveTeam.Where(display.aly))
+					foreach (var offTeamCoords in playData.OffensiveTeam.Where(display.IsOffensiveReplayFrame))
 						offTeamCoords.HasBall = offTeamCoords.PlayerID == fumbleRecoverer.PlayerID;
 				}
 
@@ -1039,8 +1039,8 @@ public static partial class GameFlow
 		}
 
 		DescribePlay(game, playData);
-		// When the ball reaches the end zone, DefaultPlayClockSeconds was set to 300 above, so the
+		// When the ball reaches the end zone, LineOfScrimmage was set to 300 above, so the
 		// subtracted term is zero and yardsAmount passes through unchanged.
-		ShouldPunsSimulate(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (DefaultPlayClockSeconds - 300), endOfScrimmagePlayer, playData);
+		ShouldPunsSimulate(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (LineOfScrimmage - 300), endOfScrimmagePlayer, playData);
 	}
 }

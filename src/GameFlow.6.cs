@@ -8,8 +8,8 @@ using IXDATOR.Libraries;
 /// <summary>
 /// The game between the plays: play calling, the clock, downs and distance, kicks, scores,
 /// turnovers and overtime. Field units run 0 to 300 towards the goal of the team on offense, three
-/// to a yard: DefaultPlayClockSeconds is the line of scrimmage, DriveCount the line to gain,
-/// InitialDown the down and PlayClock the seconds left in the period.
+/// to a yard: LineOfScrimmage is the line of scrimmage, LineToGain the line to gain,
+/// CurrentDown the down and GameClock the seconds left in the period.
 /// </summary>
 public static partial class GameFlow
 {
@@ -42,7 +42,7 @@ public static partial class GameFlow
         {
             plays = coach.Playbook.Where(a => a.Formation == (offense ? Formation.Kickoff : Formation.KickoffReturn)).ToList();
         }
-        else if (InitialDown == 4 && !GoForIt(game))
+        else if (CurrentDown == 4 && !GoForIt(game))
         {
             bool fieldGoal = InFieldGoalRange();
             plays = coach.Playbook.Where(a => a.Formation == (offense ? (fieldGoal ? Formation.FG : Formation.Punt) : (fieldGoal ? Formation.FGDefense : Formation.PuntReturn))).ToList();
@@ -87,18 +87,18 @@ public static partial class GameFlow
         string name = offense ? last.OffensivePlayName : last.DefensivePlayName;
         int preference;
         preferences.TryGetValue(name, out preference);
-        preferences[name] = ActionSequenceFactory.hmr(preference + (offense ? 1 : -1) * (last.Yards - 4), -50, 50);
+        preferences[name] = ActionSequenceFactory.Clamp(preference + (offense ? 1 : -1) * (last.Yards - 4), -50, 50);
     }
 
     /// <summary>The share of passes, in percent: the scheme's, more on long yardage and when behind late, fewer on short yardage and when ahead late.</summary>
     private static int PassPercent(Game game, Coach coach)
     {
         int percent = coach.Ratings.OffensiveScheme == OffensiveScheme.Spread ? 58 : coach.Ratings.OffensiveScheme == OffensiveScheme.Option ? 35 : 48;
-        int toGo = (DriveCount - DefaultPlayClockSeconds) / 3;
+        int toGo = (LineToGain - LineOfScrimmage) / 3;
         int lead = Lead(game);
-        if (InitialDown == 3 && toGo >= 7)
+        if (CurrentDown == 3 && toGo >= 7)
             percent += 30;
-        else if (InitialDown >= 2 && toGo >= 8)
+        else if (CurrentDown >= 2 && toGo >= 8)
             percent += 12;
         else if (toGo <= 2)
             percent -= 25;
@@ -106,9 +106,9 @@ public static partial class GameFlow
             percent += 20;
         if (CurrentQuarter >= 4 && lead > 8)
             percent -= 25;
-        if ((CurrentQuarter == 2 || CurrentQuarter == 4) && PlayClock < 120 && lead <= 0)
+        if ((CurrentQuarter == 2 || CurrentQuarter == 4) && GameClock < 120 && lead <= 0)
             percent += 25;
-        return ActionSequenceFactory.hmr(percent, 5, 95);
+        return ActionSequenceFactory.Clamp(percent, 5, 95);
     }
 
     /// <summary>The points the team on offense leads by.</summary>
@@ -119,7 +119,7 @@ public static partial class GameFlow
 
     private static bool InFieldGoalRange()
     {
-        return DefaultPlayClockSeconds >= 195;
+        return LineOfScrimmage >= 195;
     }
 
     private static bool InCollegeOvertime
@@ -134,36 +134,36 @@ public static partial class GameFlow
         if (InCollegeOvertime)
             return !InFieldGoalRange() || lead < -3;
         if (InFieldGoalRange())
-            return CurrentQuarter == 4 && PlayClock < 180 && lead < -3;
-        if (CurrentQuarter == 4 && PlayClock < 300 && lead < 0)
+            return CurrentQuarter == 4 && GameClock < 180 && lead < -3;
+        if (CurrentQuarter == 4 && GameClock < 300 && lead < 0)
             return true;
-        return DriveCount - DefaultPlayClockSeconds <= 3 && DefaultPlayClockSeconds >= 150;
+        return LineToGain - LineOfScrimmage <= 3 && LineOfScrimmage >= 150;
     }
 
     /// <summary>Before the game a computer-run team sets its game plan and primary receiver from its staff.</summary>
-    private static void ahb(Team team)
+    private static void AdjustStrategy(Team team)
     {
         if (team.CPURun)
             team.AutoSetStrategy();
     }
 
     /// <summary>The situation the defense reads before a pass play.</summary>
-    private static ScenarioType afo(Game game)
+    private static ScenarioType ReadScenario(Game game)
     {
-        int toGo = (DriveCount - DefaultPlayClockSeconds) / 3;
-        if ((CurrentQuarter == 2 || CurrentQuarter == 4) && PlayClock <= 120)
+        int toGo = (LineToGain - LineOfScrimmage) / 3;
+        if ((CurrentQuarter == 2 || CurrentQuarter == 4) && GameClock <= 120)
             return ScenarioType.TwoMinute;
-        if (DefaultPlayClockSeconds >= 285)
+        if (LineOfScrimmage >= 285)
             return ScenarioType.GoalLine;
         if (toGo <= 2)
             return ScenarioType.ShortYardage;
-        if (toGo >= 8 && InitialDown >= 2)
+        if (toGo >= 8 && CurrentDown >= 2)
             return ScenarioType.LongYardage;
         return ScenarioType.Normal;
     }
 
     /// <summary>Sends a safety after the passer, with a chance from low (a calm coordinator) to high (an aggressive one) percent.</summary>
-    private static void afz(Game game, int low, int high)
+    private static void SendSafetyBlitz(Game game, int low, int high)
     {
         Player safety = DefensivePlayers.FirstOrDefault(a => (a.Position == Position.SS || a.Position == Position.FS) && a.CurrentAction != StringTable.gvj(-68974702));
         Coach coach = game.DefensiveTeam.TeamStaff.DefensiveCoordinator ?? game.DefensiveTeam.TeamStaff.HeadCoach;
@@ -198,22 +198,22 @@ public static partial class GameFlow
     {
         if (!BallWentOutOfBounds && !KickoffPending)
         {
-            bool hurry = (CurrentQuarter == 2 || CurrentQuarter == 4) && PlayClock < 120;
-            PlayClock = Math.Max(0, PlayClock - (hurry ? ActionSequenceFactory.RandomBetween(8, 15) : ActionSequenceFactory.RandomBetween(22, 34)));
+            bool hurry = (CurrentQuarter == 2 || CurrentQuarter == 4) && GameClock < 120;
+            GameClock = Math.Max(0, GameClock - (hurry ? ActionSequenceFactory.RandomBetween(8, 15) : ActionSequenceFactory.RandomBetween(22, 34)));
         }
-        PlayClockReset = PlayClock;
+        ClockAtSnap = GameClock;
     }
 
     /// <summary>The clock runs while the play is on: the seconds of the frame.</summary>
     public static void CalculateFirstDownYard(Game game, int seconds)
     {
-        PlayClock = Math.Max(0, PlayClock - seconds);
+        GameClock = Math.Max(0, GameClock - seconds);
     }
 
     /// <summary>Moves the ball by the yards of the play (a loss behind the goal line leaves it at 0 or less).</summary>
     public static void SetFirstDownYard(int yards)
     {
-        DefaultPlayClockSeconds = Math.Min(299, DefaultPlayClockSeconds + yards * 3);
+        LineOfScrimmage = Math.Min(299, LineOfScrimmage + yards * 3);
     }
 
     /// <summary>
@@ -226,7 +226,7 @@ public static partial class GameFlow
     {
         Player passer = OffensivePlayers.Count > 0 ? OffensivePlayers[0] : null;
         bool caught = playType == PassType && carrier != null && carrier != passer;
-        if (DefaultPlayClockSeconds >= 300)
+        if (LineOfScrimmage >= 300)
         {
             if (!IsOvertimeEnabled)
             {
@@ -243,13 +243,13 @@ public static partial class GameFlow
             Touchdown(game, game.OffensiveTeam, string.Format("Touchdown {0}! {1} scores from {2} yards out", game.OffensiveTeam.School, carrier.ShortName, yards), playData);
             return;
         }
-        if (DefaultPlayClockSeconds <= 0)
+        if (LineOfScrimmage <= 0)
         {
             if (!IsOvertimeEnabled)
                 (tackler ?? FindClosePlayer(carrier)).GameStats.Safeties += 1;
             return;
         }
-        if (DefaultPlayClockSeconds >= DriveCount)
+        if (LineOfScrimmage >= LineToGain)
         {
             if (carrier != null && !IsOvertimeEnabled)
             {
@@ -263,13 +263,13 @@ public static partial class GameFlow
                     carrier.GameStats.RushFD += 1;
                 }
             }
-            InitialDown = 1;
-            DriveCount = Math.Min(300, DefaultPlayClockSeconds + 30);
+            CurrentDown = 1;
+            LineToGain = Math.Min(300, LineOfScrimmage + 30);
         }
-        else if (++InitialDown > 4)
+        else if (++CurrentDown > 4)
         {
             DescribePlay(game, "Turnover on downs", playData);
-            ChangePossession(game, 300 - DefaultPlayClockSeconds);
+            ChangePossession(game, 300 - LineOfScrimmage);
         }
     }
 
@@ -280,7 +280,7 @@ public static partial class GameFlow
     /// </summary>
     public static void CheckForSafetyOrTouchBackAfterKickOff(Game game, PlayData playData)
     {
-        if (DefaultPlayClockSeconds > 0)
+        if (LineOfScrimmage > 0)
             return;
         if (playData.Turnover)
         {
@@ -311,9 +311,9 @@ public static partial class GameFlow
         Team other = team.TeamID == game.HomeTeamID ? game.AwayTeam : game.HomeTeam;
         game.OffensiveTeam = team;
         game.DefensiveTeam = other;
-        DefaultPlayClockSeconds = spot;
-        InitialDown = 1;
-        DriveCount = Math.Min(300, spot + 30);
+        LineOfScrimmage = spot;
+        CurrentDown = 1;
+        LineToGain = Math.Min(300, spot + 30);
     }
 
     /// <summary>An overtime period of the college format: one team, drawn by lot, starts with the ball at the 25.</summary>
@@ -379,7 +379,7 @@ public static partial class GameFlow
             SetPossession(game, kicking.TeamID == game.HomeTeamID ? game.AwayTeam : game.HomeTeam, 225);
             return;
         }
-        SetPossession(game, kicking, DefaultPlayClockSeconds);
+        SetPossession(game, kicking, LineOfScrimmage);
         KickoffPending = true;
         KickoffSpot = 105;
     }
@@ -418,8 +418,8 @@ public static partial class GameFlow
             else
                 player.GameStats.FumbleReturnYards += returned;
         }
-        ChangePossession(game, 300 - DefaultPlayClockSeconds + returned * 3);
-        if (DefaultPlayClockSeconds >= 300)
+        ChangePossession(game, 300 - LineOfScrimmage + returned * 3);
+        if (LineOfScrimmage >= 300)
         {
             if (!IsOvertimeEnabled)
                 player.GameStats.DefensiveTouchdowns += 1;
@@ -446,7 +446,7 @@ public static partial class GameFlow
     {
         PlayData playData = new PlayData { DisplayTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = kick.ToString(), OffensivePlayName = name, DefensiveFormation = receive.ToString(), DefensivePlayName = receiveName, GameID = game.GameID };
         game.GamePlayData.Add(playData);
-        PlayClockReset = PlayClock;
+        ClockAtSnap = GameClock;
         return playData;
     }
 
@@ -468,7 +468,7 @@ public static partial class GameFlow
     {
         KickoffPending = false;
         Team kicking = game.OffensiveTeam, receiving = game.DefensiveTeam;
-        DefaultPlayClockSeconds = DriveCount = KickoffSpot;
+        LineOfScrimmage = LineToGain = KickoffSpot;
         PlayData playData = KickPlay(game, Formation.Kickoff, "Kickoff", Formation.KickoffReturn, "Kickoff Return");
         Player kicker = Kicker(kicking, Position.K);
         int distance = 50 + kicker.TotalFG / 6 + ActionSequenceFactory.RandomBetween(-6, 6);
@@ -483,7 +483,7 @@ public static partial class GameFlow
         Player returner = Returner(receiving);
         int returned = ReturnYards(returner, 12, 24);
         int spot = Math.Max(0, landing) + returned * 3;
-        PlayClock = Math.Max(0, PlayClock - ActionSequenceFactory.RandomBetween(4, 8));
+        GameClock = Math.Max(0, GameClock - ActionSequenceFactory.RandomBetween(4, 8));
         if (!IsOvertimeEnabled)
         {
             returner.GameStats.KickoffReturns += 1;
@@ -515,9 +515,9 @@ public static partial class GameFlow
         PlayData playData = KickPlay(game, Formation.Punt, "Punt", Formation.PuntReturn, "Punt Return");
         Player punter = Kicker(kicking, Position.P);
         int distance = 34 + punter.TotalFG / 7 + ActionSequenceFactory.RandomBetween(-6, 8);
-        int landing = 300 - (DefaultPlayClockSeconds + distance * 3);
+        int landing = 300 - (LineOfScrimmage + distance * 3);
         CommentaryMessage(game, string.Format("{0} punts {1} yards", punter.ShortName, distance), true, playData, distance, false);
-        PlayClock = Math.Max(0, PlayClock - ActionSequenceFactory.RandomBetween(4, 8));
+        GameClock = Math.Max(0, GameClock - ActionSequenceFactory.RandomBetween(4, 8));
         if (!IsOvertimeEnabled)
         {
             punter.GameStats.Punts += 1;
@@ -542,7 +542,7 @@ public static partial class GameFlow
         }
         DescribePlay(game, returned == 0 ? returner.ShortName + " makes the catch" : string.Format("{0} returns it {1} yards", returner.ShortName, returned), playData);
         SetPossession(game, receiving, Math.Min(300, landing + returned * 3));
-        if (DefaultPlayClockSeconds >= 300)
+        if (LineOfScrimmage >= 300)
         {
             if (!IsOvertimeEnabled)
                 returner.GameStats.PuntReturnTouchdowns += 1;
@@ -559,9 +559,9 @@ public static partial class GameFlow
         Team kicking = game.OffensiveTeam;
         PlayData playData = KickPlay(game, Formation.FG, "Field Goal", Formation.FGDefense, "Field Goal Block");
         Player kicker = Kicker(kicking, Position.K);
-        int distance = (300 - DefaultPlayClockSeconds) / 3 + 17;
-        bool good = ActionSequenceFactory.RandomBetween(1, 100) <= ActionSequenceFactory.hmr(100 - (distance - 15) * 8 / 5 + (kicker.TotalFG - 60) / 2, 5, 98);
-        PlayClock = Math.Max(0, PlayClock - 5);
+        int distance = (300 - LineOfScrimmage) / 3 + 17;
+        bool good = ActionSequenceFactory.RandomBetween(1, 100) <= ActionSequenceFactory.Clamp(100 - (distance - 15) * 8 / 5 + (kicker.TotalFG - 60) / 2, 5, 98);
+        GameClock = Math.Max(0, GameClock - 5);
         if (!IsOvertimeEnabled)
         {
             PlayerStats stats = kicker.GameStats;
@@ -581,7 +581,7 @@ public static partial class GameFlow
             return;
         }
         CommentaryMessage(game, string.Format("{0} misses a {1} yard field goal", kicker.ShortName, distance), true, playData, distance, false);
-        ChangePossession(game, Math.Max(60, 300 - (DefaultPlayClockSeconds - 21)));
+        ChangePossession(game, Math.Max(60, 300 - (LineOfScrimmage - 21)));
     }
 
     #endregion
@@ -598,10 +598,10 @@ public static partial class GameFlow
         if (atSnap)
         {
             playData.Quarter = CurrentQuarter;
-            playData.TimeLeft = PlayClockReset;
-            playData.Down = InitialDown;
-            playData.Distance = Math.Max(0, (DriveCount - DefaultPlayClockSeconds + 2) / 3);
-            playData.YardLine = DefaultPlayClockSeconds;
+            playData.TimeLeft = ClockAtSnap;
+            playData.Down = CurrentDown;
+            playData.Distance = Math.Max(0, (LineToGain - LineOfScrimmage + 2) / 3);
+            playData.YardLine = LineOfScrimmage;
             playData.Yards = yards;
         }
         if (scoringPlay)

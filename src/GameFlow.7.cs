@@ -17,14 +17,12 @@ public static partial class GameFlow
     private static string RouteAction { get { return StringTable.gvj(-68976144); } }
     private static string BlockAction { get { return StringTable.gvj(-68957795); } }
 
-    private static readonly Func<Action, bool> aiz = a => a.Complete;
+    private static readonly Func<Action, bool> IsComplete = a => a.Complete;
     /// <summary>A held defender's hold that has not run out.</summary>
-    private static readonly Predicate<Action> ajf = a => a.Target == EngageTarget.Block && !a.Complete;
+    private static readonly Predicate<Action> IsActiveBlockHold = a => a.Target == EngageTarget.Block && !a.Complete;
     /// <summary>A receiver on the right half near the line.</summary>
-    private static readonly Func<Player, bool> ajc = a => a.X > 90f && a.Y < DefaultPlayClockSeconds + 10;
-    private static readonly Func<PlayerCoordinate, int?> ajj = a => a.Frame;
-    private static readonly Func<PlayerCoordinate, int?> ajk = a => a.Frame;
-    private static readonly Func<PlayerCoordinate, int?> ajh = a => a.Frame;
+    private static readonly Func<Player, bool> IsRightSideNearLine = a => a.X > 90f && a.Y < LineOfScrimmage + 10;
+    private static readonly Func<PlayerCoordinate, int?> CoordinateFrame = a => a.Frame;
 
     /// <summary>
     /// The position that plays a slot (0 to 10) of a formation. On offense slot 0 is the
@@ -138,14 +136,14 @@ public static partial class GameFlow
             Player player = players[slot];
             string movement = slot < play.Movements.Count ? play.Movements[slot] : string.Empty;
             List<Action> actions = ActionSequenceFactory.BuildPlayActions(play.Formation, slot, movement, ref actionId);
-            float x = 90f, y = DefaultPlayClockSeconds;
+            float x = 90f, y = LineOfScrimmage;
             bool downfield = false, first = true;
             foreach (Action action in actions)
             {
                 if (action.Type == FormationMove)
                 {
                     action.X = x = 90f + action.X;
-                    action.Y = y = DefaultPlayClockSeconds + action.Y;
+                    action.Y = y = LineOfScrimmage + action.Y;
                 }
                 else if (action.Type == StringTable.gvj(-68957820) || action.Type == StringTable.gvj(-68946301))
                 {
@@ -207,7 +205,7 @@ public static partial class GameFlow
         Player primary = receivers.FirstOrDefault(a => a.PlayerID == primaryReceiver);
         if (primary != null && ActionSequenceFactory.RandomBetween(1, 100) <= 35)
             return primary;
-        return ActionSequenceFactory.hoj(receivers);
+        return ActionSequenceFactory.RandomItem(receivers);
     }
 
     /// <summary>The nearest player of the other side.</summary>
@@ -221,7 +219,7 @@ public static partial class GameFlow
     public static Player SelectDefensiveBlocker(Player defender)
     {
         bool lineman = defender.Position == Position.DE || defender.Position == Position.DT;
-        return OffensivePlayers.Where(a => a.Position != Position.QB && ActionSequenceFactory.hls.Contains(a.Position) == lineman).OrderBy(defender.DistanceTo).FirstOrDefault() ?? FindClosePlayer(defender);
+        return OffensivePlayers.Where(a => a.Position != Position.QB && ActionSequenceFactory.OffensiveLinePositions.Contains(a.Position) == lineman).OrderBy(defender.DistanceTo).FirstOrDefault() ?? FindClosePlayer(defender);
     }
 
     /// <summary>
@@ -285,7 +283,7 @@ public static partial class GameFlow
             chance -= 5;
         if (defender.EngagedInBlock)
             chance /= 3;
-        if (ActionSequenceFactory.RandomBetween(1, 100) <= ActionSequenceFactory.hmr(chance, 10, 92))
+        if (ActionSequenceFactory.RandomBetween(1, 100) <= ActionSequenceFactory.Clamp(chance, 10, 92))
             return true;
         defender.MissedTackle = true;
         defender.EngagedInBlock = true;
@@ -300,7 +298,7 @@ public static partial class GameFlow
         int chance = 15 + (defender.Strength - carrier.Strength) / 5 - (carrier.Hands - 50) / 10;
         if (defender.PlayerTraits == PlayerTraits.HandSmasher)
             chance += 8;
-        return ActionSequenceFactory.RandomBetween(1, 1000) <= ActionSequenceFactory.hmr(chance, 3, 40);
+        return ActionSequenceFactory.RandomBetween(1, 1000) <= ActionSequenceFactory.Clamp(chance, 3, 40);
     }
 
     /// <summary>The hit that jarred the ball loose or dropped the passer costs him wind and marks where the ball ended.</summary>
@@ -322,25 +320,25 @@ public static partial class GameFlow
         {
             if (ActionSequenceFactory.RandomBetween(1, 100) > 3)
                 return false;
-            Player offender = ActionSequenceFactory.hoj(DefensivePlayers);
+            Player offender = ActionSequenceFactory.RandomItem(DefensivePlayers);
             CommentaryMessage(game, "Offside, defense: five yards, " + offender.ShortName, true, playData, 5, false);
             if (!IsOvertimeEnabled)
             {
                 offender.GameStats.Penalties += 1;
                 offender.GameStats.PenaltyYards += 5;
             }
-            DefaultPlayClockSeconds = Math.Min(DefaultPlayClockSeconds + 15, (DefaultPlayClockSeconds + 300) / 2);
-            if (DefaultPlayClockSeconds >= DriveCount)
+            LineOfScrimmage = Math.Min(LineOfScrimmage + 15, (LineOfScrimmage + 300) / 2);
+            if (LineOfScrimmage >= LineToGain)
             {
-                InitialDown = 1;
-                DriveCount = Math.Min(300, DefaultPlayClockSeconds + 30);
+                CurrentDown = 1;
+                LineToGain = Math.Min(300, LineOfScrimmage + 30);
             }
             BallWentOutOfBounds = true;
             return true;
         }
         if (ActionSequenceFactory.RandomBetween(1, 1000) > 3)
             return false;
-        Player hurt = ActionSequenceFactory.hoj(OffensivePlayers.Concat(DefensivePlayers).ToList());
+        Player hurt = ActionSequenceFactory.RandomItem(OffensivePlayers.Concat(DefensivePlayers).ToList());
         hurt.InjurySeverity = ActionSequenceFactory.RandomBetween(1, 100) <= 5 ? 100 : ActionSequenceFactory.RandomBetween(1, 6);
         CommentaryMessage(game, hurt.ShortName + " is hurt on the play" + (hurt.InjurySeverity == 100 ? " and is out for the season" : string.Empty), true, playData, 0, false);
         BallWentOutOfBounds = true;
@@ -352,7 +350,7 @@ public static partial class GameFlow
     /// the passer's accuracy and the target's hands; a blitz, a defense set against the pass and
     /// a shutdown corner close him down.
     /// </summary>
-    private static int ahm(bool isBlitz, Player quarterback, Player target, Play defensivePlay, Play offensivePlay, Game game)
+    private static int TargetOpenness(bool isBlitz, Player quarterback, Player target, Play defensivePlay, Play offensivePlay, Game game)
     {
         Player cover = FindClosePlayer(target);
         int open = 72 + ((target.Speed + target.Agility) - (cover.Speed + cover.Agility)) / 4 + (quarterback.Accuracy - 60) / 3 + (target.Hands - 60) / 6;
@@ -362,22 +360,22 @@ public static partial class GameFlow
             open -= 4;
         if (cover.PlayerTraits == PlayerTraits.ShutDownCorner)
             open -= 8;
-        return ActionSequenceFactory.hmr(open, 5, 98);
+        return ActionSequenceFactory.Clamp(open, 5, 98);
     }
 
     /// <summary>The defender who may pick the pass off: the nearest back or linebacker to the target.</summary>
-    private static Player ahi(Player target)
+    private static Player FindInterceptor(Player target)
     {
-        return DefensivePlayers.Where(a => a.Position == Position.LB || ActionSequenceFactory.hlv.Contains(a.Position)).OrderBy(target.DistanceTo).FirstOrDefault() ?? FindClosePlayer(target);
+        return DefensivePlayers.Where(a => a.Position == Position.LB || ActionSequenceFactory.DefensiveBackPositions.Contains(a.Position)).OrderBy(target.DistanceTo).FirstOrDefault() ?? FindClosePlayer(target);
     }
 
     /// <summary>Whether the throw is intercepted: about one in twenty, more for a ball hawk with good hands, fewer for a smart, accurate passer.</summary>
-    private static bool agr(Game game, Player defender, Player quarterback)
+    private static bool IsIntercepted(Game game, Player defender, Player quarterback)
     {
         int chance = 55 + (defender.Hands - 50) / 2 - (quarterback.Intelligence - 60) / 3 - (quarterback.Accuracy - 60) / 3;
         if (defender.PlayerTraits == PlayerTraits.BallHawk)
             chance += 8;
-        return ActionSequenceFactory.RandomBetween(1, 1000) <= ActionSequenceFactory.hmr(chance, 8, 80);
+        return ActionSequenceFactory.RandomBetween(1, 1000) <= ActionSequenceFactory.Clamp(chance, 8, 80);
     }
 
     /// <summary>A pass play's ball carrier, and who can fall on a loose ball.</summary>
@@ -386,14 +384,9 @@ public static partial class GameFlow
         public Player BallCarrier;
 
         /// <summary>A player at the loose ball: within five yards of the man who lost it.</summary>
-        public bool IsOffensiveRunner(Player player)
+        public bool IsAtLooseBall(Player player)
         {
             return player.DistanceTo(BallCarrier) <= 15f;
-        }
-
-        public bool akr(Player player)
-        {
-            return IsOffensiveRunner(player);
         }
     }
 
@@ -407,27 +400,14 @@ public static partial class GameFlow
         public int MaxDefensiveFrame;
         public int MaxOffensiveFrame;
 
-        public bool alk(PlayerCoordinate coordinate)
+        public bool IsDefensiveReplayFrame(PlayerCoordinate coordinate)
         {
             return coordinate.Frame >= MaxDefensiveFrame && MaxOffensiveFrame + 3 > coordinate.Frame;
         }
 
-        public bool all(PlayerCoordinate coordinate)
+        public bool IsOffensiveReplayFrame(PlayerCoordinate coordinate)
         {
             return coordinate.Frame >= MaxOffensiveFrame;
-        }
-    }
-
-    private sealed class PlayDisplayContext : FumbleDisplayContext
-    {
-        public bool alx(PlayerCoordinate coordinate)
-        {
-            return alk(coordinate);
-        }
-
-        public bool aly(PlayerCoordinate coordinate)
-        {
-            return all(coordinate);
         }
     }
 }

@@ -7,7 +7,7 @@ using IXDATOR.Enums;
 
 public static partial class GameFlow
 {
-    public static int DriveCount;
+    public static int LineToGain;
     public static bool BallWentOutOfBounds;
     public static int CurrentQuarter;
     public static bool IsOvertimeEnabled;
@@ -18,10 +18,10 @@ public static partial class GameFlow
     private static int OvertimeStartTeamId;
     public static Play HomePendingPlay;
     public static Play AwayPendingPlay;
-    public static int DefaultPlayClockSeconds = 60;
-    public static int InitialDown = 1;
-    public static int PlayClock = 900;
-    private static int PlayClockReset = 900;
+    public static int LineOfScrimmage = 60;
+    public static int CurrentDown = 1;
+    public static int GameClock = 900;
+    private static int ClockAtSnap = 900;
     public static List<Player> DefensivePlayers = new List<Player>(11);
     public static List<Player> OffensivePlayers = new List<Player>(11);
     public static ReceiveChoice PossessionSide = ReceiveChoice.None;
@@ -83,24 +83,24 @@ public static partial class GameFlow
                 a.AwayTeam.Players.Select(@do => @do.TeamID).Distinct();
             // find best team that isn't the current team.
             int bestTeamID = 0;
-            // hoj picks from the ten best-ranked teams with no player on the home roster. That
+            // RandomItem picks from the ten best-ranked teams with no player on the home roster. That
             // team lends its staff and game plan to the home side.
             Team bestTeam =
-                ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(di => !schools.Contains(di.TeamID)).OrderBy(dg => dg.TeamRank).Take(10).ToList());
+                ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(di => !schools.Contains(di.TeamID)).OrderBy(dg => dg.TeamRank).Take(10).ToList());
 
             bestTeamID = bestTeam.TeamID;
 
             a.HomeTeam.TeamStaff = bestTeam.TeamStaff;
             a.HomeTeam.ActiveGamePlan = bestTeam.ActiveGamePlan;
             // find worst team that isn't the current team.
-            Team worstTeam = ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderByDescending(dh => dh.TeamRank).Take(10).ToList());
+            Team worstTeam = ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderByDescending(dh => dh.TeamRank).Take(10).ToList());
 
             // The replacement pick orders teams by Wins rather than OverallRank and excludes only
             // the home pick. It is not restricted to away players' schools.
             while (worstTeam.TeamID == bestTeamID)
             {
                 worstTeam =
-                    ActionSequenceFactory.hoj(AppState.ActiveLeague.Teams.Where(
+                    ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(
                         is_ => is_.TeamID != bestTeamID).OrderBy(dr => dr.Wins).Take(10).ToList());
             }
             a.AwayTeam.TeamStaff = worstTeam.TeamStaff;
@@ -147,8 +147,8 @@ public static partial class GameFlow
 		
 		#region Adjust Strategies
 		
-		ahb(a.HomeTeam);
-		ahb(a.AwayTeam);
+		AdjustStrategy(a.HomeTeam);
+		AdjustStrategy(a.AwayTeam);
 		
 		#endregion
         // Only active players get a stats record for this game.
@@ -281,8 +281,8 @@ public static partial class GameFlow
         for (int i = 1; i <= 4; i++)
         {
             // reset game clock for new period
-            PlayClock = 900;
-            PlayClockReset = 900;
+            GameClock = 900;
+            ClockAtSnap = 900;
             BallWentOutOfBounds = true;
 
             CurrentQuarter = i;
@@ -398,7 +398,7 @@ public static partial class GameFlow
                 SaveGame(a);
             }
 
-            while (PlayClock > 0)
+            while (GameClock > 0)
             {
                 // while game clock is above 0
                 var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
@@ -455,8 +455,8 @@ public static partial class GameFlow
                 while (a.HomeScore == a.AwayScore)
                 {
                     // new clock for manager mode
-                    PlayClock = 900;
-                    PlayClockReset = 900;
+                    GameClock = 900;
+                    ClockAtSnap = 900;
                     BallWentOutOfBounds = true;
                     CurrentQuarter = 5;
                     a.Overtime = true;
@@ -468,7 +468,7 @@ public static partial class GameFlow
                     SaveGame(a);
                     #endregion
                     // loop until no time on game clock
-                    while (PlayClock > 0 && a.HomeScore == a.AwayScore)
+                    while (GameClock > 0 && a.HomeScore == a.AwayScore)
                     {
                     
                         #region Play Select
@@ -494,8 +494,8 @@ public static partial class GameFlow
                     IsOvertimeSecondPossession = true;
                     IsOvertimeOpponentTurn = false;
                     // new clock for manager mode
-                    PlayClock = 900;
-                    PlayClockReset = 900;
+                    GameClock = 900;
+                    ClockAtSnap = 900;
                     BallWentOutOfBounds = true;
 					CurrentQuarter = 5;
                     a.Overtime = true;
@@ -511,7 +511,7 @@ public static partial class GameFlow
                     // pair of possessions is measured from it.
                     OvertimeStartTeamId = a.OffensiveTeam.TeamID;
 					// loop until no time on game clock
-                    while (PlayClock > 0 && !IsOvertimeDecided)
+                    while (GameClock > 0 && !IsOvertimeDecided)
                     {
                         // This state machine runs one period. IsOvertimeSecondPossession is true
                         // while the starting team has the ball. When the other team takes over it

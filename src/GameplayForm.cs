@@ -141,8 +141,8 @@ public sealed class GameplayForm : Form
 			if (GameFlow.IsKickoffPending)
 				situation = game.OffensiveTeam.School + " kicks off";
 			else
-				situation = string.Format("{0} ball, {1} and {2} on {3}", game.OffensiveTeam.School, Ordinal(GameFlow.InitialDown), GameFlow.DriveCount >= 300 ? "goal" : Math.Max(0, (GameFlow.DriveCount - GameFlow.DefaultPlayClockSeconds + 2) / 3).ToString(), YardLine(GameFlow.DefaultPlayClockSeconds));
-			clockLabel.Text = QuarterName(GameFlow.CurrentQuarter) + "   " + Clock(GameFlow.PlayClock) + "   " + situation;
+				situation = string.Format("{0} ball, {1} and {2} on {3}", game.OffensiveTeam.School, Ordinal(GameFlow.CurrentDown), GameFlow.LineToGain >= 300 ? "goal" : Math.Max(0, (GameFlow.LineToGain - GameFlow.LineOfScrimmage + 2) / 3).ToString(), YardLine(GameFlow.LineOfScrimmage));
+			clockLabel.Text = QuarterName(GameFlow.CurrentQuarter) + "   " + Clock(GameFlow.GameClock) + "   " + situation;
 		}
 		for (; shownPlays < game.GamePlayData.Count; shownPlays++)
 		{

@@ -6,7 +6,7 @@ using System.Drawing;
 public static class ImageResources
 {
 	/// <summary>The picture shown for a coach without one of his own.</summary>
-	public static Image fxk()
+	public static Image DefaultCoachPicture()
 	{
 		return new Bitmap(96, 96);
 	}

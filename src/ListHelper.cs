@@ -5,7 +5,7 @@ using System.Linq;
 public static class ListHelper
 {
 	/// <summary>The single item of a list.</summary>
-	public static T goq<T>(List<T> list)
+	public static T SingleItem<T>(List<T> list)
 	{
 		return list.Single();
 	}

@@ -21,10 +21,10 @@ public sealed partial class MainWindow : IScoreboardHost
 		this.teamSelector = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "School", ValueMember = "TeamID", Width = 200 };
 		Button weekButton = new Button { Text = "Week's Games", AutoSize = true };
 		weekButton.Click += (s, e) => ShowWeek();
-		AppState.buq = new Button { Text = "Team Page", AutoSize = true };
-		AppState.buq.Click += (s, e) => ShowTeamPage();
+		AppState.TeamPageButton = new Button { Text = "Team Page", AutoSize = true };
+		AppState.TeamPageButton.Click += (s, e) => ShowTeamPage();
 		FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
-		bar.Controls.AddRange(new Control[] { weekButton, this.teamSelector, AppState.buq });
+		bar.Controls.AddRange(new Control[] { weekButton, this.teamSelector, AppState.TeamPageButton });
 		// Their background art is not part of this source: a plain light colour stands in for it.
 		this.topTeamsPanel = new TopTeamsPanel { Dock = DockStyle.Left, BackColor = SystemColors.Control };
 		this.teamLeadersPanel = new TeamLeadersPanel { Dock = DockStyle.Top, BackColor = SystemColors.Control };
@@ -33,18 +33,18 @@ public sealed partial class MainWindow : IScoreboardHost
 		// The last added docks first: the leaders across the top, then the Top 25 down the left.
 		this.Controls.AddRange(new Control[] { this.contentPanel, bar, this.topTeamsPanel, this.teamLeadersPanel });
 		this.ClientSize = size;
-		eqn();
+		FillTeamSelector();
 		ShowWeek();
 	}
 
 	/// <summary>Fills the team selector with every team of the league, so that any can be selected.</summary>
-	public void eqn()
+	public void FillTeamSelector()
 	{
 		this.teamSelector.DataSource = AppState.ActiveLeague.Teams.OrderBy(a => a.School).ToList();
 	}
 
-	/// <summary>Selects the team, whose page the team-page button (AppState.buq) shows.</summary>
-	public void eqv(int teamId)
+	/// <summary>Selects the team, whose page the team-page button (AppState.TeamPageButton) shows.</summary>
+	public void SelectTeam(int teamId)
 	{
 		this.teamSelector.SelectedValue = teamId;
 	}

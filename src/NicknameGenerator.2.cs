@@ -16,7 +16,7 @@ public sealed partial class NicknameGenerator
         List<string> partA, partB, partC, partD, partE, partF;
         List<string> optionsA = new List<string>() { StringTable.gvj(-69015846), StringTable.gvj(-69015896), StringTable.gvj(-69015884), StringTable.gvj(-69015936), StringTable.gvj(-69015925), StringTable.gvj(-69015909), StringTable.gvj(-69015704) };
         partA = optionsA;
-        // Indexing assumes hof(1, Count) gives a value from 1 to Count; the -1 turns that into a
+        // Indexing assumes RandomBetween(1, Count) gives a value from 1 to Count; the -1 turns that into a
         // zero-based index. If a list were empty, no draw would be valid and indexing would throw.
         intro += partA[ActionSequenceFactory.RandomBetween(1, partA.Count) - 1];
         List<string> optionsB = new List<string>() { StringTable.gvj(-69015694), StringTable.gvj(-69015741), StringTable.gvj(-69015722), StringTable.gvj(-69015764), StringTable.gvj(-69015804), StringTable.gvj(-69015579), StringTable.gvj(-69015613), StringTable.gvj(-69015585), StringTable.gvj(-69015620), StringTable.gvj(-69015661), StringTable.gvj(-69017486), StringTable.gvj(-69017568), StringTable.gvj(-69017591), StringTable.gvj(-69017364), StringTable.gvj(-69017404), StringTable.gvj(-69017432), StringTable.gvj(-69017413), StringTable.gvj(-69017454), StringTable.gvj(-69017233), StringTable.gvj(-69017264), StringTable.gvj(-69017301), StringTable.gvj(-69017340), StringTable.gvj(-69017114), StringTable.gvj(-69017151), StringTable.gvj(-69017123), StringTable.gvj(-69017157), StringTable.gvj(-69017196), StringTable.gvj(-69016972), StringTable.gvj(-69016999), StringTable.gvj(-69017028), StringTable.gvj(-69017058), StringTable.gvj(-69016841) };
@@ -226,7 +226,7 @@ public sealed partial class NicknameGenerator
         // The filter delegate is created on first use and kept for later calls.
         if (offerFilter == null)
         {
-            offerFilter = new Func<IXDATOR.Libraries.SchoolOffer, bool>(fhg);
+            offerFilter = new Func<IXDATOR.Libraries.SchoolOffer, bool>(HasRecruitingPoints);
         }
 
         // Materialised once, so every band below sees the same filtered list of the positive-point
@@ -267,7 +267,7 @@ public sealed partial class NicknameGenerator
             // With a single entry there is no ordering to do, and index 1 below would not exist.
             if (unvisited.Count == 1)
             {
-                report += PlayerTeamQuote(player, ListHelper.goq(unvisited).School);
+                report += PlayerTeamQuote(player, ListHelper.SingleItem(unvisited).School);
                 return report;
             }
 
@@ -301,14 +301,14 @@ public sealed partial class NicknameGenerator
 
             if (unvisited.Count == 1)
             {
-                report += PlayerTeamCheer(player, ListHelper.goq(unvisited).School);
+                report += PlayerTeamCheer(player, ListHelper.SingleItem(unvisited).School);
                 return report;
             }
 
             // The score delegate is created on first use and kept for later calls.
             if (offerScoreSelector == null)
             {
-                offerScoreSelector = new Func<IXDATOR.Libraries.SchoolOffer, double>(fhi);
+                offerScoreSelector = new Func<IXDATOR.Libraries.SchoolOffer, double>(OfferWeight);
             }
 
             // Ties keep their offer order because the sort is stable, so the earliest tied offer
@@ -330,7 +330,7 @@ public sealed partial class NicknameGenerator
 
             if(unvisited.Count == 1)
             {
-                report += PlayerTeamCheer(player, ListHelper.goq(unvisited).School);
+                report += PlayerTeamCheer(player, ListHelper.SingleItem(unvisited).School);
                 return report;
             }
 

@@ -36,7 +36,7 @@ public sealed partial class NicknameGenerator
         sentences.Add(string.Format("I'm not sure who {0} thinks they are, but the {1} should still be looked at as a team of chumps. We are better faster and stronger. Not only will we SPANK them, we're going to shove that '{2}' of theirs right in!", p.FullName, t.Mascot, p.LastName));
         sentences.Add(string.Format("I'm not sure who {0} thinks they are, but the {1} should still be looked at as a team of chumps. We are better faster and stronger. Not only will we SPANK them, we're going to shove that '{2}' of theirs right in!", p.FullName, t.Mascot, p.LastName));
         sentences.Add(string.Format("I'm not sure who {0} thinks they are, but the {1} should still be looked at as a team of chumps. We are better faster and stronger. Not only will we SPANK them, we're going to shove that '{2}' of theirs right in!", p.FullName, t.Mascot, p.LastName));
-        // hof(1, Count) minus one is used as a zero-based index, so hof must return 1 to Count
+        // RandomBetween(1, Count) minus one is used as a zero-based index, so RandomBetween must return 1 to Count
         // inclusive here. With eleven entries that is 1..11 mapped to 0..10. Any other value
         // throws ArgumentOutOfRangeException.
         sentence += sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
@@ -76,7 +76,7 @@ public sealed partial class NicknameGenerator
         sentences.Add(string.Format("Tell {0} to save his breath. The {1} are a team of underachievers, and we're going to run that '{2}' of theirs right out of the stadium!", p.FullName, t.Mascot, p.LastName));
         sentences.Add(string.Format("I'm not sure who {0} thinks they are, but the {1} are a team of flops. Not only will we beat them, we're going to bury that '{2}' of theirs in the standings!", p.FullName, t.TeamName, p.LastName));
 
-        // Same mapping as PlayerTeamQuote: hof(1, 20) must land in 1..20 to give indexes 0..19.
+        // Same mapping as PlayerTeamQuote: RandomBetween(1, 20) must land in 1..20 to give indexes 0..19.
         sentence += sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
         return sentence;
     }
@@ -111,7 +111,7 @@ public sealed partial class NicknameGenerator
         sentences.Add(string.Format("{0} is a special talent. He has been showing great skill combined with numbers surely rostering him into a hall of famer!", p.FullName, p.LastName));
         sentences.Add(string.Format("{0} is a special talent. Along with his other skill attributes leaning in the big column for {0}, his great grading tell a lot of how he'll play this year, a lot better so I've heard!", p.FullName, p.LastName));
 
-        // Fifteen entries, so hof(1, 15) must return 1..15 to index 0..14.
+        // Fifteen entries, so RandomBetween(1, 15) must return 1..15 to index 0..14.
         sentence += sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
         return sentence;
     }
@@ -150,7 +150,7 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} has amazing leadership. Believable leadership. {0} does sustain leadership, projects how happy they are, and believes in their own abilities.");
             sentences.Add("{0} has an amazing amount of leadership. A great leader leads in the neighborhood when they set the table for others and believe in their ability. {0} will play a meaningful role on his team due to his leadership.");
             sentences.Add("{0} is a leader in which I am equal that they just lead aggressive actions even without an associate spoken from the front. {0} is a consummate leader. I would surely as hell tell {0} to be captain. ");
-            // Unlike the other methods, hof(0, Count - 1) is used directly as the index, so hof
+            // Unlike the other methods, RandomBetween(0, Count - 1) is used directly as the index, so RandomBetween
             // must return 0..Count-1 inclusive. Here that is 0..12 for thirteen entries. Remarks
             // are appended with no separator, so a second remark starts right after the first
             // one's closing punctuation with no space.

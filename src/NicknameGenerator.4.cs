@@ -41,7 +41,7 @@ public sealed partial class NicknameGenerator
             {
                 // This pool is written out twice: once to be indexed and once to supply Count for
                 // the upper bound. Both literals must keep the same number of entries. If the
-                // counted copy grew longer, hof could return an index past the end of the indexed
+                // counted copy grew longer, RandomBetween could return an index past the end of the indexed
                 // copy, and the List indexer would throw ArgumentOutOfRangeException. Both copies
                 // hold 14 entries here, so the bounds passed are 0 and 13. Intelligence of 91 and
                 // up lands here; 81 to 90 falls to the next tier.
@@ -339,7 +339,7 @@ public sealed partial class NicknameGenerator
                 source.Add(StringTable.gvj(-69127773));
                 source.Add(StringTable.gvj(-69129791));
                 source.Add(StringTable.gvj(-69129806));
-                // The index comes straight from hof. Any value outside 0..Count-1 makes the List
+                // The index comes straight from RandomBetween. Any value outside 0..Count-1 makes the List
                 // indexer throw ArgumentOutOfRangeException, and an empty list can never be
                 // indexed, so every pool must keep at least one entry. With 49 entries the bounds
                 // passed are 0 and 48.

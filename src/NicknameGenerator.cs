@@ -33,8 +33,8 @@ public sealed partial class NicknameGenerator
 			StringTable.gvj(-69015909),
 			StringTable.gvj(-69015704)
 		};
-		// hof is given 1 and the list count, and 1 is subtracted from its result. The index stays
-		// valid only while hof returns a value from 1 to Count inclusive. For example, with 7
+		// RandomBetween is given 1 and the list count, and 1 is subtracted from its result. The index stays
+		// valid only while RandomBetween returns a value from 1 to Count inclusive. For example, with 7
 		// phrases a return of 1 gives index 0 and a return of 7 gives index 6. A return of 0 or 8
 		// would throw ArgumentOutOfRangeException. Each list gets its own call, so the nine picks
 		// do not depend on each other.
@@ -77,7 +77,7 @@ public sealed partial class NicknameGenerator
 			StringTable.gvj(-69017058),
 			StringTable.gvj(-69016841)
 		};
-		// Same pick rule: index = hof(1, Count) - 1.
+		// Same pick rule: index = RandomBetween(1, Count) - 1.
 		c += g[ActionSequenceFactory.RandomBetween(1, g.Count) - 1];
 
 		// Plain phrases again. This list is independent of the player.
@@ -276,7 +276,7 @@ public sealed partial class NicknameGenerator
 			string.Format(StringTable.gvj(-69038914), a.Position, a.HighSchool.Name.ToUpper(), a.HighSchool.State, a.LastName)
 		};
 		// Key -69037730 is listed three times and -69040975 three times, which weights the pick
-		// toward those phrases. The count that feeds hof includes every copy.
+		// toward those phrases. The count that feeds RandomBetween includes every copy.
 		c += m[ActionSequenceFactory.RandomBetween(1, m.Count) - 1];
 
 		// Arguments: {0} last name, {1} star rating, {2} current recruiting rank. The numbers are

@@ -51,7 +51,7 @@ public static class PlayoffScheduler
     /// The semifinal's winner goes to the championship game: the first conference's as its home
     /// team, the second's as its away team.
     /// </summary>
-    public static void exs(Game game)
+    public static void AdvanceSemifinalWinner(Game game)
     {
         Schedule schedule = AppState.ActiveLeague.Schedule;
         Game championship = schedule.BowlGames.First(a => a.BowlGameType == BowlType.Championship);

@@ -191,10 +191,10 @@ public sealed class TeamStaffForm : PanelBase
 			this.dcAgeLabel.Text = GetTeam().TeamStaff.DefensiveCoordinator.Age.ToString();
 			this.dcContractYearsLabel.Text = GetTeam().TeamStaff.DefensiveCoordinator.ContractYears.ToString();
 			this.dcExperienceLabel.Text = GetTeam().TeamStaff.DefensiveCoordinator.Experience.ToString();
-			this.dcPicture.Image = GetTeam().TeamStaff.DefensiveCoordinator.CoachPicture ?? ImageResources.fxk();
+			this.dcPicture.Image = GetTeam().TeamStaff.DefensiveCoordinator.CoachPicture ?? ImageResources.DefaultCoachPicture();
 			// The rating is halved before it is drawn. For example, an AbsoluteCoachRating of 7
 			// passes 3.5.
-			this.dcRatingPanel.BackgroundImage = ActionSequenceFactory.hnc(GetTeam().TeamStaff.DefensiveCoordinator.AbsoluteCoachRating / 2.0);
+			this.dcRatingPanel.BackgroundImage = ActionSequenceFactory.StarRatingImage(GetTeam().TeamStaff.DefensiveCoordinator.AbsoluteCoachRating / 2.0);
 			this.dcRatingPanel.BackgroundImageLayout = ImageLayout.None;
 			this.dcAttitudeLabel.Text = GetTeam().TeamStaff.DefensiveCoordinator.Attitude.ToString();
 			this.dcBackgroundLabel.Text = ActionSequenceFactory.GetEnumValueDescription(GetTeam().TeamStaff.DefensiveCoordinator.Background);
@@ -218,8 +218,8 @@ public sealed class TeamStaffForm : PanelBase
 			this.ocNameLabel.Text = string.Format(StringTable.gvj(-68999288), GetTeam().TeamStaff.OffensiveCoordinator.FullName, GetTeam().TeamStaff.OffensiveCoordinator.CareerStats.Wins, GetTeam().TeamStaff.OffensiveCoordinator.CareerStats.Losses);
 			this.ocContractYearsLabel.Text = GetTeam().TeamStaff.OffensiveCoordinator.ContractYears.ToString();
 			this.ocExperienceLabel.Text = GetTeam().TeamStaff.OffensiveCoordinator.Experience.ToString();
-			this.ocPicture.Image = GetTeam().TeamStaff.OffensiveCoordinator.CoachPicture ?? ImageResources.fxk();
-			this.ocRatingPanel.BackgroundImage = ActionSequenceFactory.hnc(GetTeam().TeamStaff.OffensiveCoordinator.AbsoluteCoachRating / 2.0);
+			this.ocPicture.Image = GetTeam().TeamStaff.OffensiveCoordinator.CoachPicture ?? ImageResources.DefaultCoachPicture();
+			this.ocRatingPanel.BackgroundImage = ActionSequenceFactory.StarRatingImage(GetTeam().TeamStaff.OffensiveCoordinator.AbsoluteCoachRating / 2.0);
 			this.ocRatingPanel.BackgroundImageLayout = ImageLayout.None;
 			this.ocAttitudeLabel.Text = GetTeam().TeamStaff.OffensiveCoordinator.Attitude.ToString();
 			this.ocBackgroundLabel.Text = ActionSequenceFactory.GetEnumValueDescription(GetTeam().TeamStaff.OffensiveCoordinator.Background);
@@ -241,8 +241,8 @@ public sealed class TeamStaffForm : PanelBase
 			this.hcContractYearsLabel.Text = GetTeam().TeamStaff.HeadCoach.ContractYears.ToString();
 			this.hcAgeLabel.Text = GetTeam().TeamStaff.HeadCoach.Age.ToString();
 			this.hcExperienceLabel.Text = GetTeam().TeamStaff.HeadCoach.Experience.ToString();
-			this.hcPicture.Image = GetTeam().TeamStaff.HeadCoach.CoachPicture ?? ImageResources.fxk();
-			this.hcRatingPanel.BackgroundImage = ActionSequenceFactory.hnc(GetTeam().TeamStaff.HeadCoach.AbsoluteCoachRating / 2.0);
+			this.hcPicture.Image = GetTeam().TeamStaff.HeadCoach.CoachPicture ?? ImageResources.DefaultCoachPicture();
+			this.hcRatingPanel.BackgroundImage = ActionSequenceFactory.StarRatingImage(GetTeam().TeamStaff.HeadCoach.AbsoluteCoachRating / 2.0);
 			this.hcRatingPanel.BackgroundImageLayout = ImageLayout.None;
 			this.hcAttitudeLabel.Text = GetTeam().TeamStaff.HeadCoach.Attitude.ToString();
 			this.hcBackgroundLabel.Text = ActionSequenceFactory.GetEnumValueDescription(GetTeam().TeamStaff.HeadCoach.Background);
@@ -328,7 +328,7 @@ public sealed class TeamStaffForm : PanelBase
 		double salary = IXDATOR.Coach.GetReSignSalary(coach, team);
 		// The salary is multiplied by one million before formatting. For example, 1.25 is passed
 		// as 1250000.
-		string salaryText = string.Format(StringTable.gvj(-68976812), ActionSequenceFactory.hny(salary * 1000000));
+		string salaryText = string.Format(StringTable.gvj(-68976812), ActionSequenceFactory.MoneyText(salary * 1000000));
 		if (MessageBox.Show(string.Format(StringTable.gvj(-68978559), coach.FullName, salaryText, years), StringTable.gvj(-68978361), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			// The accepted offer is stored on the coach. Clearing WantsNewContract makes the
 			// reload below hide the resign button and the label.
@@ -397,7 +397,7 @@ public sealed class TeamStaffForm : PanelBase
 		var coach = team.TeamStaff.OffensiveCoordinator;
 		int years = IXDATOR.Coach.GetResignYears(coach, team);
 		double salary = IXDATOR.Coach.GetReSignSalary(coach, team);
-		string salaryText = string.Format(StringTable.gvj(-68976812), ActionSequenceFactory.hny(salary * 1000000));
+		string salaryText = string.Format(StringTable.gvj(-68976812), ActionSequenceFactory.MoneyText(salary * 1000000));
 		if (MessageBox.Show(string.Format(StringTable.gvj(-68978559), coach.FullName, salaryText, years), StringTable.gvj(-68978361), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			coach.Resigned = true;
 			coach.ResignSalary = salary;
@@ -586,7 +586,7 @@ public sealed class TeamStaffForm : PanelBase
 		// 
 		// ocPicture
 		// 
-		this.ocPicture.Image = ImageResources.fxk();
+		this.ocPicture.Image = ImageResources.DefaultCoachPicture();
 		this.ocPicture.Location = new System.Drawing.Point(501, 155);
 		this.ocPicture.Name = StringTable.gvj(-69001067);
 		this.ocPicture.Size = new System.Drawing.Size(65, 90);
@@ -796,7 +796,7 @@ public sealed class TeamStaffForm : PanelBase
 		// 
 		// dcPicture
 		// 
-		this.dcPicture.Image = ImageResources.fxk();
+		this.dcPicture.Image = ImageResources.DefaultCoachPicture();
 		this.dcPicture.Location = new System.Drawing.Point(830, 155);
 		this.dcPicture.Name = StringTable.gvj(-69000459);
 		this.dcPicture.Size = new System.Drawing.Size(65, 90);
@@ -967,7 +967,7 @@ public sealed class TeamStaffForm : PanelBase
 			var coach = team.TeamStaff.DefensiveCoordinator;
 			int years = IXDATOR.Coach.GetResignYears(coach, team);
 			double salary = IXDATOR.Coach.GetReSignSalary(coach, team);
-			string salaryText = string.Format(StringTable.gvj(-68976812), ActionSequenceFactory.hny(salary * 1000000));
+			string salaryText = string.Format(StringTable.gvj(-68976812), ActionSequenceFactory.MoneyText(salary * 1000000));
 			if (MessageBox.Show(string.Format(StringTable.gvj(-68978559), coach.FullName, salaryText, years), StringTable.gvj(-68978361), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 				coach.Resigned = true;
 				coach.ResignSalary = salary;
@@ -1233,7 +1233,7 @@ public sealed class TeamStaffForm : PanelBase
 		// 
 		// hcPicture
 		// 
-		this.hcPicture.Image = ImageResources.fxk();
+		this.hcPicture.Image = ImageResources.DefaultCoachPicture();
 		this.hcPicture.Location = new System.Drawing.Point(176, 155);
 		this.hcPicture.Name = StringTable.gvj(-68998002);
 		this.hcPicture.Size = new System.Drawing.Size(65, 90);

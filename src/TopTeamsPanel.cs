@@ -170,15 +170,15 @@ public sealed class TopTeamsPanel : PanelBase
         // Runs before the team id is passed on, and only when the league is not a career league.
         if (AppState.ActiveLeague.LeagueType != LeagueType.Career)
         {
-            AppState.MainWindow.eqn();
+            AppState.MainWindow.FillTeamSelector();
         }
 
-        AppState.MainWindow.eqv(teamId);
+        AppState.MainWindow.SelectTeam(teamId);
 
-        // The click is skipped when buq is null.
-        if (AppState.buq != null)
+        // The click is skipped when TeamPageButton is null.
+        if (AppState.TeamPageButton != null)
         {
-            AppState.buq.PerformClick();
+            AppState.TeamPageButton.PerformClick();
         }
     }
 

@@ -48,7 +48,7 @@ public class HomeTests
 				team.TeamRank = league.Teams.Count + 1 - team.TeamRank;
 			window.RefreshView();
 			int pages = 0;
-			AppState.buq.Click += (s, e) => pages++;
+			AppState.TeamPageButton.Click += (s, e) => pages++;
 			best = league.Teams.OrderBy(a => a.TeamRank).Take(25).ToArray();
 			Click(labels[3]);
 			Assert.Equal(best[3], Ui.Field<ComboBox>(window, "teamSelector").SelectedItem);

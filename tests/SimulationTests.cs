@@ -81,27 +81,27 @@ public class SimulationTests
 		game.OffensiveTeam = home;
 		game.DefensiveTeam = away;
 		GameFlow.CurrentQuarter = 2;
-		GameFlow.DefaultPlayClockSeconds = 150;
-		GameFlow.DriveCount = 180;
-		GameFlow.InitialDown = 1;
+		GameFlow.LineOfScrimmage = 150;
+		GameFlow.LineToGain = 180;
+		GameFlow.CurrentDown = 1;
 
 		// Four yards on first and ten: second and six.
 		GameFlow.SetFirstDownYard(4);
 		GameFlow.ShouldPunsSimulate(game, Run, back, 4, null, play);
-		Assert.Equal(new[] { 162, 2, 180 }, new[] { GameFlow.DefaultPlayClockSeconds, GameFlow.InitialDown, GameFlow.DriveCount });
+		Assert.Equal(new[] { 162, 2, 180 }, new[] { GameFlow.LineOfScrimmage, GameFlow.CurrentDown, GameFlow.LineToGain });
 		// Seven more reach the line to gain: first and ten.
 		GameFlow.SetFirstDownYard(7);
 		GameFlow.ShouldPunsSimulate(game, Run, back, 7, null, play);
-		Assert.Equal(new[] { 183, 1, 213 }, new[] { GameFlow.DefaultPlayClockSeconds, GameFlow.InitialDown, GameFlow.DriveCount });
+		Assert.Equal(new[] { 183, 1, 213 }, new[] { GameFlow.LineOfScrimmage, GameFlow.CurrentDown, GameFlow.LineToGain });
 		Assert.Equal(1, back.GameStats.RushFD);
 		// Four plays without a yard: the ball goes over where it stands.
 		for (int down = 1; down <= 4; down++)
 			GameFlow.ShouldPunsSimulate(game, Run, back, 0, null, play);
 		Assert.Same(away, game.OffensiveTeam);
-		Assert.Equal(new[] { 117, 1, 147 }, new[] { GameFlow.DefaultPlayClockSeconds, GameFlow.InitialDown, GameFlow.DriveCount });
+		Assert.Equal(new[] { 117, 1, 147 }, new[] { GameFlow.LineOfScrimmage, GameFlow.CurrentDown, GameFlow.LineToGain });
 
 		// A touchdown: six and the kick after in the quarter's score, then the scorers kick off.
-		GameFlow.DefaultPlayClockSeconds = 300;
+		GameFlow.LineOfScrimmage = 300;
 		GameFlow.ShouldPunsSimulate(game, Run, awayBack, 12, null, play);
 		Assert.InRange(game.AwayScore2Q, 6, 7);
 		Assert.Equal(game.AwayScore2Q, game.AwayScore);
@@ -109,23 +109,23 @@ public class SimulationTests
 		Assert.Equal(Kickoff, GameFlow.ChoosePlayType(game, Offense).Type);
 		GameFlow.KickOff(game);
 		Assert.Same(home, game.OffensiveTeam);
-		Assert.Equal(1, GameFlow.InitialDown);
+		Assert.Equal(1, GameFlow.CurrentDown);
 
 		// A lost fumble: the defense has the ball where it came loose, in its own direction.
-		GameFlow.DefaultPlayClockSeconds = 200;
+		GameFlow.LineOfScrimmage = 200;
 		Player defender = away.Players.First(p => p.Position == Position.LB);
 		GameFlow.CreateTurnover(game, defender, "fumbled", play);
 		Assert.True(play.Turnover);
 		Assert.Same(away, game.OffensiveTeam);
-		Assert.True(GameFlow.DefaultPlayClockSeconds >= 100);
+		Assert.True(GameFlow.LineOfScrimmage >= 100);
 
 		// Downed behind its own goal line: a touchback after a turnover, else a safety.
-		GameFlow.DefaultPlayClockSeconds = 0;
+		GameFlow.LineOfScrimmage = 0;
 		GameFlow.CheckForSafetyOrTouchBackAfterKickOff(game, play);
-		Assert.Equal(75, GameFlow.DefaultPlayClockSeconds);
+		Assert.Equal(75, GameFlow.LineOfScrimmage);
 		Assert.Same(away, game.OffensiveTeam);
 		int homePoints = game.HomeScore;
-		GameFlow.DefaultPlayClockSeconds = -3;
+		GameFlow.LineOfScrimmage = -3;
 		GameFlow.CheckForSafetyOrTouchBackAfterKickOff(game, new PlayData());
 		Assert.Equal(homePoints + 2, game.HomeScore);
 		Assert.Same(away, game.OffensiveTeam);

@@ -28,20 +28,20 @@ namespace IXDATOR
             // All lists draw from the same ranking, so one player can appear in the MVP, side and
             // position lists at once.
             List<Player> mvp = peformanceters.Take(takenum).ToList();
-            List<Player> offenseerp = peformanceters.Where(a => ActionSequenceFactory.hlp.Contains(a.Position)).Take(takenum).ToList();
-            List<Player> defenseerp = peformanceters.Where(a => ActionSequenceFactory.hlq.Contains(a.Position)).Take(takenum).ToList();
+            List<Player> offenseerp = peformanceters.Where(a => ActionSequenceFactory.OffensivePositions.Contains(a.Position)).Take(takenum).ToList();
+            List<Player> defenseerp = peformanceters.Where(a => ActionSequenceFactory.DefensivePositions.Contains(a.Position)).Take(takenum).ToList();
 
             // These queries are lazy and re-run over peformanceters on each First or ToList. That
             // list is already materialized, so results stay the same between calls.
             var qbs = peformanceters.Where(a => a.Position == Enums.Position.QB).Take(takenum);
             var rbs = peformanceters.Where(a => a.Position == Enums.Position.RB).Take(takenum);
             var wrs = peformanceters.Where(a => a.Position == Enums.Position.WR).Take(takenum);
-            var lineman = peformanceters.Where(a => ActionSequenceFactory.hls.Contains(a.Position)).Take(takenum);
+            var lineman = peformanceters.Where(a => ActionSequenceFactory.OffensiveLinePositions.Contains(a.Position)).Take(takenum);
             var tes = peformanceters.Where(a => a.Position == Enums.Position.TE).Take(takenum);
-            var dlineman = peformanceters.Where(a => ActionSequenceFactory.hlt.Contains(a.Position)).Take(takenum);
-            var edges = peformanceters.Where(a => ActionSequenceFactory.hlu.Contains(a.Position)).Take(takenum);
+            var dlineman = peformanceters.Where(a => ActionSequenceFactory.DefensiveLinePositions.Contains(a.Position)).Take(takenum);
+            var edges = peformanceters.Where(a => ActionSequenceFactory.EdgePositions.Contains(a.Position)).Take(takenum);
             var lbs = peformanceters.Where(a => a.Position == Enums.Position.LB).Take(takenum);
-            var ds = peformanceters.Where(a => ActionSequenceFactory.hlv.Contains(a.Position)).Take(takenum);
+            var ds = peformanceters.Where(a => ActionSequenceFactory.DefensiveBackPositions.Contains(a.Position)).Take(takenum);
             var kickers = peformanceters.Where(a => a.Position == Enums.Position.K).Take(takenum);
             var punters = peformanceters.Where(a => a.Position == Enums.Position.P).Take(takenum);
 
@@ -50,20 +50,20 @@ namespace IXDATOR
                 // When recording, every position group needs at least one player with a positive
                 // PerformanceValue. First throws InvalidOperationException on an empty group, and
                 // that happens before any prestige is touched.
-                kih(StringTable.gvj(-69042627), mvp.First());
-                kih(StringTable.gvj(-69042661), offenseerp.First());
-                kih(StringTable.gvj(-69042493), defenseerp.First());
-                kih(StringTable.gvj(-69042517), qbs.First());
-                kih(StringTable.gvj(-69042545), rbs.First());
-                kih(StringTable.gvj(-69042320), wrs.First());
-                kih(StringTable.gvj(-69042342), lineman.First());
-                kih(StringTable.gvj(-69042374), tes.First());
-                kih(StringTable.gvj(-69042403), dlineman.First());
-                kih(StringTable.gvj(-69042236), edges.First());
-                kih(StringTable.gvj(-69042257), lbs.First());
-                kih(StringTable.gvj(-69042287), ds.First());
-                kih(StringTable.gvj(-69044105), kickers.First());
-                kih(StringTable.gvj(-69044139), punters.First());
+                RecordAward(StringTable.gvj(-69042627), mvp.First());
+                RecordAward(StringTable.gvj(-69042661), offenseerp.First());
+                RecordAward(StringTable.gvj(-69042493), defenseerp.First());
+                RecordAward(StringTable.gvj(-69042517), qbs.First());
+                RecordAward(StringTable.gvj(-69042545), rbs.First());
+                RecordAward(StringTable.gvj(-69042320), wrs.First());
+                RecordAward(StringTable.gvj(-69042342), lineman.First());
+                RecordAward(StringTable.gvj(-69042374), tes.First());
+                RecordAward(StringTable.gvj(-69042403), dlineman.First());
+                RecordAward(StringTable.gvj(-69042236), edges.First());
+                RecordAward(StringTable.gvj(-69042257), lbs.First());
+                RecordAward(StringTable.gvj(-69042287), ds.First());
+                RecordAward(StringTable.gvj(-69044105), kickers.First());
+                RecordAward(StringTable.gvj(-69044139), punters.First());
 
                 List<string> proedits = new List<string>();
                 List<string> anticlimacticedits = new List<string>();
@@ -433,20 +433,20 @@ namespace IXDATOR
             // winner.
             var sb = new StringBuilder();
             sb.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
-            kii(sb, StringTable.gvj(-69042627), mvp.ToList());
-            kii(sb, StringTable.gvj(-69042661), offenseerp.ToList());
-            kii(sb, StringTable.gvj(-69042493), defenseerp.ToList());
-            kii(sb, StringTable.gvj(-69042517), qbs.ToList());
-            kii(sb, StringTable.gvj(-69042545), rbs.ToList());
-            kii(sb, StringTable.gvj(-69042320), wrs.ToList());
-            kii(sb, StringTable.gvj(-69042342), lineman.ToList());
-            kii(sb, StringTable.gvj(-69042374), tes.ToList());
-            kii(sb, StringTable.gvj(-69042403), dlineman.ToList());
-            kii(sb, StringTable.gvj(-69042236), edges.ToList());
-            kii(sb, StringTable.gvj(-69042257), lbs.ToList());
-            kii(sb, StringTable.gvj(-69042287), ds.ToList());
-            kii(sb, StringTable.gvj(-69044105), kickers.ToList());
-            kii(sb, StringTable.gvj(-69044139), punters.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042627), mvp.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042661), offenseerp.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042493), defenseerp.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042517), qbs.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042545), rbs.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042320), wrs.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042342), lineman.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042374), tes.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042403), dlineman.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042236), edges.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042257), lbs.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042287), ds.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69044105), kickers.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69044139), punters.ToList());
             sb.Append(GetFooter(htmltype));
             return sb.ToString();
 

@@ -20,7 +20,7 @@ using IXDATOR;
 			{
 				// The table is built once, on first use, and kept in a static field, so later
 				// calls only look names up.
-				if (SortIndexCache.aqk == null)
+				if (SortIndexCache.SequenceIndex == null)
 				{
 					// The capacity of 64 equals the number of entries added below, so filling the
 					// table never forces a resize.
@@ -94,12 +94,12 @@ using IXDATOR;
 					keyIndices.Add(StringTable.gvj(-68946257), 63);
 					// The table goes into the shared field only after all 64 entries are in, so a
 					// later call never finds a half-filled table in the cache.
-					SortIndexCache.aqk = keyIndices;
+					SortIndexCache.SequenceIndex = keyIndices;
 				}
 				int sequenceId;
 				// A name not in the table adds no steps, so the caller gets an empty list and an
 				// unchanged counter.
-				if (SortIndexCache.aqk.TryGetValue(key, out sequenceId))
+				if (SortIndexCache.SequenceIndex.TryGetValue(key, out sequenceId))
 				{
 					switch (sequenceId)
 					{

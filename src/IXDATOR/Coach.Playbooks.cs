@@ -125,7 +125,7 @@ namespace IXDATOR
             Position position = GameFlow.GetYPosition(slot, formation);
             if (position == Position.QB)
                 return formation == Formation.Shotgun ? -1 : 1;
-            if (ActionSequenceFactory.hls.Contains(position))
+            if (ActionSequenceFactory.OffensiveLinePositions.Contains(position))
                 return 7;
             if ((position == Position.RB || position == Position.FB) && ActionSequenceFactory.RandomBetween(1, 100) <= 40)
                 return 5;

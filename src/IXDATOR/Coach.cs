@@ -88,7 +88,7 @@ namespace IXDATOR
         {
             League league = AppState.ActiveLeague;
             int level = 40 + team.Prestige / 3;
-            Func<int> rating = () => ActionSequenceFactory.hmr((level + ActionSequenceFactory.RandomBetween(-20, 20)) / 10, 1, 10);
+            Func<int> rating = () => ActionSequenceFactory.Clamp((level + ActionSequenceFactory.RandomBetween(-20, 20)) / 10, 1, 10);
             Coach coach = new Coach
             {
                 ID = ++league.LastCoachID,
@@ -100,7 +100,7 @@ namespace IXDATOR
                 Style = (CoachStyle)ActionSequenceFactory.RandomBetween(0, 2),
                 Background = (StaffBackground)ActionSequenceFactory.RandomBetween(0, 3),
                 Age = ActionSequenceFactory.RandomBetween(32, 60),
-                Reputation = ActionSequenceFactory.hmr(level + ActionSequenceFactory.RandomBetween(-20, 20), 1, 99),
+                Reputation = ActionSequenceFactory.Clamp(level + ActionSequenceFactory.RandomBetween(-20, 20), 1, 99),
                 ContractYears = ActionSequenceFactory.RandomBetween(1, 5)
             };
             coach.Experience = ActionSequenceFactory.RandomBetween(0, coach.Age - 30);

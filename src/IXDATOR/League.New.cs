@@ -124,10 +124,10 @@ namespace IXDATOR
         public Player GeneratePlayer(Position position, Team team)
         {
             int level = 45 + (team == null ? 0 : team.Prestige / 5);
-            Func<int, int> rating = bonus => ActionSequenceFactory.hmr(level + bonus + ActionSequenceFactory.RandomBetween(-15, 15), 1, 99);
+            Func<int, int> rating = bonus => ActionSequenceFactory.Clamp(level + bonus + ActionSequenceFactory.RandomBetween(-15, 15), 1, 99);
             bool back = position == Position.RB || position == Position.FB || position == Position.WR || position == Position.CB || position == Position.SS || position == Position.FS;
             bool line = position == Position.T || position == Position.G || position == Position.C || position == Position.DE || position == Position.DT;
-            bool defense = ActionSequenceFactory.hlq.Contains(position);
+            bool defense = ActionSequenceFactory.DefensivePositions.Contains(position);
             bool kicker = position == Position.K || position == Position.P;
             Player player = new Player
             {
@@ -170,7 +170,7 @@ namespace IXDATOR
                 Morale = ActionSequenceFactory.RandomBetween(50, 90),
                 Competitiveness = ActionSequenceFactory.RandomBetween(1, 100)
             };
-            player.Potential = ActionSequenceFactory.hmr(player.Overall + ActionSequenceFactory.RandomBetween(0, 20), 1, 99);
+            player.Potential = ActionSequenceFactory.Clamp(player.Overall + ActionSequenceFactory.RandomBetween(0, 20), 1, 99);
             player.SeasonStats = new PlayerStats(currentseason, null, player.PlayerID) { Team = player.TeamID };
             player.HighSchool = new HighSchool { Name = RandomLastName() + " High", State = team == null ? "TX" : team.State };
             return player;

@@ -10,14 +10,14 @@ namespace IXDATOR
     public partial class League
     {
         /// <summary>Records the season's award on the player's history.</summary>
-        private void kih(string award, Player player)
+        private void RecordAward(string award, Player player)
         {
             player.Awards.Add(currentseason + " " + award);
             player.Messages.Add(new Message { Type = MessageType.PlayerHistory, Season = currentseason, Text = currentseason + " " + award });
         }
 
         /// <summary>Appends a table of the players under the title.</summary>
-        private void kii(StringBuilder sb, string title, List<Player> players)
+        private void AppendPlayerTable(StringBuilder sb, string title, List<Player> players)
         {
             sb.Append("<table><tr><th colspan=\"3\">" + title + "</th></tr>");
             foreach (Player player in players)

@@ -200,7 +200,7 @@ namespace IXDATOR
         {
             int before = player.Overall;
             int growth = Math.Max(0, player.Potential - before) / 4 + player.Personality.WorkEthic / 25;
-            Func<int, int> camp = v => ActionSequenceFactory.hmr(v + ActionSequenceFactory.RandomBetween(-3, growth), 1, 99);
+            Func<int, int> camp = v => ActionSequenceFactory.Clamp(v + ActionSequenceFactory.RandomBetween(-3, growth), 1, 99);
             PlayerAttributes r = player.Attributes;
             r.Speed = camp(r.Speed); r.Strength = camp(r.Strength); r.Agility = camp(r.Agility); r.Intelligence = camp(r.Intelligence);
             r.Hands = camp(r.Hands); r.Endurance = camp(r.Endurance); r.Accuracy = camp(r.Accuracy); r.Arm = camp(r.Arm);

@@ -7,6 +7,6 @@ namespace IXDATOR
     {
         public static Dictionary<string, int> DescendingSortIndex;
         public static Dictionary<string, int> AscendingSortIndex;
-        public static Dictionary<string, int> aqk;
+        public static Dictionary<string, int> SequenceIndex;
     }
 }

@@ -65,7 +65,7 @@ public sealed partial class MainWindow : IScoreboardHost
 	/// <summary>Shows the panels again after a game: the Top 25, the leaders and the week's games.</summary>
 	public void RefreshView()
 	{
-		this.topTeamsPanel.RefreshTeams();
+		this.topTeamsPanel.LoadTopTeams();
 		this.teamLeadersPanel.RefreshLeaders();
 		ShowWeek();
 	}

@@ -207,11 +207,6 @@ public sealed class TopTeamsPanel : PanelBase
         this.LoadTopTeams();
     }
 
-    public void RefreshTeams()
-    {
-        this.LoadTopTeams();
-    }
-
     protected override void Dispose(bool a)
     {
         if (a && this.components != null)

@@ -114,10 +114,8 @@ public sealed class TopTeamsPanel : PanelBase
         }
         // Suspended only after the null check, so an early return never leaves layout suspended.
         this.SuspendLayout();
-        var list = AppState.ActiveLeague.Teams;
-
         // OrderBy is stable, so teams with equal TeamRank keep their order in Teams.
-        var top25 = list.OrderBy(a => a.TeamRank).Take(25).ToList();
+        var top25 = AppState.ActiveLeague.Teams.OrderBy(a => a.TeamRank).Take(25).ToList();
 
         for (int i = 0; i < 25; i++)
         {
@@ -207,18 +205,18 @@ public sealed class TopTeamsPanel : PanelBase
         this.LoadTopTeams();
     }
 
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
-        if (a && this.components != null)
+        if (disposing && this.components != null)
         {
             this.components.Dispose();
         }
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 
     private void InitializeComponent()
     {
-        var a = new ComponentResourceManager(typeof(TopTeamsPanel));
+        var resources = new ComponentResourceManager(typeof(TopTeamsPanel));
         this.linkLabel1 = new Label();
         this.linkLabel2 = new Label();
         this.linkLabel3 = new Label();
@@ -950,7 +948,7 @@ public sealed class TopTeamsPanel : PanelBase
         this.teamLabel25.Text = StringTable.gvj(-69006439);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
         this.BackColor = System.Drawing.Color.Black;
-        this.BackgroundImage = (Image)a.GetObject(StringTable.gvj(-68987017));
+        this.BackgroundImage = (Image)resources.GetObject(StringTable.gvj(-68987017));
         this.Controls.Add(this.teamLabel25);
         this.Controls.Add(this.teamLabel24);
         this.Controls.Add(this.teamLabel23);

@@ -96,7 +96,7 @@ public sealed class TeamStaffForm : PanelBase
 	private void ViewDefensiveCoordinator_Click(object sender, System.EventArgs e)
 	{
 		// A team without staff gets one created and CPU-filled before the coordinator is read.
-		// Nothing here checks that the coordinator is non-null, but RefreshStaffDisplay hides
+		// Nothing here checks that the coordinator is non-null, but ReloadStaff hides
 		// dcViewButton whenever the slot is empty.
 		if (GetTeam().TeamStaff == null) {
 			GetTeam().TeamStaff = new IXDATOR.Libraries.TeamStaff();
@@ -111,7 +111,7 @@ public sealed class TeamStaffForm : PanelBase
 	/// Rebuilds the whole panel from the team's current staff. It is called on load, after every
 	/// re-sign or fire, and after the team dialog closes.
 	/// </summary>
-	public void RefreshStaffDisplay()
+	public void ReloadStaff()
 	{
 		// Same lazy creation as the view handlers, so every read below can assume TeamStaff is
 		// set.
@@ -288,15 +288,6 @@ public sealed class TeamStaffForm : PanelBase
 		this.teamLogoPicture.Image = GetTeam().OverrideTeamLogoMidfield;
 		this.staffHeaderPanel.BackColor = GetTeam().TeamColor;
 		this.ReloadStaff();
-	}
-	
-	/// <summary>
-	/// Public entry point for callers outside the form. It currently does the same as
-	/// RefreshStaffDisplay.
-	/// </summary>
-	public void ReloadStaff()
-	{
-		this.RefreshStaffDisplay();
 	}
 	
 	/// <summary>

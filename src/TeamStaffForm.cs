@@ -80,17 +80,12 @@ public sealed class TeamStaffForm : PanelBase
 	public TeamStaffForm(int teamId)
 	{
 		this.InitializeComponent();
-		this.SetTeam(AppState.ActiveLeague.GetTeamByID(teamId));
+		this.team = AppState.ActiveLeague.GetTeamByID(teamId);
 	}
 	
 	private IXDATOR.Team GetTeam()
 	{
 		return this.team;
-	}
-
-	private void SetTeam(IXDATOR.Team value)
-	{
-		this.team = value;
 	}
 
 	private void ViewDefensiveCoordinator_Click(object sender, System.EventArgs e)

@@ -102,16 +102,16 @@ public sealed class CoachEditForm : BaseForm
     {
         if (this.coach.CoachPicture != null)
         {
-            this.picCoach.Image = (Image)this.coach.CoachPicture;
+            this.picCoach.Image = this.coach.CoachPicture;
         }
         // A coach without a team shows the league background instead of a logo.
         if (this.coach.Team != null)
         {
-            this.TeamLogo.Image = (Image)this.coach.Team.OverrideTeamLogoMidfield;
+            this.TeamLogo.Image = this.coach.Team.OverrideTeamLogoMidfield;
         }
         else
         {
-            this.TeamLogo.Image = (Image)AppState.ActiveLeague.LeagueBackground;
+            this.TeamLogo.Image = AppState.ActiveLeague.LeagueBackground;
         }
         this.txtFirstName.Text = this.coach.FirstName;
         this.txtLastName.Text = this.coach.LastName;
@@ -880,7 +880,7 @@ public sealed class CoachEditForm : BaseForm
         this.playerTabContentsPanel.Font = new Font("Calibri", 7.8f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.playerTabContentsPanel.RenderMode = ToolStripRenderMode.Professional;
         this.playerTabContentsPanel.Size = new Size(766, 546);
-        this.picCoach.Image = (Image)ImageResources.DefaultCoachPicture();
+        this.picCoach.Image = ImageResources.DefaultCoachPicture();
         this.picCoach.Location = new Point(72, 74);
         this.picCoach.Name = "pictureBox1";
         this.picCoach.Size = new Size(65, 90);

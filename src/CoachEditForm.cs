@@ -325,7 +325,7 @@ public sealed class CoachEditForm : BaseForm
             // Both bounds are inclusive, so 1 and 10 are accepted and 10.5 is rejected.
             if (salary > 10.0 || salary < 1.0)
             {
-                MessageBox.Show(string.Format("Salaries must be between $1M and $10M", new object[0]));
+                MessageBox.Show("Salaries must be between $1M and $10M");
                 return;
             }
             if (this.cmbContrLength.SelectedItem == null)

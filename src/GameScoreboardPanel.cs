@@ -764,10 +764,9 @@ public sealed class GameScoreboardPanel : PanelBase
                     MessageBox.Show("Only commissioners can simulate games. Login and try again.");
                     return;
                 }
-                Game scheduledGame = game;
-                if (!scheduledGame.HomeTeam.CPURun || !scheduledGame.AwayTeam.CPURun)
+                if (!game.HomeTeam.CPURun || !game.AwayTeam.CPURun)
                 {
-                    using (GameplayForm gameplayForm = new GameplayForm(scheduledGame))
+                    using (GameplayForm gameplayForm = new GameplayForm(game))
                     {
                         AppState.GameConsole = gameplayForm;
                         gameplayForm.ShowDialog(this);
@@ -775,17 +774,16 @@ public sealed class GameScoreboardPanel : PanelBase
                 }
                 else
                 {
-                    GameFlow.SimulateGame(scheduledGame);
+                    GameFlow.SimulateGame(game);
                 }
                 AppState.MainWindow.SuspendDisplay();
-                if (AppState.ActiveLeague.Schedule.CheckWeekDone(scheduledGame.WeekNumber, null) && !AppState.ActiveLeague.Schedule.SeasonComplete())
+                if (AppState.ActiveLeague.Schedule.CheckWeekDone(game.WeekNumber, null) && !AppState.ActiveLeague.Schedule.SeasonComplete())
                 {
                     GameFlow.ProcessWeekEnd(null);
                     AppState.ActiveLeague.RunRecruitAlterations();
                     GameFlow.ProcessWeekAdvance(null);
                 }
-                bool seasonComplete = AppState.ActiveLeague.Schedule.SeasonCompleteLogic(true);
-                if (seasonComplete)
+                if (AppState.ActiveLeague.Schedule.SeasonCompleteLogic(true))
                 {
                     AppState.ActiveLeague.Schedule.BowlGamesCompleteLogic();
                 }

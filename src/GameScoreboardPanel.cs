@@ -72,8 +72,8 @@ public sealed class GameScoreboardPanel : PanelBase
             // Senior Bowl rows show the abbreviation alone, without a team record.
             if (game.GameType == GameType.SeniorBowl)
             {
-                homeTeamLabel.Text = string.Format("{0}", game.HomeTeam.Abbreviation);
-                awayTeamLabel.Text = string.Format("{0}", game.AwayTeam.Abbreviation);
+                homeTeamLabel.Text = game.HomeTeam.Abbreviation;
+                awayTeamLabel.Text = game.AwayTeam.Abbreviation;
             }
             else
             {
@@ -97,8 +97,8 @@ public sealed class GameScoreboardPanel : PanelBase
         else
         {
             // "___" stands in for both teams until the game is valid.
-            homeTeamLabel.Text = string.Format("{0}", game.Valid ? game.HomeTeam.Abbreviation : "___");
-            awayTeamLabel.Text = string.Format("{0}", game.Valid ? game.AwayTeam.Abbreviation : "___");
+            homeTeamLabel.Text = game.Valid ? game.HomeTeam.Abbreviation : "___";
+            awayTeamLabel.Text = game.Valid ? game.AwayTeam.Abbreviation : "___";
         }
         if (game.Valid)
         {

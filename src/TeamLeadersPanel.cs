@@ -61,7 +61,7 @@ public sealed class TeamLeadersPanel : PanelBase {
         InitializeComponent();
     }
 
-    void TeamLeadersPanel_Load(object a, EventArgs c) {
+    void TeamLeadersPanel_Load(object sender, EventArgs e) {
         // The offense tab is selected first, matching where the marker starts.
         selectedCategory = StringTable.gvj(-68986991);
         RefreshLeaders();
@@ -188,7 +188,7 @@ public sealed class TeamLeadersPanel : PanelBase {
     Label[] RushingTeams => new[] { RushingLeader1Team, RushingLeader2Team, RushingLeader3Team, RushingLeader4Team, RushingLeader5Team };
     Label[] RushingValues => new[] { RushingLeader1Value, RushingLeader2Value, RushingLeader3Value, RushingLeader4Value, RushingLeader5Value };
 
-    void OffenseLabel_Click(object a, EventArgs c) {
+    void OffenseLabel_Click(object sender, EventArgs e) {
         selectedCategory = StringTable.gvj(-68986991);
         // Keeps the marker 2 px above the tab label. The offense label at 73 gives 71, which
         // matches the marker's starting position in InitializeComponent.
@@ -196,7 +196,7 @@ public sealed class TeamLeadersPanel : PanelBase {
         RefreshLeaders();
     }
 
-    void DefenseLabel_Click(object a, EventArgs c) {
+    void DefenseLabel_Click(object sender, EventArgs e) {
         selectedCategory = StringTable.gvj(-68987005);
         // The defense label at 112 puts the marker at 110.
         TabSelector.Top = DefenseLabel.Top - 2;

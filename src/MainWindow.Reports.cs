@@ -179,8 +179,7 @@ public sealed partial class MainWindow
 	private void ShowRecruits()
 	{
 		List<Player> recruits = AppState.ActiveLeague.RecruitingClass.Recruits;
-		SortedListForm<Player> form = null;
-		form = new SortedListForm<Player>("Recruiting Class", a => a.PlayerID, id => ShowReport("Scouting Report", NicknameGenerator.PlayerReport(AppState.ActiveLeague.GetPlayerByID(id))));
+		SortedListForm<Player> form = new SortedListForm<Player>("Recruiting Class", a => a.PlayerID, id => ShowReport("Scouting Report", NicknameGenerator.PlayerReport(AppState.ActiveLeague.GetPlayerByID(id))));
 		Button compare = new Button { Text = "Compare", AutoSize = true };
 		compare.Click += (s, e) =>
 		{

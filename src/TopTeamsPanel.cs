@@ -151,7 +151,7 @@ public sealed class TopTeamsPanel : PanelBase
             label.Cursor = Cursors.Hand;
             pictureBox.Click -= this.slotClickHandlers[i];
             label.Click -= this.slotClickHandlers[i];
-            this.slotClickHandlers[i] = (a, c) => this.SelectTeam(a, c, team.TeamID);
+            this.slotClickHandlers[i] = (sender, e) => this.SelectTeam(sender, e, team.TeamID);
             pictureBox.Click += this.slotClickHandlers[i];
             label.Click += this.slotClickHandlers[i];
         }

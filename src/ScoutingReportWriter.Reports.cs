@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Ionic.Zip;
 using IXDATOR;
 
-    public sealed partial class NicknameGenerator
+    public sealed partial class ScoutingReportWriter
     {
         public static string PlayerReport(Player inPlayer)
         {

@@ -12,7 +12,7 @@ using IXDATOR;
         public static string PlayerReport(Player inPlayer)
         {
             string s = string.Empty;
-            s += Generate(inPlayer);
+            s += BuildScoutingBlurb(inPlayer);
             s += Environment.NewLine;
             s += Environment.NewLine;
 

@@ -15,7 +15,7 @@ public sealed partial class ScoutingReportWriter
 	/// phrase would not use it. A template in any list that names a placeholder beyond its own
 	/// arguments throws FormatException on every call, not only when that template is picked.
 	/// </summary>
-	public static string Generate(Player a)
+	public static string BuildScoutingBlurb(Player a)
 	{
 		// The result grows by plain concatenation with no separator. Any spaces, punctuation or
 		// line breaks between sentences must come from the phrase strings themselves.

@@ -231,18 +231,18 @@ public sealed partial class ScoutingReportWriter
 
         // Materialised once, so every band below sees the same filtered list of the positive-point
         // offers.
-        var unvisited = offers.Where(offerFilter).ToList();
+        var offersWithPoints = offers.Where(offerFilter).ToList();
 
         // Band 0-9 cheers for a school drawn at random from the filtered offers.
         if (roll >= 0 && roll < 10)
         {
             // With nothing left after filtering, the report ends with no remark.
-            if (unvisited.Count == 0)
+            if (offersWithPoints.Count == 0)
             {
                 return report;
             }
 
-            IXDATOR.Team school = unvisited[ActionSequenceFactory.RandomBetween(1, unvisited.Count) - 1].School;                
+            IXDATOR.Team school = offersWithPoints[ActionSequenceFactory.RandomBetween(1, offersWithPoints.Count) - 1].School;                
 
             report += PlayerTeamCheer(player, school);
             return report;
@@ -259,22 +259,22 @@ public sealed partial class ScoutingReportWriter
         // Band 40-59 quotes one of the two highest-prestige schools.
         if (roll >= 40 && roll < 60)
         {
-            if (unvisited.Count == 0)
+            if (offersWithPoints.Count == 0)
             {
                 return report;
             }
 
             // With a single entry there is no ordering to do, and index 1 below would not exist.
-            if (unvisited.Count == 1)
+            if (offersWithPoints.Count == 1)
             {
-                report += PlayerTeamQuote(player, ListHelper.SingleItem(unvisited).School);
+                report += PlayerTeamQuote(player, ListHelper.SingleItem(offersWithPoints).School);
                 return report;
             }
 
             // At least two entries are guaranteed here by the returns above, so
             // currentFavSchoolList[1] is valid. OrderByDescending is stable, so schools with equal
             // Prestige keep their offer order.
-            List<IXDATOR.Libraries.SchoolOffer> currentFavSchoolList = unvisited.OrderByDescending(ch => ch.School.Prestige).ToList();
+            List<IXDATOR.Libraries.SchoolOffer> currentFavSchoolList = offersWithPoints.OrderByDescending(ch => ch.School.Prestige).ToList();
             var pick = ActionSequenceFactory.RandomBetween(1, 100);
 
             // If pick runs 1 to 100, the top-prestige school is chosen 70 times in 100 and the
@@ -294,14 +294,14 @@ public sealed partial class ScoutingReportWriter
         // Band 60-79 cheers for the offer that ranks highest by the score delegate.
         if (roll >= 60 && roll < 80)
         {
-            if (unvisited.Count == 0)
+            if (offersWithPoints.Count == 0)
             {
                 return report;
             }
 
-            if (unvisited.Count == 1)
+            if (offersWithPoints.Count == 1)
             {
-                report += PlayerTeamCheer(player, ListHelper.SingleItem(unvisited).School);
+                report += PlayerTeamCheer(player, ListHelper.SingleItem(offersWithPoints).School);
                 return report;
             }
 
@@ -313,7 +313,7 @@ public sealed partial class ScoutingReportWriter
 
             // Ties keep their offer order because the sort is stable, so the earliest tied offer
             // wins.
-            List<IXDATOR.Libraries.SchoolOffer> currentRctList = unvisited.OrderByDescending(offerScoreSelector).ToList();                
+            List<IXDATOR.Libraries.SchoolOffer> currentRctList = offersWithPoints.OrderByDescending(offerScoreSelector).ToList();                
 
             report += PlayerTeamCheer(player, currentRctList[0].School);
             return report;
@@ -323,23 +323,23 @@ public sealed partial class ScoutingReportWriter
         // above 99.
         if (roll >= 80)
         {
-            if(unvisited.Count == 0)
+            if(offersWithPoints.Count == 0)
             {
                 return report;
             }
 
-            if(unvisited.Count == 1)
+            if(offersWithPoints.Count == 1)
             {
-                report += PlayerTeamCheer(player, ListHelper.SingleItem(unvisited).School);
+                report += PlayerTeamCheer(player, ListHelper.SingleItem(offersWithPoints).School);
                 return report;
             }
 
-            List<IXDATOR.Libraries.SchoolOffer> currentAlaKstateList;
+            List<IXDATOR.Libraries.SchoolOffer> currentPointsList;
 
             // With equal RctPts, the offer listed first in player.Offers comes first.
-            currentAlaKstateList = unvisited.OrderByDescending(ch =>ch.RctPts).ToList();
+            currentPointsList = offersWithPoints.OrderByDescending(ch =>ch.RctPts).ToList();
 
-            report += PlayerTeamCheer(player, currentAlaKstateList[0].School);
+            report += PlayerTeamCheer(player, currentPointsList[0].School);
             return report;                    
         }
                     

@@ -13,29 +13,22 @@ public sealed partial class ScoutingReportWriter
     { 
         // Starts empty so that each += below adds exactly one drawn entry.
         string intro = string.Empty;
-        List<string> partA, partB, partC, partD, partE, partF;
         List<string> optionsA = new List<string>() { StringTable.gvj(-69015846), StringTable.gvj(-69015896), StringTable.gvj(-69015884), StringTable.gvj(-69015936), StringTable.gvj(-69015925), StringTable.gvj(-69015909), StringTable.gvj(-69015704) };
-        partA = optionsA;
         // Indexing assumes RandomBetween(1, Count) gives a value from 1 to Count; the -1 turns that into a
         // zero-based index. If a list were empty, no draw would be valid and indexing would throw.
-        intro += partA[ActionSequenceFactory.RandomBetween(1, partA.Count) - 1];
+        intro += optionsA[ActionSequenceFactory.RandomBetween(1, optionsA.Count) - 1];
         List<string> optionsB = new List<string>() { StringTable.gvj(-69015694), StringTable.gvj(-69015741), StringTable.gvj(-69015722), StringTable.gvj(-69015764), StringTable.gvj(-69015804), StringTable.gvj(-69015579), StringTable.gvj(-69015613), StringTable.gvj(-69015585), StringTable.gvj(-69015620), StringTable.gvj(-69015661), StringTable.gvj(-69017486), StringTable.gvj(-69017568), StringTable.gvj(-69017591), StringTable.gvj(-69017364), StringTable.gvj(-69017404), StringTable.gvj(-69017432), StringTable.gvj(-69017413), StringTable.gvj(-69017454), StringTable.gvj(-69017233), StringTable.gvj(-69017264), StringTable.gvj(-69017301), StringTable.gvj(-69017340), StringTable.gvj(-69017114), StringTable.gvj(-69017151), StringTable.gvj(-69017123), StringTable.gvj(-69017157), StringTable.gvj(-69017196), StringTable.gvj(-69016972), StringTable.gvj(-69016999), StringTable.gvj(-69017028), StringTable.gvj(-69017058), StringTable.gvj(-69016841) };
-        partB = optionsB;
-        intro += partB[ActionSequenceFactory.RandomBetween(1, partB.Count) - 1];
+        intro += optionsB[ActionSequenceFactory.RandomBetween(1, optionsB.Count) - 1];
         // This list holds one id twice, so that entry is twice as likely to be drawn as the
         // others. Removing a copy changes the odds, not the output set.
         List<string> optionsC = new List<string>() { StringTable.gvj(-69016881), StringTable.gvj(-69028777), StringTable.gvj(-69016783), StringTable.gvj(-69016627), StringTable.gvj(-69014420), StringTable.gvj(-69014518), StringTable.gvj(-69014321), StringTable.gvj(-69014173), StringTable.gvj(-69014518), StringTable.gvj(-69028839), StringTable.gvj(-69028704), StringTable.gvj(-69013965), StringTable.gvj(-69028501), StringTable.gvj(-69028557), StringTable.gvj(-69028379), StringTable.gvj(-69028433), StringTable.gvj(-69028229), StringTable.gvj(-69028350), StringTable.gvj(-69028191), StringTable.gvj(-69028032), StringTable.gvj(-69015062) };
-        partC = optionsC;
-        intro += partC[ActionSequenceFactory.RandomBetween(1, partC.Count) - 1];
+        intro += optionsC[ActionSequenceFactory.RandomBetween(1, optionsC.Count) - 1];
         List<string> optionsD = new List<string>() { StringTable.gvj(-69028066), StringTable.gvj(-69027928), StringTable.gvj(-69029772), StringTable.gvj(-69029884), StringTable.gvj(-69029691), StringTable.gvj(-69015035), StringTable.gvj(-69015023), StringTable.gvj(-69029699), StringTable.gvj(-69014867), StringTable.gvj(-69029518), StringTable.gvj(-69029571), StringTable.gvj(-69029378) };
-        partD = optionsD;
-        intro += partD[ActionSequenceFactory.RandomBetween(1, partD.Count) - 1];
+        intro += optionsD[ActionSequenceFactory.RandomBetween(1, optionsD.Count) - 1];
         List<string> optionsE = new List<string>() { StringTable.gvj(-69029499), StringTable.gvj(-69029266), StringTable.gvj(-69029286), StringTable.gvj(-69029348), StringTable.gvj(-69029165), StringTable.gvj(-69029241), StringTable.gvj(-69029005), StringTable.gvj(-69029086), StringTable.gvj(-69029102), StringTable.gvj(-69028924), StringTable.gvj(-69028991), StringTable.gvj(-69026709), StringTable.gvj(-69026773), StringTable.gvj(-69026788), StringTable.gvj(-69026610), StringTable.gvj(-69026632), StringTable.gvj(-69026455), StringTable.gvj(-69026473), StringTable.gvj(-69026553), StringTable.gvj(-69026312), StringTable.gvj(-69026388), StringTable.gvj(-69026186), StringTable.gvj(-69026251), StringTable.gvj(-69026063), StringTable.gvj(-69026139), StringTable.gvj(-69025949), StringTable.gvj(-69025954), StringTable.gvj(-69026017), StringTable.gvj(-69025830), StringTable.gvj(-69025896), StringTable.gvj(-69027793), StringTable.gvj(-69027593), StringTable.gvj(-69027649), StringTable.gvj(-69027457), StringTable.gvj(-69027582), StringTable.gvj(-69027386), StringTable.gvj(-69027444), StringTable.gvj(-69027256), StringTable.gvj(-69027321), StringTable.gvj(-69027112), StringTable.gvj(-69027170), StringTable.gvj(-69027035), StringTable.gvj(-69027056), StringTable.gvj(-69026878), StringTable.gvj(-69026891), StringTable.gvj(-69032858), StringTable.gvj(-69032880), StringTable.gvj(-69032899), StringTable.gvj(-69032708), StringTable.gvj(-69032784), StringTable.gvj(-69032603), StringTable.gvj(-69032609), StringTable.gvj(-69032676), StringTable.gvj(-69032486) };
-        partE = optionsE;
-        intro += partE[ActionSequenceFactory.RandomBetween(1, partE.Count) - 1];
+        intro += optionsE[ActionSequenceFactory.RandomBetween(1, optionsE.Count) - 1];
         List<string> optionsF = new List<string>() { StringTable.gvj(-69039811), StringTable.gvj(-69039841), StringTable.gvj(-69039670), StringTable.gvj(-69039688), StringTable.gvj(-69039721), StringTable.gvj(-69039489), StringTable.gvj(-69039578), StringTable.gvj(-69039590), StringTable.gvj(-69032550), StringTable.gvj(-69032359), StringTable.gvj(-69032419), StringTable.gvj(-69039284), StringTable.gvj(-69039318), StringTable.gvj(-69032231), StringTable.gvj(-69032268), StringTable.gvj(-69032091), StringTable.gvj(-69032078) };
-        partF = optionsF;
-        intro += partF[ActionSequenceFactory.RandomBetween(1, partF.Count) - 1];
+        intro += optionsF[ActionSequenceFactory.RandomBetween(1, optionsF.Count) - 1];
         return intro; 
     }
 
@@ -48,7 +41,6 @@ public sealed partial class ScoutingReportWriter
     public static string BuildPlayerProfile(IXDATOR.Player player)
     {
         string profile = string.Empty;
-        List<string> backgrounds, ratings, measurements;
         // Arguments for every background template: {0} Position, {1} upper-cased school name, {2}
         // state, {3} FullName. A template may use any subset. A placeholder above {3} makes
         // string.Format throw a FormatException when the list is built, whichever entry is drawn.
@@ -109,13 +101,11 @@ public sealed partial class ScoutingReportWriter
         string.Format(StringTable.gvj(-69031175), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
         string.Format(StringTable.gvj(-69031293), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName)
         };
-        backgrounds = backgroundOptions;
         // One id appears three times in the list above, which triples its chance of being drawn.
-        profile += backgrounds[ActionSequenceFactory.RandomBetween(1, backgrounds.Count) - 1];
+        profile += backgroundOptions[ActionSequenceFactory.RandomBetween(1, backgroundOptions.Count) - 1];
         // Rating templates get {0} LastName, {1} StarRating, {2} CurrentRecruitingRank.
         List<string> ratingOptions = new List<string>() { string.Format(StringTable.gvj(-69038767), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038785), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038614), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038679), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038491), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038553), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038362), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038422), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038225), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038285), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank) };
-        ratings = ratingOptions;
-        profile += ratings[ActionSequenceFactory.RandomBetween(1, ratings.Count) - 1];
+        profile += ratingOptions[ActionSequenceFactory.RandomBetween(1, ratingOptions.Count) - 1];
         // Measurement templates get {0} LastName, {1} Age, {2} Weight, {3} HeightDisplay.
         List<string> measurementOptions = new List<string>() { string.Format(StringTable.gvj(-69038092), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
         string.Format(StringTable.gvj(-69038156), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
@@ -124,8 +114,7 @@ public sealed partial class ScoutingReportWriter
         string.Format(StringTable.gvj(-69039883), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
         string.Format(StringTable.gvj(-69039946), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
         string.Format(StringTable.gvj(-69039753), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay) };
-        measurements = measurementOptions;
-        profile += measurements[ActionSequenceFactory.RandomBetween(1, measurements.Count) - 1];
+        profile += measurementOptions[ActionSequenceFactory.RandomBetween(1, measurementOptions.Count) - 1];
         return profile; 
     }
 
@@ -171,15 +160,12 @@ public sealed partial class ScoutingReportWriter
             // joined. For schools A, B and C the result is A<sep>B<sep><prefix>C. This writes into
             // schoolNames itself, which is only used for the joined text here.
             schoolNames[schoolNames.Count - 1] = schoolNames[schoolNames.Count - 1].Insert(0, StringTable.gvj(-69031088));
-            string[] names = schoolNames.ToArray();
-            schoolList = string.Join(StringTable.gvj(-68976799), names);
+            schoolList = string.Join(StringTable.gvj(-68976799), schoolNames.ToArray());
         }
         
         // Four or more qualifying offers use the "many" templates; one to three use the "few"
         // templates.
         bool manyOffers = offers.Count > 3;
-
-        List<string> manyOfferLines, fewOfferLines;
 
         if (manyOffers)
         {
@@ -187,8 +173,7 @@ public sealed partial class ScoutingReportWriter
             // some entries and Position in others, so moving a template to another slot changes
             // what it shows.
             List<string> manyOfferOptions = new List<string>() { string.Format(StringTable.gvj(-69031075), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69030976), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118888), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118811), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118680), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69118427), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118322), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69118077), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119990), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69119841), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69119715), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119365), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119426), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119280), (object)player.FullName, (object)schoolList, (object)player.LastName) };
-            manyOfferLines = manyOfferOptions;
-            report += manyOfferLines[ActionSequenceFactory.RandomBetween(1, manyOfferLines.Count) - 1];
+            report += manyOfferOptions[ActionSequenceFactory.RandomBetween(1, manyOfferOptions.Count) - 1];
         }
         else
         {
@@ -210,8 +195,7 @@ public sealed partial class ScoutingReportWriter
             string.Format(StringTable.gvj(-69117822), (object) player.FullName, (object) schoolList, (object) player.LastName), 
             string.Format(StringTable.gvj(-69117632), (object) player.FullName, (object) schoolList, (object) player.LastName)
             };
-            fewOfferLines = fewOfferOptions;
-            report += fewOfferLines[ActionSequenceFactory.RandomBetween(1, fewOfferLines.Count) - 1];
+            report += fewOfferOptions[ActionSequenceFactory.RandomBetween(1, fewOfferOptions.Count) - 1];
         }
 
         // The two newlines are added before the remark is chosen. Paths that return early with no

@@ -44,76 +44,76 @@ public sealed partial class ScoutingReportWriter
         // Arguments for every background template: {0} Position, {1} upper-cased school name, {2}
         // state, {3} FullName. A template may use any subset. A placeholder above {3} makes
         // string.Format throw a FormatException when the list is built, whichever entry is drawn.
-        List<string> backgroundOptions = new List<string>() { string.Format(StringTable.gvj(-69032124), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69032144), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69032170), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031993), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69032007), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033878), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033906), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033921), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033741), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033820), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033837), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033655), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033728), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033478), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033561), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033571), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033386), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033472), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033244), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033261), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033341), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033102), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033132), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033213), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69032971), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033044), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030815), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030819), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030886), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030694), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030771), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030583), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030648), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030401), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030484), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030300), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030367), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030371), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030200), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030272), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030017), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69030137), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69029943), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69029998), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031904), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033102), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031695), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031750), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031606), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031661), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031470), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031524), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031381), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69033102), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031175), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName),
-        string.Format(StringTable.gvj(-69031293), (object)player.Position, (object)player.HighSchool.Name.ToUpper(), (object)player.HighSchool.State, (object)player.FullName)
+        List<string> backgroundOptions = new List<string>() { string.Format(StringTable.gvj(-69032124), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69032144), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69032170), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031993), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69032007), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033878), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033906), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033921), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033741), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033820), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033837), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033655), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033728), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033478), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033561), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033571), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033386), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033472), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033244), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033261), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033341), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033102), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033132), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033213), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69032971), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033044), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030815), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030819), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030886), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030694), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030771), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030583), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030648), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030401), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030484), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030300), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030367), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030371), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030200), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030272), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030017), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69030137), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69029943), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69029998), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031904), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033102), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031695), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031750), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031606), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031661), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031470), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031524), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031381), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69033102), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031175), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName),
+        string.Format(StringTable.gvj(-69031293), player.Position, player.HighSchool.Name.ToUpper(), player.HighSchool.State, player.FullName)
         };
         // One id appears three times in the list above, which triples its chance of being drawn.
         profile += backgroundOptions[ActionSequenceFactory.RandomBetween(1, backgroundOptions.Count) - 1];
         // Rating templates get {0} LastName, {1} StarRating, {2} CurrentRecruitingRank.
-        List<string> ratingOptions = new List<string>() { string.Format(StringTable.gvj(-69038767), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038785), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038614), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038679), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038491), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038553), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038362), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038422), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038225), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038285), (object)player.LastName, (object)player.StarRating, (object)player.CurrentRecruitingRank) };
+        List<string> ratingOptions = new List<string>() { string.Format(StringTable.gvj(-69038767), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038785), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038614), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038679), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038491), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038553), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038362), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038422), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038225), player.LastName, player.StarRating, player.CurrentRecruitingRank), string.Format(StringTable.gvj(-69038285), player.LastName, player.StarRating, player.CurrentRecruitingRank) };
         profile += ratingOptions[ActionSequenceFactory.RandomBetween(1, ratingOptions.Count) - 1];
         // Measurement templates get {0} LastName, {1} Age, {2} Weight, {3} HeightDisplay.
-        List<string> measurementOptions = new List<string>() { string.Format(StringTable.gvj(-69038092), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
-        string.Format(StringTable.gvj(-69038156), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
-        string.Format(StringTable.gvj(-69040012), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
-        string.Format(StringTable.gvj(-69040075), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
-        string.Format(StringTable.gvj(-69039883), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
-        string.Format(StringTable.gvj(-69039946), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay),
-        string.Format(StringTable.gvj(-69039753), (object) player.LastName,(object)player.Age,(object)player.Weight,(object)player.HeightDisplay) };
+        List<string> measurementOptions = new List<string>() { string.Format(StringTable.gvj(-69038092), player.LastName,player.Age,player.Weight,player.HeightDisplay),
+        string.Format(StringTable.gvj(-69038156), player.LastName,player.Age,player.Weight,player.HeightDisplay),
+        string.Format(StringTable.gvj(-69040012), player.LastName,player.Age,player.Weight,player.HeightDisplay),
+        string.Format(StringTable.gvj(-69040075), player.LastName,player.Age,player.Weight,player.HeightDisplay),
+        string.Format(StringTable.gvj(-69039883), player.LastName,player.Age,player.Weight,player.HeightDisplay),
+        string.Format(StringTable.gvj(-69039946), player.LastName,player.Age,player.Weight,player.HeightDisplay),
+        string.Format(StringTable.gvj(-69039753), player.LastName,player.Age,player.Weight,player.HeightDisplay) };
         profile += measurementOptions[ActionSequenceFactory.RandomBetween(1, measurementOptions.Count) - 1];
         return profile; 
     }
@@ -172,7 +172,7 @@ public sealed partial class ScoutingReportWriter
             // {0} is FullName and {1} the joined school list for every entry. {2} is LastName in
             // some entries and Position in others, so moving a template to another slot changes
             // what it shows.
-            List<string> manyOfferOptions = new List<string>() { string.Format(StringTable.gvj(-69031075), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69030976), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118888), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118811), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118680), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69118427), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69118322), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69118077), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119990), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69119841), (object)player.FullName, (object)schoolList, (object)player.Position), string.Format(StringTable.gvj(-69119715), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119365), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119426), (object)player.FullName, (object)schoolList, (object)player.LastName), string.Format(StringTable.gvj(-69119280), (object)player.FullName, (object)schoolList, (object)player.LastName) };
+            List<string> manyOfferOptions = new List<string>() { string.Format(StringTable.gvj(-69031075), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69030976), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69118888), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69118811), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69118680), player.FullName, schoolList, player.Position), string.Format(StringTable.gvj(-69118427), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69118322), player.FullName, schoolList, player.Position), string.Format(StringTable.gvj(-69118077), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69119990), player.FullName, schoolList, player.Position), string.Format(StringTable.gvj(-69119841), player.FullName, schoolList, player.Position), string.Format(StringTable.gvj(-69119715), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69119365), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69119426), player.FullName, schoolList, player.LastName), string.Format(StringTable.gvj(-69119280), player.FullName, schoolList, player.LastName) };
             report += manyOfferOptions[ActionSequenceFactory.RandomBetween(1, manyOfferOptions.Count) - 1];
         }
         else
@@ -180,20 +180,20 @@ public sealed partial class ScoutingReportWriter
             // Same argument layout as the "many" list: {2} is LastName or Position depending on
             // the entry.
             List<string> fewOfferOptions = new List<string>() {
-            string.Format(StringTable.gvj(-69119112), (object) player.FullName, (object)schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69118985), (object) player.FullName, (object) schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69116847), (object) player.FullName, (object) schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69116713), (object) player.FullName, (object) schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69116567), (object) player.FullName, (object) schoolList, (object) player.Position), 
-            string.Format(StringTable.gvj(-69116460), (object) player.FullName, (object) schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69116360), (object) player.FullName, (object) schoolList, (object) player.Position), 
-            string.Format(StringTable.gvj(-69116044), (object) player.FullName, (object) schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69115936), (object) player.FullName, (object) schoolList, (object) player.Position), 
-            string.Format(StringTable.gvj(-69116011), (object) player.FullName, (object) schoolList, (object) player.Position), 
-            string.Format(StringTable.gvj(-69117875), (object) player.FullName, (object) schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69117742), (object) player.FullName, (object) schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69117822), (object) player.FullName, (object) schoolList, (object) player.LastName), 
-            string.Format(StringTable.gvj(-69117632), (object) player.FullName, (object) schoolList, (object) player.LastName)
+            string.Format(StringTable.gvj(-69119112), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69118985), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69116847), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69116713), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69116567), player.FullName, schoolList, player.Position), 
+            string.Format(StringTable.gvj(-69116460), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69116360), player.FullName, schoolList, player.Position), 
+            string.Format(StringTable.gvj(-69116044), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69115936), player.FullName, schoolList, player.Position), 
+            string.Format(StringTable.gvj(-69116011), player.FullName, schoolList, player.Position), 
+            string.Format(StringTable.gvj(-69117875), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69117742), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69117822), player.FullName, schoolList, player.LastName), 
+            string.Format(StringTable.gvj(-69117632), player.FullName, schoolList, player.LastName)
             };
             report += fewOfferOptions[ActionSequenceFactory.RandomBetween(1, fewOfferOptions.Count) - 1];
         }

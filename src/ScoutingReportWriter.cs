@@ -19,11 +19,11 @@ public sealed partial class ScoutingReportWriter
 	{
 		// The result grows by plain concatenation with no separator. Any spaces, punctuation or
 		// line breaks between sentences must come from the phrase strings themselves.
-		string c = string.Empty;
+		string blurb = string.Empty;
 
 		// These first four lists take no player data, so their phrases are used exactly as
 		// StringTable returns them.
-		List<string> f = new List<string>
+		List<string> optionsA = new List<string>
 		{
 			StringTable.gvj(-69015846),
 			StringTable.gvj(-69015896),
@@ -38,11 +38,11 @@ public sealed partial class ScoutingReportWriter
 		// phrases a return of 1 gives index 0 and a return of 7 gives index 6. A return of 0 or 8
 		// would throw ArgumentOutOfRangeException. Each list gets its own call, so the nine picks
 		// do not depend on each other.
-		c += f[ActionSequenceFactory.RandomBetween(1, f.Count) - 1];
+		blurb += optionsA[ActionSequenceFactory.RandomBetween(1, optionsA.Count) - 1];
 
 		// Adding or removing an entry here needs no other change, because the pick is sized by
-		// g.Count.
-		List<string> g = new List<string>
+		// optionsB.Count.
+		List<string> optionsB = new List<string>
 		{
 			StringTable.gvj(-69015694),
 			StringTable.gvj(-69015741),
@@ -78,10 +78,10 @@ public sealed partial class ScoutingReportWriter
 			StringTable.gvj(-69016841)
 		};
 		// Same pick rule: index = RandomBetween(1, Count) - 1.
-		c += g[ActionSequenceFactory.RandomBetween(1, g.Count) - 1];
+		blurb += optionsB[ActionSequenceFactory.RandomBetween(1, optionsB.Count) - 1];
 
 		// Plain phrases again. This list is independent of the player.
-		List<string> h = new List<string>
+		List<string> optionsC = new List<string>
 		{
 			StringTable.gvj(-69016881),
 			StringTable.gvj(-69016930),
@@ -105,11 +105,11 @@ public sealed partial class ScoutingReportWriter
 			StringTable.gvj(-69015170),
 			StringTable.gvj(-69015062)
 		};
-		c += h[ActionSequenceFactory.RandomBetween(1, h.Count) - 1];
+		blurb += optionsC[ActionSequenceFactory.RandomBetween(1, optionsC.Count) - 1];
 
 		// Plain phrases. This is the last unformatted list before the player-specific sentences
 		// start.
-		List<string> i = new List<string>
+		List<string> optionsD = new List<string>
 		{
 			StringTable.gvj(-69015140),
 			StringTable.gvj(-69014921),
@@ -121,11 +121,11 @@ public sealed partial class ScoutingReportWriter
 			StringTable.gvj(-69014829),
 			StringTable.gvj(-69014867)
 		};
-		c += i[ActionSequenceFactory.RandomBetween(1, i.Count) - 1];
+		blurb += optionsD[ActionSequenceFactory.RandomBetween(1, optionsD.Count) - 1];
 
 		// In these templates, {0} is the player's full name. No other index is passed, so a
 		// template using {1} or higher throws.
-		List<string> l = new List<string>
+		List<string> nameOptions = new List<string>
 		{
 			string.Format(StringTable.gvj(-69014905), a.FullName),
 			string.Format(StringTable.gvj(-69014674), a.FullName),
@@ -155,12 +155,12 @@ public sealed partial class ScoutingReportWriter
 		};
 		// Key -69037034 appears twice in this list. Each copy is a separate entry, so that phrase
 		// is twice as likely to be picked as any other here.
-		c += l[ActionSequenceFactory.RandomBetween(1, l.Count) - 1];
+		blurb += nameOptions[ActionSequenceFactory.RandomBetween(1, nameOptions.Count) - 1];
 
 		// Arguments: {0} position, {1} school name upper-cased with the current culture, {2}
 		// school state. The later entries also pass {3}, the last name. A template that uses {3}
 		// works only in those later entries; placed among the three-argument ones, it throws.
-		List<string> m = new List<string>
+		List<string> backgroundOptions = new List<string>
 		{
 			string.Format(StringTable.gvj(-69036581), a.Position, a.HighSchool.Name.ToUpper(), a.HighSchool.State),
 			string.Format(StringTable.gvj(-69036672), a.Position, a.HighSchool.Name.ToUpper(), a.HighSchool.State),
@@ -277,11 +277,11 @@ public sealed partial class ScoutingReportWriter
 		};
 		// Key -69037730 is listed three times and -69040975 three times, which weights the pick
 		// toward those phrases. The count that feeds RandomBetween includes every copy.
-		c += m[ActionSequenceFactory.RandomBetween(1, m.Count) - 1];
+		blurb += backgroundOptions[ActionSequenceFactory.RandomBetween(1, backgroundOptions.Count) - 1];
 
 		// Arguments: {0} last name, {1} star rating, {2} current recruiting rank. The numbers are
 		// formatted with the current culture because no format provider is passed.
-		List<string> o = new List<string>
+		List<string> ratingOptions = new List<string>
 		{
 			string.Format(StringTable.gvj(-69038767), a.LastName, a.StarRating, a.CurrentRecruitingRank),
 			string.Format(StringTable.gvj(-69038785), a.LastName, a.StarRating, a.CurrentRecruitingRank),
@@ -295,12 +295,12 @@ public sealed partial class ScoutingReportWriter
 			string.Format(StringTable.gvj(-69038285), a.LastName, a.StarRating, a.CurrentRecruitingRank)
 		};
 		// Same pick rule as above. A 10-entry list gives indexes 0 through 9.
-		c += o[ActionSequenceFactory.RandomBetween(1, o.Count) - 1];
+		blurb += ratingOptions[ActionSequenceFactory.RandomBetween(1, ratingOptions.Count) - 1];
 
 		// Arguments: {0} last name, {1} age, {2} weight, {3} HeightDisplay. Weight and age are
 		// printed as the properties return them. Any unit or rounding must come from the template
 		// or from the property itself.
-		List<string> p = new List<string>
+		List<string> measurementOptions = new List<string>
 		{
 			string.Format(StringTable.gvj(-69038092), a.LastName, a.Age, a.Weight, a.HeightDisplay),
 			string.Format(StringTable.gvj(-69038156), a.LastName, a.Age, a.Weight, a.HeightDisplay),
@@ -311,11 +311,11 @@ public sealed partial class ScoutingReportWriter
 			string.Format(StringTable.gvj(-69039753), a.LastName, a.Age, a.Weight, a.HeightDisplay)
 		};
 		// Same pick rule. A 7-entry list gives indexes 0 through 6.
-		c += p[ActionSequenceFactory.RandomBetween(1, p.Count) - 1];
+		blurb += measurementOptions[ActionSequenceFactory.RandomBetween(1, measurementOptions.Count) - 1];
 
 		// Closing phrase. It takes no player data, so it always ends the blurb unchanged from the
 		// table.
-		List<string> r = new List<string>
+		List<string> closingOptions = new List<string>
 		{
 			StringTable.gvj(-69039811),
 			StringTable.gvj(-69039841),
@@ -335,10 +335,10 @@ public sealed partial class ScoutingReportWriter
 			StringTable.gvj(-69039220),
 			StringTable.gvj(-69028744)
 		};
-		c += r[ActionSequenceFactory.RandomBetween(1, r.Count) - 1];
+		blurb += closingOptions[ActionSequenceFactory.RandomBetween(1, closingOptions.Count) - 1];
 
 		// The result is never empty as long as at least one picked phrase is non-empty. It carries
 		// no trimming, so leading or trailing whitespace from the first and last phrases is kept.
-		return c;
+		return blurb;
 	}
 }

@@ -12,8 +12,6 @@ public sealed partial class ScoutingReportWriter
     /// </summary>
     public static string PlayerTeamQuote(Player p, Team t)
     {
-        string sentence = string.Empty;
-
         // Every template gets the same three arguments in the same order: {0} is p.FullName, {1}
         // is t.TeamName or t.Mascot depending on the entry, and {2} is p.LastName. Templates
         // without {2} still receive it, and string.Format ignores unused arguments. A literal
@@ -39,8 +37,7 @@ public sealed partial class ScoutingReportWriter
         // RandomBetween(1, Count) minus one is used as a zero-based index, so RandomBetween must return 1 to Count
         // inclusive here. With eleven entries that is 1..11 mapped to 0..10. Any other value
         // throws ArgumentOutOfRangeException.
-        sentence += sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
-        return sentence;
+        return sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
     }
 
     /// <summary>
@@ -49,8 +46,6 @@ public sealed partial class ScoutingReportWriter
     /// </summary>
     public static string PlayerTeamCheer(Player p, Team t)
     {
-        string sentence = string.Empty;
-
         var sentences = new List<string>();
         // This entry and the next never use {2}, so the last name is dropped from them.
         sentences.Add(string.Format("Listen, I'm not sure who {0} thinks they are, but the {1} are a team of underachievers. We are better, faster and stronger.  Not only will we crush them , we're going to shove it up their bottom!", p.FullName, t.TeamName, p.LastName));
@@ -77,8 +72,7 @@ public sealed partial class ScoutingReportWriter
         sentences.Add(string.Format("I'm not sure who {0} thinks they are, but the {1} are a team of flops. Not only will we beat them, we're going to bury that '{2}' of theirs in the standings!", p.FullName, t.TeamName, p.LastName));
 
         // Same mapping as PlayerTeamQuote: RandomBetween(1, 20) must land in 1..20 to give indexes 0..19.
-        sentence += sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
-        return sentence;
+        return sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
     }
 
     /// <summary>
@@ -87,8 +81,6 @@ public sealed partial class ScoutingReportWriter
     /// </summary>
     public static string PlayerNameQuote(Player p)
     {
-        string sentence = string.Empty;
-
         var sentences = new List<string>();
 
         // Some templates embed "\n" followed by a space, so that space starts the next line of the
@@ -112,8 +104,7 @@ public sealed partial class ScoutingReportWriter
         sentences.Add(string.Format("{0} is a special talent. Along with his other skill attributes leaning in the big column for {0}, his great grading tell a lot of how he'll play this year, a lot better so I've heard!", p.FullName, p.LastName));
 
         // Fifteen entries, so RandomBetween(1, 15) must return 1..15 to index 0..14.
-        sentence += sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
-        return sentence;
+        return sentences[ActionSequenceFactory.RandomBetween(1, sentences.Count) - 1];
     }
 
     /// <summary>

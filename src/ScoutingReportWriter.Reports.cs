@@ -1,10 +1,4 @@
 using System;
-using System.Windows.Forms;
-
-
-
-
-using Ionic.Zip;
 using IXDATOR;
 
     public sealed partial class ScoutingReportWriter

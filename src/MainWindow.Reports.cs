@@ -180,13 +180,13 @@ public sealed partial class MainWindow
 	{
 		List<Player> recruits = AppState.ActiveLeague.RecruitingClass.Recruits;
 		SortedListForm<Player> form = null;
-		form = new SortedListForm<Player>("Recruiting Class", a => a.PlayerID, id => ShowReport("Scouting Report", ScoutingReportWriter.PlayerReport(AppState.ActiveLeague.GetPlayerByID(id))));
+		form = new SortedListForm<Player>("Recruiting Class", a => a.PlayerID, id => ShowReport("Scouting Report", NicknameGenerator.PlayerReport(AppState.ActiveLeague.GetPlayerByID(id))));
 		Button compare = new Button { Text = "Compare", AutoSize = true };
 		compare.Click += (s, e) =>
 		{
 			List<int> ids = form.SelectedIDs;
 			if (ids.Count == 2)
-				ShowReport("Comparison", ScoutingReportWriter.PlayerComparisonReport(AppState.ActiveLeague.GetPlayerByID(ids[0]), AppState.ActiveLeague.GetPlayerByID(ids[1])));
+				ShowReport("Comparison", NicknameGenerator.PlayerComparisonReport(AppState.ActiveLeague.GetPlayerByID(ids[0]), AppState.ActiveLeague.GetPlayerByID(ids[1])));
 		};
 		form.Options.Controls.Add(compare);
 		Func<int, Func<List<Player>>> byTeam = key => () => Team.GetPlayersSortedList(ConstantStrings.GetString(key), recruits);

@@ -168,11 +168,11 @@ public class ReportsTests
 		Team school = league.Teams.First(t => t.CPURun);
 		recruit.Offers = new List<SchoolOffer> { new SchoolOffer { SchoolID = school.TeamID, RctPts = 50 } };
 
-		List<string> reports = Enumerable.Range(0, 30).Select(i => ScoutingReportWriter.PlayerReport(recruit)).ToList();
+		List<string> reports = Enumerable.Range(0, 30).Select(i => NicknameGenerator.PlayerReport(recruit)).ToList();
 		Assert.All(reports, r => { Assert.Contains(recruit.FullName + " ", r); Assert.DoesNotContain("{0}", r); });
 		Assert.Contains(reports, r => r.Contains(school.TeamName) || r.Contains(school.Mascot));
 
-		string comparison = ScoutingReportWriter.PlayerComparisonReport(recruit, other);
+		string comparison = NicknameGenerator.PlayerComparisonReport(recruit, other);
 		Assert.True(At(comparison, recruit.FullNameWithPosition) < At(comparison, other.FullNameWithPosition));
 	}
 

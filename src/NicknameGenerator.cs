@@ -6,7 +6,7 @@ using IXDATOR;
 /// Builds the blurb from nine stock phrases, one from each list below, joined in a fixed order.
 /// Only the picks are random. The order of the lists sets the order of the sentences.
 /// </summary>
-public sealed partial class ScoutingReportWriter
+public sealed partial class NicknameGenerator
 {
 	/// <summary>
 	/// Every entry of every list is formatted before the pick is made, for every call. So any null

@@ -1,7 +1,7 @@
 using System;
 using IXDATOR;
 
-    public sealed partial class ScoutingReportWriter
+    public sealed partial class NicknameGenerator
     {
         public static string PlayerReport(Player inPlayer)
         {

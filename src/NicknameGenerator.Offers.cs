@@ -1,7 +1,7 @@
 using System;
 using IXDATOR.Libraries;
 
-public sealed partial class ScoutingReportWriter
+public sealed partial class NicknameGenerator
 {
 	/// <summary>BuildOfferReport's offer filter (HasRecruitingPoints), made on first use.</summary>
 	private static Func<SchoolOffer, bool> offerFilter;

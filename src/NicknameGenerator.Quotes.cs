@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using IXDATOR;
 
-public sealed partial class ScoutingReportWriter
+public sealed partial class NicknameGenerator
 {
     /// <summary>
     /// Picks one trash-talk line about opposing player p and team t. All eleven templates are

@@ -3,11 +3,11 @@ using IXDATOR.Enums;
 using System.Collections.Generic;
 
 /// <summary>
-/// Turns a player's position and ratings into a nickname of at most three words. This piece holds
-/// no state; all the work happens in the one static method, which rebuilds every word list on each
+/// Turns a player's position and ratings into a nickname of at most three words. The class holds no
+/// state; all the work happens in the one static method, which rebuilds every word list on each
 /// call.
 /// </summary>
-public sealed partial class ScoutingReportWriter
+public sealed partial class NicknameGenerator
 {
     #region Methods
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-public sealed partial class ScoutingReportWriter 
+public sealed partial class NicknameGenerator 
 {        
     /// <summary>
     /// Builds the opening line from six parts, A to F, always joined in that order. Each part is

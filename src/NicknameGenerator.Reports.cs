@@ -1,10 +1,4 @@
 using System;
-using System.Windows.Forms;
-
-
-
-
-using Ionic.Zip;
 using IXDATOR;
 
     public sealed partial class NicknameGenerator
@@ -12,7 +6,7 @@ using IXDATOR;
         public static string PlayerReport(Player inPlayer)
         {
             string s = string.Empty;
-            s += Generate(inPlayer);
+            s += BuildScoutingBlurb(inPlayer);
             s += Environment.NewLine;
             s += Environment.NewLine;
 

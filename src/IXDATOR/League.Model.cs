@@ -10,8 +10,8 @@ using ProtoBuf;
 namespace IXDATOR
 {
     /// <summary>
-    /// The properties over League's saved fields (FootballLeague/CollegeFootball.BraraRia.League.cs),
-    /// the fields LeagueN.cs reads, and the league's teams and schedules. New fields take tag
+    /// The properties over League's saved fields (League.SavedFields.cs), the fields
+    /// League.TeamSorting.cs reads, and the league's teams and schedules. New fields take tag
     /// numbers above the highest one already in use.
     /// </summary>
     public partial class League

@@ -10,7 +10,7 @@ using ProtoBuf;
 namespace IXDATOR
 {
     /// <summary>
-    /// The properties over Team's saved fields (FootballLeague/Team.cs), and the fields it was
+    /// The properties over Team's saved fields (Team.SavedFields.cs), and the fields it was
     /// missing. New fields take tag numbers above the highest one already in use.
     /// </summary>
     public partial class Team

@@ -42,7 +42,7 @@ namespace IXDATOR
         public LeagueState State { get { return state; } set { state = value; } }
         public string Password { get { return leaguepassword; } set { leaguepassword = value; } }
         /// <summary>The commissioner is logged in; this is not saved.</summary>
-        public bool LoggedIn { get { return TransientFlag; } set { TransientFlag = value; } }
+        public bool LoggedIn { get { return loggedin; } set { loggedin = value; } }
         public Guid ExportKey { get { return exportkey; } set { exportkey = value; } }
         public Records Records { get { return m_Records ?? (m_Records = new Records()); } set { m_Records = value; } }
         public RecruitingClass RecruitingClass { get { return m_RecruitingClass; } set { m_RecruitingClass = value; } }

@@ -35,7 +35,7 @@ namespace IXDATOR
         /// after loading.
         /// </summary>
         [NonSerialized]
-        private bool TransientFlag;
+        private bool loggedin;
         [ProtoMember(12)]
         private Guid exportkey;
         [ProtoMember(13)]

@@ -53,7 +53,7 @@ namespace IXDATOR
         /// <summary>True when the user calls this team's plays in its games.</summary>
         public bool CallPlays { get { return _CallPlays; } set { _CallPlays = value; } }
         /// <summary>The user's team is logged in; this is not saved.</summary>
-        public bool LoggedIn { get { return TransientFlagOne; } set { TransientFlagOne = value; } }
+        public bool LoggedIn { get { return loggedin; } set { loggedin = value; } }
         public Records Records { get { return m_Records ?? (m_Records = new Records()); } set { m_Records = value; } }
         public PlayerStats SeasonStats { get { return seasonstats ?? (seasonstats = new PlayerStats()); } set { seasonstats = value; } }
         public PlayerStats BowlStats { get { return bowlstats ?? (bowlstats = new PlayerStats()); } set { bowlstats = value; } }

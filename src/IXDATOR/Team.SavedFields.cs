@@ -48,7 +48,7 @@ namespace IXDATOR
         /// It is false after loading.
         /// </summary>
         [NonSerialized()]
-        private bool TransientFlagOne;
+        private bool loggedin;
         [ProtoMember(21)]
         private string teampassword;
         [ProtoMember(22)]

@@ -60,7 +60,7 @@ public sealed class ScoreDetailsForm : BaseForm
 		foreach (Player p in this.players)
 		{
 			PlayerStats s = p.GameStats;
-			this.playersView.Items.Add(new ListViewItem(new[] { p.TeamAbbreviation, p.PlayerName, p.Position.ToString(), s.PassingAttempts.ToString(), s.PassingYards.ToString(), s.RushingYards.ToString(), s.Catches.ToString(), s.ReceivingYards.ToString(), s.Touchdowns.ToString(), s.Tackles.ToString(), s.Sacks.ToString(), s.FGAttempted.ToString(), s.Penalties.ToString() }) { Tag = p });
+			this.playersView.Items.Add(new ListViewItem(new[] { p.TeamAbbreviation, p.FullName, p.Position.ToString(), s.PassingAttempts.ToString(), s.PassingYards.ToString(), s.RushingYards.ToString(), s.Catches.ToString(), s.ReceivingYards.ToString(), s.Touchdowns.ToString(), s.Tackles.ToString(), s.Sacks.ToString(), s.FGAttempted.ToString(), s.Penalties.ToString() }) { Tag = p });
 		}
 		this.playersView.EndUpdate();
 	}

@@ -138,9 +138,9 @@ public class HomeTests
 			ListView players = Ui.Field<ListView>(details, "playersView");
 			Assert.Equal(6, players.Items.Count);
 			details.SortPlayers("Name");
-			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName).OrderBy(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName));
+			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).FullName).OrderBy(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).FullName));
 			details.SortPlayers("Name");
-			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName).OrderByDescending(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName));
+			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).FullName).OrderByDescending(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).FullName));
 		}
 		game.GamePlayData.Add(new PlayData { DisplayTeamID = game.HomeTeamID, OffensivePlayName = "Dive", Sack = true });
 		game.AwayScore1Q = 7; game.AwayScore2Q = game.AwayScore3Q = 28; game.AwayScore4Q = 14;

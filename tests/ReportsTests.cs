@@ -55,7 +55,7 @@ public class ReportsTests
 			leaders.SortBy(0, false);
 			List<Player> players = leaders.RowIDs.Select(id => AppState.ActiveLeague.GetPlayerByID(id)).ToList();
 			Assert.Equal(AppState.ActiveLeague.AllActivePlayers.Count, players.Count);
-			Assert.Equal(players.Select(a => a.PlayerName).OrderBy(a => a), players.Select(a => a.PlayerName));
+			Assert.Equal(players.Select(a => a.FullName).OrderBy(a => a), players.Select(a => a.FullName));
 			var teams = (SortedListForm<Team>)opened[11];
 			Assert.Equal(16, teams.RowIDs.Count);
 			List<int> wins = teams.RowIDs.Select(id => AppState.ActiveLeague.GetTeamByID(id).Wins).ToList();
@@ -134,7 +134,7 @@ public class ReportsTests
 		Assert.Empty(qb.Awards);
 
 		string allStars = league.ProBowlHTML(OutputFormat.Internal);
-		Assert.True(At(allStars, qb.Name + " (" + league.Teams[2].School + ")") < At(allStars, lb.Name + " (" + league.Teams[5].School + ")"));
+		Assert.True(At(allStars, qb.FullName + " (" + league.Teams[2].School + ")") < At(allStars, lb.FullName + " (" + league.Teams[5].School + ")"));
 	}
 
 	[Fact]

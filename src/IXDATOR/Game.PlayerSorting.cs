@@ -34,7 +34,7 @@ namespace IXDATOR
                         // Name has no tie-break. LINQ ordering is stable, so players with equal
                         // names keep their order from ListToSearch. Strings compare with the
                         // current culture's default comparer.
-                        Results = ListToSearch.OrderByDescending(a => a.PlayerName).ToList();
+                        Results = ListToSearch.OrderByDescending(a => a.FullName).ToList();
                         break;
                     case "Position":
                         // Position sorts high to low, then last and first name sort A to Z. Every
@@ -100,7 +100,7 @@ namespace IXDATOR
                     case "Name":
                         // Name is the only column whose direction here differs from the arrow
                         // branch: A to Z instead of Z to A.
-                        Results = ListToSearch.OrderBy(a => a.PlayerName).ToList();
+                        Results = ListToSearch.OrderBy(a => a.FullName).ToList();
                         break;
                     case "Position":
                         Results = ListToSearch.OrderByDescending(a => a.Position).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();

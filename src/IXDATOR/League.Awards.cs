@@ -461,9 +461,9 @@ namespace IXDATOR
             // Selections are ordered by Position enum value. OrderBy is stable, so players at the
             // same position keep their AllActivePlayers order.
             var f = AllActivePlayers.Where(a => a.ConsensusFirstTeamAll == true).OrderBy(a => a.Position)
-                .Select(a => a.Name + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
+                .Select(a => a.FullName + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
             var s = AllActivePlayers.Where(a => a.ConsensusSecondTeamAll == true).OrderBy(a => a.Position)
-                .Select(a => a.Name + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
+                .Select(a => a.FullName + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
 
             var sb = new StringBuilder();
             sb.Append(AppState.ActiveLeague.GetHeader(true, htmltype));

@@ -43,7 +43,7 @@ namespace IXDATOR
                     {
                         case "Name":
                             // This descending name sort builds the name from FirstName and
-                            // LastName. The ascending "Name" sort below uses PlayerName instead.
+                            // LastName. The ascending "Name" sort below uses FullName instead.
                             Items = Players.OrderByDescending(a => (a.FirstName + " " + a.LastName)).ToList();
                             break;
                         case "Scheme":
@@ -100,7 +100,7 @@ namespace IXDATOR
                 switch (SortBy)
                 {
                     case "Name":
-                        Items = Players.OrderBy(a => a.PlayerName).ToList();
+                        Items = Players.OrderBy(a => a.FullName).ToList();
                         break;
                     case "Scheme":
                         Items = Players.OrderBy(a => a.Position).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();

@@ -695,7 +695,7 @@ namespace IXDATOR
                 foreach (Player current2 in
                     (from a in teamByID.Players
                      where a.Experience == 0
-                     orderby a.StarRating descending, a.PlayerRating descending
+                     orderby a.StarRating descending, a.Overall descending
                      select a).ToList())
                 {
                     flag = !flag;
@@ -707,7 +707,7 @@ namespace IXDATOR
                     stringBuilder.AppendFormat("<td class=\"TableStandingsLeftFirst\">{0}</td>", current2.ShortNameWithLink(UsePlayerLink));
                     stringBuilder.AppendFormat("<td >{0}</td>", current2.Position);
                     stringBuilder.AppendFormat("<td >{0}</td>", current2.HomeTown);
-                    stringBuilder.AppendFormat("<td >{0}</td>", current2.PlayerRating);
+                    stringBuilder.AppendFormat("<td >{0}</td>", current2.Overall);
                     stringBuilder.AppendFormat("<td >{0}</td>", current2.StarRatingDisplay);
 
                     stringBuilder.Append("</tr>");

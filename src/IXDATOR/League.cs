@@ -42,9 +42,9 @@ namespace IXDATOR
                 switch (SortBy)
                 {
                     case "alpha_sort":
-                        // This sort uses PlayerName alone with no name tiebreak. LINQ ordering is
+                        // This sort uses FullName alone with no name tiebreak. LINQ ordering is
                         // stable, so equal names keep the order of AllActivePlayers.
-                        l_sorted_players = l_all_players.OrderBy(a => a.PlayerName).ToList();
+                        l_sorted_players = l_all_players.OrderBy(a => a.FullName).ToList();
                         break;
                     case "player_value_grid_stats":
                         // Position is ordered by its enum value, highest first, and ties fall to

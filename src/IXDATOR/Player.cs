@@ -74,16 +74,6 @@ namespace IXDATOR
             get { return FirstName + " " + LastName; }
         }
 
-        public string PlayerName
-        {
-            get { return FullName; }
-        }
-
-        public string Name
-        {
-            get { return FullName; }
-        }
-
         public string ShortName
         {
             get { return (string.IsNullOrEmpty(FirstName) ? string.Empty : FirstName.Substring(0, 1) + ". ") + LastName; }
@@ -151,11 +141,6 @@ namespace IXDATOR
         public int Overall
         {
             get { return GetPositionSkill(Position); }
-        }
-
-        public int PlayerRating
-        {
-            get { return Overall; }
         }
 
         /// <summary>The player's worth to a team: his rating, with room to grow counting for the young.</summary>

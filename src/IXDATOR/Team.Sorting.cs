@@ -7,7 +7,7 @@ namespace IXDATOR
         /// <summary>Case 0, Name (descending): the full name, as the ascending case sorts on.</summary>
         private static string SelectNameSortKeyDescending(Player a)
         {
-            return a.PlayerName;
+            return a.FullName;
         }
 
         /// <summary>Case 1, Position: the position, then last name and first name.</summary>

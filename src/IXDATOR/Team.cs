@@ -227,7 +227,7 @@ namespace IXDATOR
                             // Name only, with no tie-breakers. Equal names keep their input order,
                             // since OrderBy is stable.
                             result = (from a in ListToSearch
-                                      orderby a.PlayerName
+                                      orderby a.FullName
                                       select a).ToList<Player>();
                             return result;
                         case 1:

@@ -69,34 +69,34 @@ namespace IXDATOR
                                 // This case sorts on one key with no tie-breakers. Players with
                                 // equal keys keep their input order, because OrderByDescending is
                                 // a stable sort.
-                                result = ListToSearch.OrderByDescending(new Func<Player, string>(SelectNameSortKeyDescending)).ToList<Player>();
+                                result = ListToSearch.OrderByDescending(SelectFullName).ToList<Player>();
                                 return result;
                             case 1:
                                 result = ((from a in ListToSearch
-                                           orderby SelectPositionDescending(a) descending
-                                           select a).ThenBy(new Func<Player, string>(SelectPlayerName4)).ThenBy(new Func<Player, string>(SelectPlayerName5))).ToList<Player>();
+                                           orderby SelectPosition(a) descending
+                                           select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                                 return result;
                             case 2:
                                 // Example: values 80, 75 and 80 come out as the two 80s first,
                                 // ordered by the tie-breakers, then the 75.
                                 result = ((from a in ListToSearch
                                            orderby a.PlayerValue descending
-                                           select a).ThenBy(new Func<Player, string>(SelectPlayerName6)).ThenBy(new Func<Player, string>(SelectPlayerName7))).ToList<Player>();
+                                           select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                                 return result;
                             case 3:
                                 result = ((from a in ListToSearch
-                                           orderby SelectPlayerDouble4(a) descending
-                                           select a).ThenBy(new Func<Player, string>(SelectPlayerName8)).ThenBy(new Func<Player, string>(SelectPlayerName9))).ToList<Player>();
+                                           orderby SelectRecruitValue(a) descending
+                                           select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                                 return result;
                             case 4:
                                 result = ((from a in ListToSearch
-                                           orderby SelectIntSortKeyDescendingA(a) descending
-                                           select a).ThenBy(new Func<Player, string>(SelectIntTieBreakerOneA)).ThenBy(new Func<Player, string>(SelectIntTieBreakerTwoA))).ToList<Player>();
+                                           orderby SelectInjurySeverity(a) descending
+                                           select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                                 return result;
                             case 5:
                                 result = ((from a in ListToSearch
                                            orderby a.GameStats.PassingAttempts descending
-                                           select a).ThenBy(new Func<Player, string>(SelectPassingAttemptsTieBreaker)).ThenBy(delegate (Player a)
+                                           select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
                                            {
                                                return a.FirstName;
                                            })).ToList<Player>();
@@ -107,25 +107,25 @@ namespace IXDATOR
                                           select a).ThenBy(delegate (Player a)
                                           {
                                               return a.LastName;
-                                          }).ThenBy(new Func<Player, string>(SelectPlayerName15)).ToList<Player>();
+                                          }).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 7:
                                 result = (from a in ListToSearch
-                                          orderby SelectIntSortKeyDescendingB(a) descending
+                                          orderby SelectCatches(a) descending
                                           select a).ThenBy(delegate (Player a)
                                           {
                                               return a.LastName;
-                                          }).ThenBy(new Func<Player, string>(SelectLastNameTieBreakerA)).ToList<Player>();
+                                          }).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 8:
                                 result = ((from a in ListToSearch
                                            orderby a.GameStats.FGAttempted descending
-                                           select a).ThenBy(new Func<Player, string>(SelectFgAttemptedTieBreakerOne)).ThenBy(new Func<Player, string>(SelectFgAttemptedTieBreakerTwo))).ToList<Player>();
+                                           select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                                 return result;
                             case 9:
                                 result = ((from a in ListToSearch
                                            orderby a.GameStats.Tackles descending
-                                           select a).ThenBy(new Func<Player, string>(SelectPlayerName20)).ThenBy(new Func<Player, string>(SelectPlayerName21))).ToList<Player>();
+                                           select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                                 return result;
                             case 10:
                                 result = (from a in ListToSearch
@@ -133,19 +133,19 @@ namespace IXDATOR
                                           select a).ThenBy(delegate (Player a)
                                           {
                                               return a.LastName;
-                                          }).ThenBy(new Func<Player, string>(SelectPassingYardsTieBreaker)).ToList<Player>();
+                                          }).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 11:
                                 result = (from a in ListToSearch
-                                          orderby SelectIntSortKeyDescendingC(a) descending
-                                          select a).ThenBy(new Func<Player, string>(SelectPassingFirstNameTieBreaker)).ThenBy(delegate (Player a)
+                                          orderby SelectSeasonRushingYards(a) descending
+                                          select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
                                           {
                                               return a.FirstName;
                                           }).ToList<Player>();
                                 return result;
                             case 12:
                                 result = (from a in ListToSearch
-                                          orderby SelectIntSortKeyDescendingD(a) descending
+                                          orderby SelectSeasonReceivingYards(a) descending
                                           select a).ThenBy(delegate (Player a)
                                           {
                                               return a.LastName;
@@ -157,7 +157,7 @@ namespace IXDATOR
                             case 13:
                                 result = (from a in ListToSearch
                                           orderby a.SeasonStats.Tackles descending
-                                          select a).ThenBy(new Func<Player, string>(SelectPlayerName28)).ThenBy(delegate (Player a)
+                                          select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
                                           {
                                               return a.FirstName;
                                           }).ToList<Player>();
@@ -168,7 +168,7 @@ namespace IXDATOR
                                           select a).ThenBy(delegate (Player a)
                                           {
                                               return a.LastName;
-                                          }).ThenBy(new Func<Player, string>(SelectPlayerName31)).ToList<Player>();
+                                          }).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 15:
                                 result = (from a in ListToSearch
@@ -176,12 +176,12 @@ namespace IXDATOR
                                           select a).ThenBy(delegate (Player a)
                                           {
                                               return a.LastName;
-                                          }).ThenBy(new Func<Player, string>(SelectPlayerName33)).ToList<Player>();
+                                          }).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 16:
                                 result = ((from a in ListToSearch
-                                           orderby SelectIntSortKeyDescendingE(a) descending
-                                           select a).ThenBy(new Func<Player, string>(SelectIntTieBreakerOneB)).ThenBy(new Func<Player, string>(SelectIntTieBreakerTwoB))).ToList<Player>();
+                                           orderby SelectSeasonInterceptions(a) descending
+                                           select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                                 return result;
                         }
                     }
@@ -232,8 +232,8 @@ namespace IXDATOR
                             return result;
                         case 1:
                             result = ((from a in ListToSearch
-                                       orderby SelectPlayerPosition4(a)
-                                       select a).ThenBy(new Func<Player, string>(SelectPlayerName37)).ThenBy(new Func<Player, string>(SelectPlayerName38))).ToList<Player>();
+                                       orderby SelectPosition(a)
+                                       select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                             return result;
                         case 2:
                             // Example: values 60, 72 and 60 put both 60s first, by last name then
@@ -253,7 +253,7 @@ namespace IXDATOR
                             // works out each player's sort key once, not once per comparison.
                             result = (from a in ListToSearch
                                       orderby a.RecruitPlayerValue(a.TeamID)
-                                      select a).ThenBy(new Func<Player, string>(SelectPlayerName41)).ThenBy(delegate (Player a)
+                                      select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
                                       {
                                           return a.FirstName;
                                       }).ToList<Player>();
@@ -266,37 +266,37 @@ namespace IXDATOR
                                       select a).ThenBy(delegate (Player a)
                                       {
                                           return a.LastName;
-                                      }).ThenBy(new Func<Player, string>(SelectInjurySeverityTieBreaker)).ToList<Player>();
+                                      }).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 5:
                             result = ((from a in ListToSearch
-                                       orderby SelectIntSortKeyAscendingA(a)
-                                       select a).ThenBy(new Func<Player, string>(SelectIntAscendingTieBreakerOne)).ThenBy(new Func<Player, string>(SelectIntAscendingTieBreakerTwo))).ToList<Player>();
+                                       orderby SelectPassingAttempts(a)
+                                       select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                             return result;
                         case 6:
                             result = (from a in ListToSearch
                                       orderby a.GameStats.RushingAttempts
-                                      select a).ThenBy(new Func<Player, string>(SelectPlayerName47)).ThenBy(new Func<Player, string>(SelectPlayerName48)).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 7:
                             result = ((from a in ListToSearch
-                                       orderby SelectIntSortKeyAscendingB(a)
-                                       select a).ThenBy(new Func<Player, string>(SelectIntAscendingFirstNameOne)).ThenBy(delegate (Player a)
+                                       orderby SelectCatches(a)
+                                       select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
                                        {
                                            return a.FirstName;
                                        })).ToList<Player>();
                             return result;
                         case 8:
                             result = (from a in ListToSearch
-                                      orderby SelectIntSortKeyAscendingC(a)
-                                      select a).ThenBy(new Func<Player, string>(SelectIntAscendingFirstNameTwo)).ThenBy(delegate (Player a)
+                                      orderby SelectFGAttempted(a)
+                                      select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
                                       {
                                           return a.FirstName;
                                       }).ToList<Player>();
                             return result;
                         case 9:
                             result = (from a in ListToSearch
-                                      orderby SelectIntSortKeyAscendingD(a)
+                                      orderby SelectTackles(a)
                                       select a).ThenBy(delegate (Player a)
                                       {
                                           return a.LastName;
@@ -308,12 +308,12 @@ namespace IXDATOR
                         case 10:
                             result = (from a in ListToSearch
                                       orderby a.SeasonStats.PassingYards
-                                      select a).ThenBy(new Func<Player, string>(SelectPassingYardsAscendingTieBreakerOne)).ThenBy(new Func<Player, string>(SelectPassingYardsAscendingTieBreakerTwo)).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 11:
                             result = ((from a in ListToSearch
                                        orderby a.SeasonStats.RushingYards
-                                       select a).ThenBy(new Func<Player, string>(SelectPlayerName57)).ThenBy(new Func<Player, string>(SelectPlayerName58))).ToList<Player>();
+                                       select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                             return result;
                         case 12:
                             result = (from a in ListToSearch
@@ -321,19 +321,19 @@ namespace IXDATOR
                                       select a).ThenBy(delegate (Player a)
                                       {
                                           return a.LastName;
-                                      }).ThenBy(new Func<Player, string>(SelectPlayerName60)).ToList<Player>();
+                                      }).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 13:
                             result = (from a in ListToSearch
-                                      orderby SelectIntSortKeyAscendingE(a)
-                                      select a).ThenBy(new Func<Player, string>(SelectIntAscendingFirstNameThree)).ThenBy(delegate (Player a)
+                                      orderby SelectSeasonTackles(a)
+                                      select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
                                       {
                                           return a.FirstName;
                                       }).ToList<Player>();
                             return result;
                         case 14:
                             result = (from a in ListToSearch
-                                      orderby SelectIntSortKeyAscendingF(a)
+                                      orderby SelectSeasonSacks(a)
                                       select a).ThenBy(delegate (Player a)
                                       {
                                           return a.LastName;
@@ -348,15 +348,15 @@ namespace IXDATOR
                                        select a).ThenBy(delegate (Player a)
                                        {
                                            return a.LastName;
-                                       }).ThenBy(new Func<Player, string>(SelectPlayerName66))).ToList<Player>();
+                                       }).ThenBy(SelectFirstName)).ToList<Player>();
                             return result;
                         case 16:
                             result = (from a in ListToSearch
-                                      orderby SelectIntSortKeyAscendingG(a)
+                                      orderby SelectSeasonInterceptions(a)
                                       select a).ThenBy(delegate (Player a)
                                       {
                                           return a.LastName;
-                                      }).ThenBy(new Func<Player, string>(SelectPlayerName68)).ToList<Player>();
+                                      }).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                     }
                 }
@@ -371,7 +371,7 @@ namespace IXDATOR
             // Ascending on the integer key, so the smallest value comes first. Teams with equal
             // keys keep their input order, because OrderBy is stable. The caller's list is left as
             // it was.
-            return Teams.OrderBy(new Func<Team, int>(SelectTeamInt2)).ToList<Team>();
+            return Teams.OrderBy(SelectTeamRank).ToList<Team>();
         }
     }
 }

@@ -413,7 +413,7 @@ namespace IXDATOR
             {
                 if ((Wins + Losses + Ties) <= 0)
                     return 0;
-                return Math.Round((((double)Wins * 1.0) + (((double)Ties) * 0.5)) / (((double)(Wins + Losses + Ties)) * 1.0), 3);
+                return Math.Round((Wins + Ties * 0.5) / (Wins + Losses + Ties), 3);
             }
         }
 
@@ -445,7 +445,7 @@ namespace IXDATOR
             {
                 if ((RegularBowlWins + RegularBowlLosses) <= 0)
                     return 0;
-                return Math.Round((((double)RegularBowlWins * 1.0)) / (((double)(RegularBowlWins + RegularBowlLosses)) * 1.0), 3);
+                return Math.Round((double)RegularBowlWins / (RegularBowlWins + RegularBowlLosses), 3);
             }
         }
 
@@ -470,7 +470,7 @@ namespace IXDATOR
             {
                 if ((QuarterFinalBowlWins + QuarterFinalBowlLosses) <= 0)
                     return 0;
-                return Math.Round((((double)QuarterFinalBowlWins * 1.0)) / (((double)(QuarterFinalBowlWins + QuarterFinalBowlLosses)) * 1.0), 3);
+                return Math.Round((double)QuarterFinalBowlWins / (QuarterFinalBowlWins + QuarterFinalBowlLosses), 3);
             }
         }
 
@@ -495,7 +495,7 @@ namespace IXDATOR
             {
                 if ((SemiFinalBowlWins + SemiFinalBowlLosses) <= 0)
                     return 0;
-                return Math.Round((((double)SemiFinalBowlWins * 1.0)) / (((double)(SemiFinalBowlWins + SemiFinalBowlLosses)) * 1.0), 3);
+                return Math.Round((double)SemiFinalBowlWins / (SemiFinalBowlWins + SemiFinalBowlLosses), 3);
             }
         }
 
@@ -520,7 +520,7 @@ namespace IXDATOR
             {
                 if ((ChampionshipBowlWins + ChampionshipBowlLosses) <= 0)
                     return 0;
-                return Math.Round((((double)ChampionshipBowlWins * 1.0)) / (((double)(ChampionshipBowlWins + ChampionshipBowlLosses)) * 1.0), 3);
+                return Math.Round((double)ChampionshipBowlWins / (ChampionshipBowlWins + ChampionshipBowlLosses), 3);
             }
         }
 
@@ -596,7 +596,7 @@ namespace IXDATOR
             get
             {
                 if (Games != 0)
-                    return ((double)(Convert.ToDouble(Plays) / Convert.ToDouble(Games)));
+                    return Convert.ToDouble(Plays) / Convert.ToDouble(Games);
                 return 0;
             }
         }
@@ -657,7 +657,7 @@ namespace IXDATOR
             get
             {
                 if (Games != 0)
-                    return ((double)(Convert.ToDouble(PassingYardsAgainst) / Convert.ToDouble(Games)));
+                    return Convert.ToDouble(PassingYardsAgainst) / Convert.ToDouble(Games);
                 return 0;
             }
         }
@@ -675,7 +675,7 @@ namespace IXDATOR
             get
             {
                 if (Games != 0)
-                    return ((double)(Convert.ToDouble(TotalYardsAgainst) / Convert.ToDouble(Games)));
+                    return Convert.ToDouble(TotalYardsAgainst) / Convert.ToDouble(Games);
                 return 0;
             }
         }
@@ -714,7 +714,7 @@ namespace IXDATOR
             get
             {
                 if (Games != 0)
-                    return ((double)(Convert.ToDouble(RushingYardsAgainst) / Convert.ToDouble(Games)));
+                    return Convert.ToDouble(RushingYardsAgainst) / Convert.ToDouble(Games);
                 return 0;
             }
         }
@@ -1594,7 +1594,7 @@ namespace IXDATOR
             get
             {
                 if (Games != 0)
-                    return ((double)(Convert.ToDouble(PointsFor) / Convert.ToDouble(Games)));
+                    return Convert.ToDouble(PointsFor) / Convert.ToDouble(Games);
                 return 0;
             }
         }
@@ -1612,7 +1612,7 @@ namespace IXDATOR
             get
             {
                 if (Games != 0)
-                    return ((double)(Convert.ToDouble(PointsAgainst) / Convert.ToDouble(Games)));
+                    return Convert.ToDouble(PointsAgainst) / Convert.ToDouble(Games);
                 return 0;
             }
         }
@@ -1736,7 +1736,7 @@ namespace IXDATOR
                 PerfVal += (this.DefensiveTouchdowns * 45);
                 PerfVal += (this.BlockedFG * 30);
                 PerfVal += (this.FGMade * 25);
-                PerfVal += (int)(this.PuntAverage * 1.0);
+                PerfVal += (int)this.PuntAverage;
                 PerfVal += (this.PuntsInside20 * 5);
                 if (this.PassingYards > 300)
                     PerfVal += 25;

@@ -18,8 +18,7 @@ namespace IXDATOR
 
             // Only players with a positive PerformanceValue qualify, ranked highest first. The
             // lists below may therefore be shorter than takenum, or empty.
-            IEnumerable<Player> backs = AppState.ActiveLeague.AllActivePlayers.Where(a => a.SeasonStats.PerformanceValue > 0).OrderByDescending(a => a.SeasonStats.PerformanceValue);
-            List<Player> peformanceters = backs.ToList();
+            List<Player> peformanceters = AppState.ActiveLeague.AllActivePlayers.Where(a => a.SeasonStats.PerformanceValue > 0).OrderByDescending(a => a.SeasonStats.PerformanceValue).ToList();
 
             // Three per category are shown for display, and one when awards are recorded.
             int takenum = 3;
@@ -71,7 +70,7 @@ namespace IXDATOR
                 {
                     // The base score is wins minus a prestige tax. Prestige is integral here, so
                     // Prestige / 12 truncates: 9 wins at prestige 95 gives 9 - 7 = 2.
-                    double prestigeincrementdouble = 0; prestigeincrementdouble = prestigeincrementdouble + thisteam.Wins - thisteam.Prestige / 12;
+                    double prestigeincrementdouble = thisteam.Wins - thisteam.Prestige / 12;
 
                     // These penalties stack: prestige 92 with 6 wins takes -5 -3 -1 -1 = -10.
                     if (thisteam.Prestige > 89 && thisteam.Wins < 10) { prestigeincrementdouble = prestigeincrementdouble - 5; }

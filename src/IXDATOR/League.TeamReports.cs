@@ -23,8 +23,7 @@ namespace IXDATOR
             // Conferences[0] feeds the first tab and Conferences[1] the second. The league must
             // have at least two conferences, or the indexers throw. Each list flattens every
             // division's teams into one conference-wide list.
-            var divisions1 = AppState.ActiveLeague.Conferences[0].Divisions;
-            var list1 = divisions1.SelectMany(a => a.Teams).ToList();
+            var list1 = AppState.ActiveLeague.Conferences[0].Divisions.SelectMany(a => a.Teams).ToList();
             var list2 = AppState.ActiveLeague.Conferences[1].Divisions.SelectMany(a => a.Teams).ToList();
 
             o.Append("<div id=\"PlayoffStandings_Options\" class=\"tabContent\">");
@@ -54,14 +53,14 @@ namespace IXDATOR
             // conference below.
             o.Append("<tr class=\"CSSTableGenerator\"><td style=\"height: 10px\" colspan=\"11\"><tr class=\"CSSTableGenerator\">");
 
-            foreach (Team current6 in Team.GetOrderedTeamListByStandings(list1))
+            foreach (Team team in Team.GetOrderedTeamListByStandings(list1))
             {
                 // A team is left out here whenever its TeamID equals one of the six seed IDs,
                 // whether or not the matching _Team slot above was filled. The point of the check
                 // is to list each seeded team once, at the top, and not again among the remaining
                 // teams.
-                if (current6.TeamID != AppState.ActiveLeague.Schedule.NFCDivision1 && current6.TeamID != AppState.ActiveLeague.Schedule.NFCDivision2 && current6.TeamID != AppState.ActiveLeague.Schedule.NFCDivision3 && current6.TeamID != AppState.ActiveLeague.Schedule.NFCDivision4 && current6.TeamID != AppState.ActiveLeague.Schedule.NFCWildcard1 && current6.TeamID != AppState.ActiveLeague.Schedule.NFCWildcard2)
-                    o.Append(FormatTeamRow(current6));
+                if (team.TeamID != AppState.ActiveLeague.Schedule.NFCDivision1 && team.TeamID != AppState.ActiveLeague.Schedule.NFCDivision2 && team.TeamID != AppState.ActiveLeague.Schedule.NFCDivision3 && team.TeamID != AppState.ActiveLeague.Schedule.NFCDivision4 && team.TeamID != AppState.ActiveLeague.Schedule.NFCWildcard1 && team.TeamID != AppState.ActiveLeague.Schedule.NFCWildcard2)
+                    o.Append(FormatTeamRow(team));
             }
             o.Append("</table>");
             o.Append("</div>");
@@ -93,10 +92,10 @@ namespace IXDATOR
 
             o.Append("<tr class=\"CSSTableGenerator\"><td style=\"height: 10px\" colspan=\"11\"><tr class=\"CSSTableGenerator\">");
 
-            foreach (Team current7 in Team.GetOrderedTeamListByStandings(list2))
+            foreach (Team team in Team.GetOrderedTeamListByStandings(list2))
             {
-                if (current7.TeamID != AppState.ActiveLeague.Schedule.AFCDivision1 && current7.TeamID != AppState.ActiveLeague.Schedule.AFCDivision2 && current7.TeamID != AppState.ActiveLeague.Schedule.AFCDivision3 && current7.TeamID != AppState.ActiveLeague.Schedule.AFCDivision4 && current7.TeamID != AppState.ActiveLeague.Schedule.AFCWildcard1 && current7.TeamID != AppState.ActiveLeague.Schedule.AFCWildcard2)
-                    o.Append(FormatTeamRow(current7));
+                if (team.TeamID != AppState.ActiveLeague.Schedule.AFCDivision1 && team.TeamID != AppState.ActiveLeague.Schedule.AFCDivision2 && team.TeamID != AppState.ActiveLeague.Schedule.AFCDivision3 && team.TeamID != AppState.ActiveLeague.Schedule.AFCDivision4 && team.TeamID != AppState.ActiveLeague.Schedule.AFCWildcard1 && team.TeamID != AppState.ActiveLeague.Schedule.AFCWildcard2)
+                    o.Append(FormatTeamRow(team));
             }
             o.Append("</table>");
             o.Append("</div>");
@@ -213,12 +212,12 @@ namespace IXDATOR
 
             foreach (Conference conference in Conferences.Where(a => a == selectedConference))
             {
-                foreach (Division division5 in conference.Divisions)
+                foreach (Division division in conference.Divisions)
                 {
-                    if (conference.Name == division5.Name)
-                        stringBuilder.Append("<TABLE class=\"HistoricalTable\" width=\"100%\"><TR ><TD class=\"ConferenceName\">" + division5.Name + "</TD></TR>");
+                    if (conference.Name == division.Name)
+                        stringBuilder.Append("<TABLE class=\"HistoricalTable\" width=\"100%\"><TR ><TD class=\"ConferenceName\">" + division.Name + "</TD></TR>");
                     else
-                        stringBuilder.Append("<TABLE class=\"HistoricalTable\" width=\"100%\"><TR ><TD class=\"ConferenceName\">" + conference.Name + " - " + division5.Name + "</TD></TR>");
+                        stringBuilder.Append("<TABLE class=\"HistoricalTable\" width=\"100%\"><TR ><TD class=\"ConferenceName\">" + conference.Name + " - " + division.Name + "</TD></TR>");
                     stringBuilder.Append("<TR class=\"CSSTableGenerator\">");
 
                     // Header cells are written only for the NCAAFBS league format. Under any other
@@ -244,9 +243,9 @@ namespace IXDATOR
                     // Teams are sorted by career winning percentage, highest first.
                     // OrderByDescending is a stable sort, so teams with the same percentage keep
                     // their order from the division's list.
-                    foreach (Team current3 in division5.Teams.OrderByDescending(o => o.CareerStats.WinPct).ToList())
+                    foreach (Team team in division.Teams.OrderByDescending(o => o.CareerStats.WinPct).ToList())
                     {
-                        stringBuilder.Append(FormatCareerStatsRow(current3));
+                        stringBuilder.Append(FormatCareerStatsRow(team));
                     }
 
                     stringBuilder.Append("<TR class=\"CSSTableGenerator\"><td style=\"height: 10px\" colspan=\"11\"></TD></TR>");
@@ -468,7 +467,6 @@ namespace IXDATOR
         /// </summary>
         public string TrainingCampResultsHTML(Enums.OutputFormat htmltype, bool UsePlayerLink, int TeamID)
         {
-            var num = TeamID;
             var flag = false;
             var stringBuilder = new StringBuilder();
             stringBuilder.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
@@ -477,11 +475,11 @@ namespace IXDATOR
             var list = (from a in AppState.ActiveLeague.Teams orderby a.School select a).ToList();
             // A nonzero TeamID narrows the page to that one team. If no team has that ID, the list
             // is empty, so only the header and footer are written.
-            if (num != 0)
-                list = list.Where(a => a.TeamID == num).ToList();
+            if (TeamID != 0)
+                list = list.Where(a => a.TeamID == TeamID).ToList();
             // TeamID 0 means the whole league. Only this view gets the league-wide top 10 risers
             // and fallers ahead of the per-team tables.
-            if (num == 0)
+            if (TeamID == 0)
             {
                 stringBuilder.Append("<div id=\"tabs\">");
                 stringBuilder.Append("<div class=\"PowerRankings\"> Biggest Risers" + " - Top 10" + " </div>");
@@ -557,7 +555,7 @@ namespace IXDATOR
                 // In the league view each team shows at most 5 risers and 5 fallers, which keeps a
                 // full-league page short. A single-team view uses 999, so in practice every
                 // qualifying player on the roster is shown.
-                var num2 = num == 0 ? 5 : 999;
+                var maxRows = TeamID == 0 ? 5 : 999;
                 stringBuilder.Append("<div id=\"tabs\">");
                 stringBuilder.Append("<div class=\"PowerRankings\"> " + current3.School + " </div>");
                 stringBuilder.Append("<table class=\"Data_02\" width=\"100%\">");
@@ -569,12 +567,12 @@ namespace IXDATOR
                 stringBuilder.Append("<TD >GAIN</TD>");
                 stringBuilder.Append("</tr>");
                 // These are the team's own risers, limited to players with a positive gain and
-                // capped at num2 rows.
+                // capped at maxRows rows.
                 foreach (Player current4 in
                     (from a in current3.AllPlayers
                      where a.TrainingCampGains > 0
                      orderby a.TrainingCampGains descending
-                     select a).Take(num2))
+                     select a).Take(maxRows))
                 {
                     flag = !flag;
                     if (flag)
@@ -595,7 +593,7 @@ namespace IXDATOR
                     (from a in current3.AllPlayers
                      where a.TrainingCampGains <= 0 && a.TrainingCampGains != -999
                      orderby a.TrainingCampGains
-                     select a).Take(num2))
+                     select a).Take(maxRows))
                 {
                     flag = !flag;
                     if (flag)

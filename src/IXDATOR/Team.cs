@@ -24,10 +24,10 @@ namespace IXDATOR
                 // Replace strips every occurrence of the marker, not only the trailing one. A
                 // column key that itself contains the marker text would therefore not be found in
                 // the table.
-                string text = SortBy.Replace(ConstantStrings.GetString(-68944879), string.Empty);
-                if (text != null)
+                string column = SortBy.Replace(ConstantStrings.GetString(-68944879), string.Empty);
+                if (column != null)
                 {
-                    int num;
+                    int columnIndex;
                     if (SortIndexCache.DescendingSortIndex == null)
                     {
                         // Built once on first use, then reused by later calls. Capacity 17 equals
@@ -58,12 +58,12 @@ namespace IXDATOR
                     }
                     // The lookup is exact and case-sensitive with the default string comparer. A
                     // key that is not in the table skips the switch and reaches the throw below.
-                    if (SortIndexCache.DescendingSortIndex.TryGetValue(text, out num))
+                    if (SortIndexCache.DescendingSortIndex.TryGetValue(column, out columnIndex))
                     {
                         List<Player> result;
                         // Only the primary key runs descending. The name tie-breakers after it
                         // stay ascending, so players with equal stats still read A to Z.
-                        switch (num)
+                        switch (columnIndex)
                         {
                             case 0:
                                 // This case sorts on one key with no tie-breakers. Players with
@@ -190,7 +190,7 @@ namespace IXDATOR
             }
             if (SortBy != null)
             {
-                int num;
+                int columnIndex;
                 if (SortIndexCache.AscendingSortIndex == null)
                 {
                     // Same keys in the same order as the descending table, so one string maps to
@@ -218,10 +218,10 @@ namespace IXDATOR
                 }
                 // Unlike the descending path, the whole SortBy is the key here, with nothing
                 // stripped.
-                if (SortIndexCache.AscendingSortIndex.TryGetValue(SortBy, out num))
+                if (SortIndexCache.AscendingSortIndex.TryGetValue(SortBy, out columnIndex))
                 {
                     List<Player> result;
-                    switch (num)
+                    switch (columnIndex)
                     {
                         case 0:
                             // Name only, with no tie-breakers. Equal names keep their input order,

@@ -146,8 +146,8 @@ namespace IXDATOR
                     if (thisteam.Players.Find(a => defenseerp.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
 
                     // Teams Whose Of Interest for Prestige Change
-                    var andsoon = AppState.ActiveLeague.Schedule.Games.Where(a => a.HomeTeamID == thisteam.TeamID || a.AwayTeamID == thisteam.TeamID).ToList();
-                    foreach (var eachg in andsoon)
+                    var teamgames = AppState.ActiveLeague.Schedule.Games.Where(a => a.HomeTeamID == thisteam.TeamID || a.AwayTeamID == thisteam.TeamID).ToList();
+                    foreach (var eachg in teamgames)
                     {
                         // Each game is scored on its own. A win over a higher-prestige opponent is
                         // +2, home or away, and ties match no rule. A loss to a lower-prestige
@@ -415,13 +415,13 @@ namespace IXDATOR
                     if (proedits.Count > 0)
                     {
                         news.ArticleText = StringTable.gvj(-69043886) + Environment.NewLine;
-                        foreach (var hh in proedits) { news.ArticleText = news.ArticleText + hh + Environment.NewLine; }
+                        foreach (var edit in proedits) { news.ArticleText = news.ArticleText + edit + Environment.NewLine; }
                     }
 
                     if (anticlimacticedits.Count > 0)
                     {
                         news.ArticleText = news.ArticleText + Environment.NewLine + StringTable.gvj(-69043925) + Environment.NewLine;
-                        foreach (var hh in anticlimacticedits) { news.ArticleText = news.ArticleText + StringTable.gvj(-69003972) + hh + Environment.NewLine; }
+                        foreach (var edit in anticlimacticedits) { news.ArticleText = news.ArticleText + StringTable.gvj(-69003972) + edit + Environment.NewLine; }
                     }
 
                     AppState.ActiveLeague.NewsMessages.Add(news);

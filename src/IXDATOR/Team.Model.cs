@@ -10,7 +10,7 @@ using ProtoBuf;
 namespace IXDATOR
 {
     /// <summary>
-    /// The properties over Team's saved fields (FootballLeague/Team.cs), and the fields it was
+    /// The properties over Team's saved fields (Team.SavedFields.cs), and the fields it was
     /// missing. New fields take tag numbers above the highest one already in use.
     /// </summary>
     public partial class Team
@@ -53,7 +53,7 @@ namespace IXDATOR
         /// <summary>True when the user calls this team's plays in its games.</summary>
         public bool CallPlays { get { return _CallPlays; } set { _CallPlays = value; } }
         /// <summary>The user's team is logged in; this is not saved.</summary>
-        public bool LoggedIn { get { return TransientFlagOne; } set { TransientFlagOne = value; } }
+        public bool LoggedIn { get { return loggedin; } set { loggedin = value; } }
         public Records Records { get { return m_Records ?? (m_Records = new Records()); } set { m_Records = value; } }
         public PlayerStats SeasonStats { get { return seasonstats ?? (seasonstats = new PlayerStats()); } set { seasonstats = value; } }
         public PlayerStats BowlStats { get { return bowlstats ?? (bowlstats = new PlayerStats()); } set { bowlstats = value; } }

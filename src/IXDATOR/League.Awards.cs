@@ -18,8 +18,7 @@ namespace IXDATOR
 
             // Only players with a positive PerformanceValue qualify, ranked highest first. The
             // lists below may therefore be shorter than takenum, or empty.
-            IEnumerable<Player> backs = AppState.ActiveLeague.AllActivePlayers.Where(a => a.SeasonStats.PerformanceValue > 0).OrderByDescending(a => a.SeasonStats.PerformanceValue);
-            List<Player> peformanceters = backs.ToList();
+            List<Player> peformanceters = AppState.ActiveLeague.AllActivePlayers.Where(a => a.SeasonStats.PerformanceValue > 0).OrderByDescending(a => a.SeasonStats.PerformanceValue).ToList();
 
             // Three per category are shown for display, and one when awards are recorded.
             int takenum = 3;
@@ -71,7 +70,7 @@ namespace IXDATOR
                 {
                     // The base score is wins minus a prestige tax. Prestige is integral here, so
                     // Prestige / 12 truncates: 9 wins at prestige 95 gives 9 - 7 = 2.
-                    double prestigeincrementdouble = 0; prestigeincrementdouble = prestigeincrementdouble + thisteam.Wins - thisteam.Prestige / 12;
+                    double prestigeincrementdouble = thisteam.Wins - thisteam.Prestige / 12;
 
                     // These penalties stack: prestige 92 with 6 wins takes -5 -3 -1 -1 = -10.
                     if (thisteam.Prestige > 89 && thisteam.Wins < 10) { prestigeincrementdouble = prestigeincrementdouble - 5; }
@@ -147,8 +146,8 @@ namespace IXDATOR
                     if (thisteam.Players.Find(a => defenseerp.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
 
                     // Teams Whose Of Interest for Prestige Change
-                    var andsoon = AppState.ActiveLeague.Schedule.Games.Where(a => a.HomeTeamID == thisteam.TeamID || a.AwayTeamID == thisteam.TeamID).ToList();
-                    foreach (var eachg in andsoon)
+                    var teamgames = AppState.ActiveLeague.Schedule.Games.Where(a => a.HomeTeamID == thisteam.TeamID || a.AwayTeamID == thisteam.TeamID).ToList();
+                    foreach (var eachg in teamgames)
                     {
                         // Each game is scored on its own. A win over a higher-prestige opponent is
                         // +2, home or away, and ties match no rule. A loss to a lower-prestige
@@ -416,13 +415,13 @@ namespace IXDATOR
                     if (proedits.Count > 0)
                     {
                         news.ArticleText = StringTable.gvj(-69043886) + Environment.NewLine;
-                        foreach (var hh in proedits) { news.ArticleText = news.ArticleText + hh + Environment.NewLine; }
+                        foreach (var edit in proedits) { news.ArticleText = news.ArticleText + edit + Environment.NewLine; }
                     }
 
                     if (anticlimacticedits.Count > 0)
                     {
                         news.ArticleText = news.ArticleText + Environment.NewLine + StringTable.gvj(-69043925) + Environment.NewLine;
-                        foreach (var hh in anticlimacticedits) { news.ArticleText = news.ArticleText + StringTable.gvj(-69003972) + hh + Environment.NewLine; }
+                        foreach (var edit in anticlimacticedits) { news.ArticleText = news.ArticleText + StringTable.gvj(-69003972) + edit + Environment.NewLine; }
                     }
 
                     AppState.ActiveLeague.NewsMessages.Add(news);
@@ -461,9 +460,9 @@ namespace IXDATOR
             // Selections are ordered by Position enum value. OrderBy is stable, so players at the
             // same position keep their AllActivePlayers order.
             var f = AllActivePlayers.Where(a => a.ConsensusFirstTeamAll == true).OrderBy(a => a.Position)
-                .Select(a => a.Name + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
+                .Select(a => a.FullName + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
             var s = AllActivePlayers.Where(a => a.ConsensusSecondTeamAll == true).OrderBy(a => a.Position)
-                .Select(a => a.Name + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
+                .Select(a => a.FullName + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
 
             var sb = new StringBuilder();
             sb.Append(AppState.ActiveLeague.GetHeader(true, htmltype));

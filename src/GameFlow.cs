@@ -33,10 +33,10 @@ public static partial class GameFlow
 	/// Returns true for any quarter from 1 to 4 and whenever the score is level. Returns false only
 	/// in overtime with unequal scores, under the rules below.
 	/// </summary>
-	public static bool IsGameFinished(IXDATOR.Game a)
+	public static bool IsGameInProgress(IXDATOR.Game game)
     {
         if (CurrentQuarter < 5) return true;
-		else if(CurrentQuarter > 4 && a.HomeScore != a.AwayScore) {
+		else if(CurrentQuarter > 4 && game.HomeScore != game.AwayScore) {
             if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.SuddenDeath)
             {
                 return false;
@@ -44,7 +44,7 @@ public static partial class GameFlow
             // Under ExtraPeriods a lead does not end the game until the starting team has the ball
             // again after the opponent's turn. These are the same conditions that set
             // IsOvertimeDecided in SimulateGame.
-            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.ExtraPeriods && a.OffensiveTeam.TeamID == OvertimeStartTeamId && !IsOvertimeSecondPossession && IsOvertimeOpponentTurn && Math.Abs(a.HomeScore - a.AwayScore) > 0) return false;
+            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.ExtraPeriods && game.OffensiveTeam.TeamID == OvertimeStartTeamId && !IsOvertimeSecondPossession && IsOvertimeOpponentTurn && Math.Abs(game.HomeScore - game.AwayScore) > 0) return false;
             }
 		return true;
 	}

@@ -78,22 +78,22 @@ public static partial class GameFlow
         if (a.GameType == GameType.SeniorBowl)
         {
             // get all schools in both teams
-            var schools = a.HomeTeam.Players.Select(@do => @do.TeamID).Distinct();
+            var schools = a.HomeTeam.Players.Select(player => player.TeamID).Distinct();
             var awayschools =
-                a.AwayTeam.Players.Select(@do => @do.TeamID).Distinct();
+                a.AwayTeam.Players.Select(player => player.TeamID).Distinct();
             // find best team that isn't the current team.
             int bestTeamID = 0;
             // RandomItem picks from the ten best-ranked teams with no player on the home roster. That
             // team lends its staff and game plan to the home side.
             Team bestTeam =
-                ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(di => !schools.Contains(di.TeamID)).OrderBy(dg => dg.TeamRank).Take(10).ToList());
+                ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(team => !schools.Contains(team.TeamID)).OrderBy(team => team.TeamRank).Take(10).ToList());
 
             bestTeamID = bestTeam.TeamID;
 
             a.HomeTeam.TeamStaff = bestTeam.TeamStaff;
             a.HomeTeam.ActiveGamePlan = bestTeam.ActiveGamePlan;
             // find worst team that isn't the current team.
-            Team worstTeam = ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderByDescending(dh => dh.TeamRank).Take(10).ToList());
+            Team worstTeam = ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(team => !awayschools.Contains(team.TeamID)).OrderByDescending(team => team.TeamRank).Take(10).ToList());
 
             // The replacement pick orders teams by Wins rather than OverallRank and excludes only
             // the home pick. It is not restricted to away players' schools.
@@ -101,7 +101,7 @@ public static partial class GameFlow
             {
                 worstTeam =
                     ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(
-                        is_ => is_.TeamID != bestTeamID).OrderBy(dr => dr.Wins).Take(10).ToList());
+                        team => team.TeamID != bestTeamID).OrderBy(team => team.Wins).Take(10).ToList());
             }
             a.AwayTeam.TeamStaff = worstTeam.TeamStaff;
             a.AwayTeam.ActiveGamePlan = worstTeam.ActiveGamePlan;
@@ -152,7 +152,7 @@ public static partial class GameFlow
 		
 		#endregion
         // Only active players get a stats record for this game.
-        foreach (var item in a.HomeTeam.Players.Where(dr => dr.IsActive == true))
+        foreach (var item in a.HomeTeam.Players.Where(player => player.IsActive == true))
         {
           switch(a.GameType)
           {
@@ -176,7 +176,7 @@ public static partial class GameFlow
 			  }
 		  }
         }
-        foreach (IXDATOR.Player item in a.AwayTeam.Players.Where(dh => dh.IsActive == true))
+        foreach (IXDATOR.Player item in a.AwayTeam.Players.Where(player => player.IsActive == true))
         {
           switch(a.GameType)
 		  {
@@ -228,7 +228,7 @@ public static partial class GameFlow
         }
 	}
 
-    private static void RunPlay(IXDATOR.Game a, Play offensePlay, Play defensePlay)
+    private static void RunPlay(IXDATOR.Game game, Play offensePlay, Play defensePlay)
     {
         string playType = offensePlay.Type;
         // A play with no type is ignored and nothing is recorded.
@@ -236,23 +236,23 @@ public static partial class GameFlow
             return;
         if (playType == StringTable.gvj(-68978661))
         {
-            BlockPass(a, offensePlay, defensePlay);
-            CheckForSafetyOrTouchBackAfterKickOff(a, a.GamePlayData.Last());
+            BlockPass(game, offensePlay, defensePlay);
+            CheckForSafetyOrTouchBackAfterKickOff(game, game.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68978460))
         {
-            SimulatePlay(a, offensePlay, defensePlay);
-            CheckForSafetyOrTouchBackAfterKickOff(a, a.GamePlayData.Last());
+            SimulatePlay(game, offensePlay, defensePlay);
+            CheckForSafetyOrTouchBackAfterKickOff(game, game.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68969802))
         {
-            KickOff(a);
+            KickOff(game);
             // Both kick branches mark the ball out of bounds, unlike the two play branches above.
             BallWentOutOfBounds = true;
         }
         else if (playType == StringTable.gvj(-68969823))
         {
-            Punt(a);
+            Punt(game);
             BallWentOutOfBounds = true;
         }
     }
@@ -401,8 +401,8 @@ public static partial class GameFlow
             while (GameClock > 0)
             {
                 // while game clock is above 0
-                var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
-                var b2 = ChoosePlayType(a, StringTable.gvj(-68987005));
+                var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
+                var defensePlay = ChoosePlayType(a, StringTable.gvj(-68987005));
                 if (a.OffensiveTeam.CallPlays)
                 {
                     AppState.GameConsole.TellMeTheUsersPlay(a.OffensiveTeam, StringTable.gvj(-68986991));
@@ -414,7 +414,7 @@ public static partial class GameFlow
                     }
                     if (AppState.GameConsole.GetTheUsersPlay() != null)
                     {
-                        a2 = AppState.GameConsole.GetTheUsersPlay();
+                        offensePlay = AppState.GameConsole.GetTheUsersPlay();
                     }
                 }
                 else
@@ -431,7 +431,7 @@ public static partial class GameFlow
                     }
                     if (AppState.GameConsole.GetTheUsersPlay() != null)
                     {
-                        b2 = AppState.GameConsole.GetTheUsersPlay();
+                        defensePlay = AppState.GameConsole.GetTheUsersPlay();
                     }
                 }
                 else
@@ -439,7 +439,7 @@ public static partial class GameFlow
                     UpdatePlayCallingStats(a, StringTable.gvj(-68987005));
                 }
                 ResetTime(a);
-                RunPlay(a, a2, b2);
+                RunPlay(a, offensePlay, defensePlay);
 			}
             // end of regulation time (end of quarter)
             
@@ -476,11 +476,11 @@ public static partial class GameFlow
                         ResetTime(a);
                         // Overtime plays always come from ChoosePlayType. Human play calling applies only to
                         // regulation.
-                        var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
-                        var b2 =
+                        var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
+                        var defensePlay =
                             ChoosePlayType(a, StringTable.gvj(-68987005));
 
-                        RunPlay(a, a2, b2);
+                        RunPlay(a, offensePlay, defensePlay);
                         #endregion
                     }
 				}
@@ -540,10 +540,10 @@ public static partial class GameFlow
                         }
                         #region Play Select
                         ResetTime(a);
-                        var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
-                        var b2 = ChoosePlayType(a, StringTable.gvj(-68987005));
+                        var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
+                        var defensePlay = ChoosePlayType(a, StringTable.gvj(-68987005));
 
-                        RunPlay(a, a2, b2);
+                        RunPlay(a, offensePlay, defensePlay);
                         #endregion
                     }
                 }

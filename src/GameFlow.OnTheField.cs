@@ -394,9 +394,8 @@ public static partial class GameFlow
     /// The frames of a turnover, for the replay: the ball goes to the player who took it from the
     /// last frame recorded for each side.
     /// </summary>
-    private class FumbleDisplayContext
+    private class TurnoverReplayFrames
     {
-        public PlayState State;
         public int MaxDefensiveFrame;
         public int MaxOffensiveFrame;
 

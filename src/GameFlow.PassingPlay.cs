@@ -904,8 +904,7 @@ public static partial class GameFlow
 			{
 				if (!AppState.ActiveLeague.DisablePlayDisplay)
 				{
-					var display = new FumbleDisplayContext();
-					display.State = state;
+					var display = new TurnoverReplayFrames();
 					var interceptingPlayer = DefensivePlayers.First(defender => defender.HasBall);
 
 					display.MaxDefensiveFrame = playData.DefensiveTeam.Max(CoordinateFrame) ?? 0;
@@ -1007,8 +1006,7 @@ public static partial class GameFlow
 
 				if (!AppState.ActiveLeague.DisablePlayDisplay)
 				{
-					var display = new FumbleDisplayContext();
-					display.State = state;
+					var display = new TurnoverReplayFrames();
 					display.MaxDefensiveFrame = playData.DefensiveTeam.Max(coordinate => (int?)coordinate.Frame) ?? 0;
 					display.MaxOffensiveFrame = playData.OffensiveTeam.Max(CoordinateFrame) ?? 0;
 

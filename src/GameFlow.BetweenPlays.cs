@@ -80,7 +80,7 @@ public static partial class GameFlow
     public static void UpdatePlayCallingStats(Game game, string side)
     {
         PlayData last = game.GamePlayData.LastOrDefault();
-        if (last == null || last.OffensivePlayName == null || last.DisplayTeamID != game.OffensiveTeam.TeamID)
+        if (last == null || last.OffensivePlayName == null || last.OffensiveTeamID != game.OffensiveTeam.TeamID)
             return;
         bool offense = side == OffenseSide;
         Dictionary<string, int> preferences = offense ? game.OffensiveTeam.OffensivePlaycallingPreferences : game.DefensiveTeam.DefensivePlaycallingPreferences;
@@ -444,7 +444,7 @@ public static partial class GameFlow
 
     private static PlayData KickPlay(Game game, Formation kick, string name, Formation receive, string receiveName)
     {
-        PlayData playData = new PlayData { DisplayTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = kick.ToString(), OffensivePlayName = name, DefensiveFormation = receive.ToString(), DefensivePlayName = receiveName, GameID = game.GameID };
+        PlayData playData = new PlayData { OffensiveTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = kick.ToString(), OffensivePlayName = name, DefensiveFormation = receive.ToString(), DefensivePlayName = receiveName, GameID = game.GameID };
         game.GamePlayData.Add(playData);
         ClockAtSnap = GameClock;
         return playData;

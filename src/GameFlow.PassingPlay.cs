@@ -38,7 +38,7 @@ public static partial class GameFlow
 		}))();
 
 		// Setup Play Data to Record 
-		var playData = new PlayData() { DisplayTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = offensivePlay.Formation.ToString(), OffensivePlayName = offensivePlay.Name, DefensiveFormation = defensivePlay.Formation.ToString(), DefensivePlayName = defensivePlay.Name, GameID = game.GameID, OffensiveStats = new List<string>(), DefensiveStats = new List<string>() };
+		var playData = new PlayData() { OffensiveTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = offensivePlay.Formation.ToString(), OffensivePlayName = offensivePlay.Name, DefensiveFormation = defensivePlay.Formation.ToString(), DefensivePlayName = defensivePlay.Name, GameID = game.GameID, OffensiveStats = new List<string>(), DefensiveStats = new List<string>() };
 		foreach (var player in OffensivePlayers)
 			playData.OffensiveStats.Add(player.GameStats.ShortPerformanceDisplay(player, false, false));
 		foreach (var player in DefensivePlayers)

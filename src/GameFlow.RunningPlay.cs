@@ -24,7 +24,7 @@ public static partial class GameFlow
 
         PlayData CurrentPlay = (new PlayData
         {
-            DisplayTeamID = m_Game.OffensiveTeam.TeamID,
+            OffensiveTeamID = m_Game.OffensiveTeam.TeamID,
             OffensiveFormation = m_OffensivePlay.Formation.ToString(),
             OffensivePlayName = m_OffensivePlay.Name,
             DefensiveFormation = m_DefensivePlay.Formation.ToString(),

@@ -59,8 +59,8 @@ public class ConsoleTests
 		string[] kicks = { "Kickoff", "Punt", "FG" };
 		List<PlayData> snaps = game.GamePlayData.Where(p => p.OffensivePlayName != null && !kicks.Contains(p.OffensiveFormation)).ToList();
 		Assert.True(snaps.Count > 50);
-		Assert.All(snaps.Where(p => p.DisplayTeamID == user.TeamID), p => Assert.Contains(p.OffensivePlayName, called));
-		Assert.All(snaps.Where(p => p.DisplayTeamID != user.TeamID), p => Assert.Contains(p.DefensivePlayName, called));
+		Assert.All(snaps.Where(p => p.OffensiveTeamID == user.TeamID), p => Assert.Contains(p.OffensivePlayName, called));
+		Assert.All(snaps.Where(p => p.OffensiveTeamID != user.TeamID), p => Assert.Contains(p.DefensivePlayName, called));
 
 		// The league was saved to its file at the half: the game there is unfinished, into the third quarter.
 		Game atHalf = League.Load(league.FileName).Schedule.Games.Single(g => g.GameID == game.GameID);

@@ -142,7 +142,7 @@ public class HomeTests
 			details.SortPlayers("Name");
 			Assert.Equal(players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName).OrderByDescending(a => a), players.Items.Cast<ListViewItem>().Select(a => ((Player)a.Tag).PlayerName));
 		}
-		game.GamePlayData.Add(new PlayData { DisplayTeamID = game.HomeTeamID, OffensivePlayName = "Dive", Sack = true });
+		game.GamePlayData.Add(new PlayData { OffensiveTeamID = game.HomeTeamID, OffensivePlayName = "Dive", Sack = true });
 		game.AwayScore1Q = 7; game.AwayScore2Q = game.AwayScore3Q = 28; game.AwayScore4Q = 14;
 		foreach (Form form in new Form[] { new BoxScoreForm("t", game.BoxScoreHTML(BoxScoreMode.Default, true), game), new MatchupForm("t", game), new PlayByPlayForm(game) })
 			using (form)

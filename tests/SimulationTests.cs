@@ -52,7 +52,7 @@ public class SimulationTests
 		List<PlayData> plays = game.GamePlayData.Where(p => p.OffensivePlayName != null).ToList();
 		Assert.True(plays.Count > 100);
 		Assert.All(game.GamePlayData, p => Assert.False(string.IsNullOrEmpty(p.Description)));
-		Assert.All(plays, p => Assert.Contains(p.DisplayTeamID, new[] { game.HomeTeamID, game.AwayTeamID }));
+		Assert.All(plays, p => Assert.Contains(p.OffensiveTeamID, new[] { game.HomeTeamID, game.AwayTeamID }));
 		Assert.Equal(new[] { 1, 2, 3, 4 }, game.GamePlayData.Select(p => p.Quarter).Where(q => q < 5).Distinct());
 
 		// A run fumbled with nobody on the field of the traits that favour a recovery is still recovered.

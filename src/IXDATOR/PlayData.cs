@@ -22,7 +22,7 @@ namespace IXDATOR
 
         [ProtoMember(1)] public int GameID { get; set; }
         /// <summary>The id of the team on offense.</summary>
-        [ProtoMember(2)] public int DisplayTeamID { get; set; }
+        [ProtoMember(2)] public int OffensiveTeamID { get; set; }
         [ProtoMember(3)] public string OffensiveFormation { get; set; }
         [ProtoMember(4)] public string OffensivePlayName { get; set; }
         [ProtoMember(5)] public string DefensiveFormation { get; set; }
@@ -50,11 +50,6 @@ namespace IXDATOR
         [ProtoMember(24)] public int Yards { get; set; }
         /// <summary>The ball changed hands on the play.</summary>
         [ProtoMember(25)] public bool Turnover { get; set; }
-
-        public int OffensiveTeamID
-        {
-            get { return DisplayTeamID; }
-        }
     }
 
     /// <summary>Where one player, or the ball, stands in one frame of a play.</summary>

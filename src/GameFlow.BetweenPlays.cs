@@ -205,13 +205,13 @@ public static partial class GameFlow
     }
 
     /// <summary>The clock runs while the play is on: the seconds of the frame.</summary>
-    public static void CalculateFirstDownYard(Game game, int seconds)
+    public static void RunClock(Game game, int seconds)
     {
         GameClock = Math.Max(0, GameClock - seconds);
     }
 
     /// <summary>Moves the ball by the yards of the play (a loss behind the goal line leaves it at 0 or less).</summary>
-    public static void SetFirstDownYard(int yards)
+    public static void AdvanceBall(int yards)
     {
         LineOfScrimmage = Math.Min(299, LineOfScrimmage + yards * 3);
     }
@@ -222,7 +222,7 @@ public static partial class GameFlow
     /// the next down, and the ball goes over after a failed fourth. A ball at or behind the goal
     /// line is a safety, scored after the play; the tackler (or the nearest defender) is credited.
     /// </summary>
-    public static void ShouldPunsSimulate(Game game, string playType, Player carrier, int yards, Player tackler, PlayData playData)
+    public static void ApplyPlayResult(Game game, string playType, Player carrier, int yards, Player tackler, PlayData playData)
     {
         Player passer = OffensivePlayers.Count > 0 ? OffensivePlayers[0] : null;
         bool caught = playType == PassType && carrier != null && carrier != passer;
@@ -278,7 +278,7 @@ public static partial class GameFlow
     /// changed hands on the play (the new offense starts at its 25), else a safety: two points for
     /// the defense, and the offense kicks off from its 20.
     /// </summary>
-    public static void CheckForSafetyOrTouchBackAfterKickOff(Game game, PlayData playData)
+    public static void CheckForSafetyOrTouchback(Game game, PlayData playData)
     {
         if (LineOfScrimmage > 0)
             return;
@@ -317,7 +317,7 @@ public static partial class GameFlow
     }
 
     /// <summary>An overtime period of the college format: one team, drawn by lot, starts with the ball at the 25.</summary>
-    public static void ResetTimeForOT(Game game)
+    public static void StartOvertimePossession(Game game)
     {
         KickoffPending = false;
         BallWentOutOfBounds = true;

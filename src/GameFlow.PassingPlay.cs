@@ -125,10 +125,10 @@ public static partial class GameFlow
 			// Increment number of cycles
 			cycles++;
 
-			// CalculateFirstDownYard runs on cycles divisible by 2 or 3, which is four of every six cycles.
+			// RunClock runs on cycles divisible by 2 or 3, which is four of every six cycles.
 			if (cycles % 2 == 0 || cycles % 3 == 0)
 			{
-				CalculateFirstDownYard(game, 1);
+				RunClock(game, 1);
 			}
 
 			// ============================================================================================
@@ -240,7 +240,7 @@ public static partial class GameFlow
 
 							DescribePlay(game, playData);
 
-							ShouldPunsSimulate(game, offensivePlay.Type, quarterback, 0, null, playData);
+							ApplyPlayResult(game, offensivePlay.Type, quarterback, 0, null, playData);
 							// Returning here skips the frame loop and the end-of-play tally, so
 							// nothing after this line runs for a dropped or defensed pass.
 							return;
@@ -895,7 +895,7 @@ public static partial class GameFlow
 		}
 		else
 		{
-			SetFirstDownYard(yardsAmount);
+			AdvanceBall(yardsAmount);
 		}
 
 		if (passThrown)
@@ -1039,6 +1039,6 @@ public static partial class GameFlow
 		DescribePlay(game, playData);
 		// When the ball reaches the end zone, LineOfScrimmage was set to 300 above, so the
 		// subtracted term is zero and yardsAmount passes through unchanged.
-		ShouldPunsSimulate(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (LineOfScrimmage - 300), endOfScrimmagePlayer, playData);
+		ApplyPlayResult(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (LineOfScrimmage - 300), endOfScrimmagePlayer, playData);
 	}
 }

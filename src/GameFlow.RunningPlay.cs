@@ -125,7 +125,7 @@ public static partial class GameFlow
 
             // True on four of every six frames (2, 3, 4, 6, then 8, 9, 10, 12, ...).
             if (i % 2 == 0 || i % 3 == 0)
-                CalculateFirstDownYard(m_Game, 1);
+                RunClock(m_Game, 1);
 
             foreach (Player p in OffensivePlayers)
             {
@@ -628,7 +628,7 @@ public static partial class GameFlow
         if (Touchdown)
             LineOfScrimmage = 300;
         else
-            SetFirstDownYard(yardsGainedOnPlay);
+            AdvanceBall(yardsGainedOnPlay);
 
         //Add long runs to the game highlights
         if (!AppState.ActiveLeague.DisablePlayDisplay && yardsGainedOnPlay >= 50 && (m_Game.GameType != GameType.RegularSeason && m_Game.GameType != GameType.Exhibition && m_Game.GameType != GameType.SeniorBowl))
@@ -719,6 +719,6 @@ public static partial class GameFlow
 
         DescribePlay(m_Game, CurrentPlay);
 
-        ShouldPunsSimulate(m_Game, m_OffensivePlay.Type, m_Ballcarrier, yardsGainedOnPlay - (LineOfScrimmage - 300), tackler, CurrentPlay);
+        ApplyPlayResult(m_Game, m_OffensivePlay.Type, m_Ballcarrier, yardsGainedOnPlay - (LineOfScrimmage - 300), tackler, CurrentPlay);
     }
 }

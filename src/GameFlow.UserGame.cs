@@ -183,12 +183,12 @@ public static partial class GameFlow
                     BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
                     // Last() is the newest PlayData record. It throws only on an empty list, which
                     // the quarter record prevents.
-                    CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                    CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                 }
                 else if (playType == StringTable.GetString(-68978460))
                 {
                     SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
-                    CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                    CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                 }
                 else if (playType == StringTable.GetString(-68969802))
                 {
@@ -268,12 +268,12 @@ public static partial class GameFlow
                         if (playType == StringTable.GetString(-68978661))
                         {
                             BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
-                            CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                            CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
                         {
                             SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
-                            CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                            CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68969802))
                         {
@@ -317,7 +317,7 @@ public static partial class GameFlow
 
                     CommentaryMessage(CurrentGame, StringTable.GetString(-68975353), true, ot, 0, false);
 
-                    ResetTimeForOT(CurrentGame);
+                    StartOvertimePossession(CurrentGame);
 
                     IsOvertimeDecided = false;
 
@@ -392,12 +392,12 @@ public static partial class GameFlow
                         if (playType == StringTable.GetString(-68978661))
                         {
                             BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
-                            CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                            CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
                         {
                             SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
-                            CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                            CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68969802))
                         {

@@ -237,12 +237,12 @@ public static partial class GameFlow
         if (playType == StringTable.gvj(-68978661))
         {
             BlockPass(game, offensePlay, defensePlay);
-            CheckForSafetyOrTouchBackAfterKickOff(game, game.GamePlayData.Last());
+            CheckForSafetyOrTouchback(game, game.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68978460))
         {
             SimulatePlay(game, offensePlay, defensePlay);
-            CheckForSafetyOrTouchBackAfterKickOff(game, game.GamePlayData.Last());
+            CheckForSafetyOrTouchback(game, game.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68969802))
         {
@@ -504,10 +504,10 @@ public static partial class GameFlow
                     CommentaryMessage(a, StringTable.gvj(-68975353), true, data2, 0, false);
 					#region Kickers
 
-                    ResetTimeForOT(a);
+                    StartOvertimePossession(a);
 					#endregion
 					IsOvertimeDecided = false;
-                    // The starting team is whichever team ResetTimeForOT leaves on offense. Each period's
+                    // The starting team is whichever team StartOvertimePossession leaves on offense. Each period's
                     // pair of possessions is measured from it.
                     OvertimeStartTeamId = a.OffensiveTeam.TeamID;
 					// loop until no time on game clock

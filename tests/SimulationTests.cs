@@ -86,23 +86,23 @@ public class SimulationTests
 		GameFlow.CurrentDown = 1;
 
 		// Four yards on first and ten: second and six.
-		GameFlow.SetFirstDownYard(4);
-		GameFlow.ShouldPunsSimulate(game, Run, back, 4, null, play);
+		GameFlow.AdvanceBall(4);
+		GameFlow.ApplyPlayResult(game, Run, back, 4, null, play);
 		Assert.Equal(new[] { 162, 2, 180 }, new[] { GameFlow.LineOfScrimmage, GameFlow.CurrentDown, GameFlow.LineToGain });
 		// Seven more reach the line to gain: first and ten.
-		GameFlow.SetFirstDownYard(7);
-		GameFlow.ShouldPunsSimulate(game, Run, back, 7, null, play);
+		GameFlow.AdvanceBall(7);
+		GameFlow.ApplyPlayResult(game, Run, back, 7, null, play);
 		Assert.Equal(new[] { 183, 1, 213 }, new[] { GameFlow.LineOfScrimmage, GameFlow.CurrentDown, GameFlow.LineToGain });
 		Assert.Equal(1, back.GameStats.RushFD);
 		// Four plays without a yard: the ball goes over where it stands.
 		for (int down = 1; down <= 4; down++)
-			GameFlow.ShouldPunsSimulate(game, Run, back, 0, null, play);
+			GameFlow.ApplyPlayResult(game, Run, back, 0, null, play);
 		Assert.Same(away, game.OffensiveTeam);
 		Assert.Equal(new[] { 117, 1, 147 }, new[] { GameFlow.LineOfScrimmage, GameFlow.CurrentDown, GameFlow.LineToGain });
 
 		// A touchdown: six and the kick after in the quarter's score, then the scorers kick off.
 		GameFlow.LineOfScrimmage = 300;
-		GameFlow.ShouldPunsSimulate(game, Run, awayBack, 12, null, play);
+		GameFlow.ApplyPlayResult(game, Run, awayBack, 12, null, play);
 		Assert.InRange(game.AwayScore2Q, 6, 7);
 		Assert.Equal(game.AwayScore2Q, game.AwayScore);
 		Assert.Equal(1, awayBack.GameStats.RushingTouchdowns);
@@ -121,12 +121,12 @@ public class SimulationTests
 
 		// Downed behind its own goal line: a touchback after a turnover, else a safety.
 		GameFlow.LineOfScrimmage = 0;
-		GameFlow.CheckForSafetyOrTouchBackAfterKickOff(game, play);
+		GameFlow.CheckForSafetyOrTouchback(game, play);
 		Assert.Equal(75, GameFlow.LineOfScrimmage);
 		Assert.Same(away, game.OffensiveTeam);
 		int homePoints = game.HomeScore;
 		GameFlow.LineOfScrimmage = -3;
-		GameFlow.CheckForSafetyOrTouchBackAfterKickOff(game, new PlayData());
+		GameFlow.CheckForSafetyOrTouchback(game, new PlayData());
 		Assert.Equal(homePoints + 2, game.HomeScore);
 		Assert.Same(away, game.OffensiveTeam);
 		Assert.Equal(Kickoff, GameFlow.ChoosePlayType(game, Offense).Type);

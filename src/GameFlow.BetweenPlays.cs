@@ -616,7 +616,7 @@ public static partial class GameFlow
     }
 
     /// <summary>The play is over: its last frame and where the ball ended are kept for the replay.</summary>
-    public static void DescribePlay(Game game, PlayData playData)
+    public static void RecordPlayEnd(Game game, PlayData playData)
     {
         playData.MaxFrame = Math.Max(playData.MaxFrame, playData.OffensiveTeam.Concat(playData.DefensiveTeam).Max(a => (int?)a.Frame) ?? 0);
         Player carrier = OffensivePlayers.Concat(DefensivePlayers).FirstOrDefault(a => a.HasBall);

@@ -29,7 +29,7 @@ public static partial class GameFlow
     /// quarterback, 1 the tailback and 6 to 10 the line; on defense the front comes first and the
     /// safeties last.
     /// </summary>
-    public static Position GetYPosition(int slot, Formation formation)
+    public static Position SlotPosition(int slot, Formation formation)
     {
         Position[] backs;
         switch (formation)
@@ -82,7 +82,7 @@ public static partial class GameFlow
     /// of the slot's position, a fresh one before a tired one. Players on the sideline get their
     /// wind back; those on the field tire and are counted in the play.
     /// </summary>
-    public static void SetRunningPlay(Play offensivePlay, Play defensivePlay, Game game)
+    public static void SetLineups(Play offensivePlay, Play defensivePlay, Game game)
     {
         List<Player> offense = Lineup(game.OffensiveTeam, offensivePlay.Formation);
         List<Player> defense = Lineup(game.DefensiveTeam, defensivePlay.Formation);
@@ -111,7 +111,7 @@ public static partial class GameFlow
         List<Player> lineup = new List<Player>(11);
         for (int slot = 0; slot < 11; slot++)
         {
-            Position position = GetYPosition(slot, formation);
+            Position position = SlotPosition(slot, formation);
             List<Player> depth = team.PlayerList.Where(a => a.Position == position && a.IsActive && !lineup.Contains(a)).ToList();
             Player player = depth.FirstOrDefault(a => a.Energy >= 50) ?? depth.FirstOrDefault()
                 ?? team.PlayerList.Where(a => a.IsActive && !lineup.Contains(a)).OrderByDescending(a => a.GetPositionSkill(position)).FirstOrDefault()
@@ -173,7 +173,7 @@ public static partial class GameFlow
     private static string Assignment(int slot, Play play, Game game)
     {
         GamePlan plan = game.DefensiveTeam.ActiveGamePlan;
-        switch (GetYPosition(slot, play.Formation))
+        switch (SlotPosition(slot, play.Formation))
         {
             case Position.DE:
             case Position.DT:
@@ -226,7 +226,7 @@ public static partial class GameFlow
     /// An offensive player's frame in a run: his next step, the ball carrier's run, or a block
     /// on the free defender nearest him and the ball.
     /// </summary>
-    private static void CreateRunningPlays(Player player, Player carrier, int frame, Play play)
+    private static void MoveOffensivePlayer(Player player, Player carrier, int frame, Play play)
     {
         Action pending = player.Actions.FirstOrDefault(a => !a.Complete);
         if (pending != null)
@@ -252,7 +252,7 @@ public static partial class GameFlow
     /// A defender's frame: held by a block he stays (driven back by a run block); else he goes for the man with the ball, or
     /// works on his next step, or covers his man.
     /// </summary>
-    private static void CreateRunningPlaysDefense(Player defender, int frame, Play play)
+    private static void MoveDefensivePlayer(Player defender, int frame, Play play)
     {
         if (defender.EngagedInBlock)
         {
@@ -274,7 +274,7 @@ public static partial class GameFlow
     /// the carrier's running and strength, much less while he is held. One who misses is left on
     /// the ground until he gets up.
     /// </summary>
-    public static bool DetermineFumble(Game game, Player defender, Player carrier, Play offensivePlay, Play defensivePlay)
+    public static bool IsTackleMade(Game game, Player defender, Player carrier, Play offensivePlay, Play defensivePlay)
     {
         int chance = 35 + (defender.Tackling - carrier.TotalRUN) / 2 + (defender.Strength - carrier.Strength) / 4;
         if (defender.PlayerTraits == PlayerTraits.Thumper)

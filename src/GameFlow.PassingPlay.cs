@@ -28,7 +28,7 @@ public static partial class GameFlow
 
 			ActionSequenceFactory.AdjustDefenseToScenario(game.DefensiveTeam, scenario);
 
-			SetRunningPlay(offensivePlay, defensivePlay, game);
+			SetLineups(offensivePlay, defensivePlay, game);
 
 			AssignPlayActions(OffensivePlayers, offensivePlay, game, offensivePlay.Type == "defensive");
 
@@ -238,7 +238,7 @@ public static partial class GameFlow
 
 							BallWentOutOfBounds = true;
 
-							DescribePlay(game, playData);
+							RecordPlayEnd(game, playData);
 
 							ApplyPlayResult(game, offensivePlay.Type, quarterback, 0, null, playData);
 							// Returning here skips the frame loop and the end-of-play tally, so
@@ -436,7 +436,7 @@ public static partial class GameFlow
 					var action = player.CurrentAction;
 
 					// Weak linebackers may hesitate early in the play
-					if (cycles <= 5 && GetYPosition(DefensivePlayers.IndexOf(player), defensivePlay.Formation) == Position.LB)
+					if (cycles <= 5 && SlotPosition(DefensivePlayers.IndexOf(player), defensivePlay.Formation) == Position.LB)
 					{
 						int linebackerSkill = player.GetPositionSkill(Position.LB);
 						if (linebackerSkill < 60 && ActionSequenceFactory.RandomBetween(1, player.Intelligence) < 15)
@@ -453,13 +453,13 @@ public static partial class GameFlow
 							player.TargetPlayer = targetPlayer;
 						else if (state.BallCarrier.Y > LineOfScrimmage)
 							player.TargetPlayer = state.BallCarrier;
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974634))
 					{
 						// Run to where the ball was thrown
 						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : state.BallCarrier;
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974647))
 					{
@@ -486,7 +486,7 @@ public static partial class GameFlow
 						{
 							player.TargetPlayer = state.BallCarrier;
 						}
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974673))
 					{
@@ -533,7 +533,7 @@ public static partial class GameFlow
 								player.TargetPlayer = targetPlayer;
 						}
 
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974664))
 					{
@@ -558,7 +558,7 @@ public static partial class GameFlow
 						else
 							player.TargetPlayer = SelectDefensiveBlocker(player);
 
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974715))
 					{
@@ -578,7 +578,7 @@ public static partial class GameFlow
 						else
 							player.TargetPlayer = SelectDefensiveBlocker(player);
 
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974686))
 					{
@@ -588,7 +588,7 @@ public static partial class GameFlow
 						if (!holdForRun)
 						{
 							player.TargetPlayer = quarterback;
-							CreateRunningPlaysDefense(player, cycles, offensivePlay);
+							MoveDefensivePlayer(player, cycles, offensivePlay);
 						}
 					}
 					else if (currentAction == StringTable.gvj(-68974702))
@@ -596,7 +596,7 @@ public static partial class GameFlow
 						// Before a catch the rusher goes after the quarterback on a roll above 40,
 						// otherwise OffensivePlayers[1].
 						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : ActionSequenceFactory.RandomBetween(1, 100) > 40 ? quarterback : OffensivePlayers[1];
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68957795))
 					{
@@ -635,7 +635,7 @@ public static partial class GameFlow
 			{
 				foreach (var thisPlayer in DefensivePlayers)
 				{
-					if (state.BallCarrier.CollidesWith(thisPlayer) && DetermineFumble(game, thisPlayer, state.BallCarrier, offensivePlay, defensivePlay))
+					if (state.BallCarrier.CollidesWith(thisPlayer) && IsTackleMade(game, thisPlayer, state.BallCarrier, offensivePlay, defensivePlay))
 					{
 						// This uses the same spot formula as the final yardage, so a penalty on
 						// the tackle is spotted where the carrier is.
@@ -1036,7 +1036,7 @@ public static partial class GameFlow
 			}
 		}
 
-		DescribePlay(game, playData);
+		RecordPlayEnd(game, playData);
 		// When the ball reaches the end zone, LineOfScrimmage was set to 300 above, so the
 		// subtracted term is zero and yardsAmount passes through unchanged.
 		ApplyPlayResult(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (LineOfScrimmage - 300), endOfScrimmagePlayer, playData);

@@ -20,7 +20,7 @@ public static partial class GameFlow
 
         GamePlan stratCheck = m_Game.DefensiveTeam.ActiveGamePlan;
 
-        SetRunningPlay(m_OffensivePlay, m_DefensivePlay, m_Game);
+        SetLineups(m_OffensivePlay, m_DefensivePlay, m_Game);
 
         PlayData CurrentPlay = (new PlayData
         {
@@ -252,7 +252,7 @@ public static partial class GameFlow
 
                 // Movement must come before the recording block, because the continue there skips
                 // the rest of this player's iteration.
-                CreateRunningPlays(p, m_Ballcarrier, i, m_OffensivePlay);
+                MoveOffensivePlayer(p, m_Ballcarrier, i, m_OffensivePlay);
 
                 if (!AppState.ActiveLeague.DisablePlayDisplay)
                 {
@@ -315,7 +315,7 @@ public static partial class GameFlow
                     else if (def.PlayerTraits == PlayerTraits.BoxSafety) bonus = 1;
 
                     //Quick Fire Zone Bust Check for LB, moving towards His zone. This is here to make sure we incorporate Intelligence!
-                    if (i <= 5 && GetYPosition(DefensivePlayers.IndexOf(def), m_DefensivePlay.Formation) == Position.LB)
+                    if (i <= 5 && SlotPosition(DefensivePlayers.IndexOf(def), m_DefensivePlay.Formation) == Position.LB)
                     {
                         int m35 = def.GetPositionSkill(Position.LB);
                         // In the first five frames, an LB with position skill under 60 may get the
@@ -499,7 +499,7 @@ public static partial class GameFlow
 
                     // As on offense, the move comes before recording so the stationary-player
                     // continue below skips only the coordinate capture.
-                    CreateRunningPlaysDefense(def, i, m_OffensivePlay);
+                    MoveDefensivePlayer(def, i, m_OffensivePlay);
 
                     if (m_Game.HomeTeam.CallPlays || m_Game.AwayTeam.CallPlays || !m_Game.HomeTeam.CPURun || !m_Game.AwayTeam.CPURun || AppState.ActiveLeague.LeagueType == LeagueType.Standard || AppState.ActiveLeague.LeagueType == LeagueType.Career || m_Game.GameType == GameType.BowlGame)
                     {
@@ -525,9 +525,9 @@ public static partial class GameFlow
                 //Tackle?
                 foreach (Player d in DefensivePlayers)
                 {
-                    // Contact alone is not a tackle. DetermineFumble must also return true,
+                    // Contact alone is not a tackle. IsTackleMade must also return true,
                     // otherwise the defender gets the block-shedding roll instead.
-                    if (m_Ballcarrier.CollidesWith(d) && DetermineFumble(m_Game, d, m_Ballcarrier, m_OffensivePlay, m_DefensivePlay))
+                    if (m_Ballcarrier.CollidesWith(d) && IsTackleMade(m_Game, d, m_Ballcarrier, m_OffensivePlay, m_DefensivePlay))
                     {
                         // An injury on the tackle exits before any tackle, fumble or rushing stats
                         // are recorded.
@@ -717,7 +717,7 @@ public static partial class GameFlow
             }
         }
 
-        DescribePlay(m_Game, CurrentPlay);
+        RecordPlayEnd(m_Game, CurrentPlay);
 
         ApplyPlayResult(m_Game, m_OffensivePlay.Type, m_Ballcarrier, yardsGainedOnPlay - (LineOfScrimmage - 300), tackler, CurrentPlay);
     }

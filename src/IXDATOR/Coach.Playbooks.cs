@@ -109,7 +109,7 @@ namespace IXDATOR
         /// <summary>The block of a slot beside a run to the side (-1 left, 0 straight, 1 right): the line and backs drive ahead, the receivers block short.</summary>
         private static int RunBlock(Formation formation, int slot, int side)
         {
-            Position position = GameFlow.GetYPosition(slot, formation);
+            Position position = GameFlow.SlotPosition(slot, formation);
             if (position == Position.QB)
                 return -1;
             if (position == Position.WR)
@@ -122,7 +122,7 @@ namespace IXDATOR
         /// <summary>The movement of a slot in a pass of the depth (0 quick, 1 middle, 2 deep).</summary>
         private static int PassMovement(Formation formation, int slot, int depth)
         {
-            Position position = GameFlow.GetYPosition(slot, formation);
+            Position position = GameFlow.SlotPosition(slot, formation);
             if (position == Position.QB)
                 return formation == Formation.Shotgun ? -1 : 1;
             if (ActionSequenceFactory.OffensiveLinePositions.Contains(position))

@@ -300,7 +300,7 @@ public static partial class GameFlow
                 {
                     // Each alternating period resets the possession state. The team on offense at
                     // the start is treated as taking the first possession.
-                    IsOvertimeSecondPossession = true;
+                    IsOvertimeStartingTeamTurn = true;
                     IsOvertimeOpponentTurn = false;
                     OvertimePeriod = 1;
 
@@ -333,7 +333,7 @@ public static partial class GameFlow
                         // opponent's turn and the scores differ. For example, team A scores 7,
                         // team B gets the ball and does not score, and the game ends when A is on
                         // offense again.
-                        if (CurrentGame.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn == true && IsOvertimeSecondPossession == false && Math.Abs(CurrentGame.HomeScore - CurrentGame.AwayScore) > 0)
+                        if (CurrentGame.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn == true && IsOvertimeStartingTeamTurn == false && Math.Abs(CurrentGame.HomeScore - CurrentGame.AwayScore) > 0)
                         {
                             IsOvertimeDecided = true;
                             break;
@@ -341,16 +341,16 @@ public static partial class GameFlow
 
                         // When the scores are still level after both turns, another pair of
                         // possessions begins inside the same period.
-                        if (CurrentGame.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn == true && IsOvertimeSecondPossession == false && Math.Abs(CurrentGame.HomeScore - CurrentGame.AwayScore) == 0)
+                        if (CurrentGame.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn == true && IsOvertimeStartingTeamTurn == false && Math.Abs(CurrentGame.HomeScore - CurrentGame.AwayScore) == 0)
                         {
                             IsOvertimeOpponentTurn = false;
-                            IsOvertimeSecondPossession = true;
+                            IsOvertimeStartingTeamTurn = true;
                         }
 
                         // The first play with the other team on offense marks the opponent's turn.
-                        if (CurrentGame.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeSecondPossession == true)
+                        if (CurrentGame.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeStartingTeamTurn == true)
                         {
-                            IsOvertimeSecondPossession = false;
+                            IsOvertimeStartingTeamTurn = false;
                             IsOvertimeOpponentTurn = true;
                         }
 

@@ -12,7 +12,7 @@ public static partial class GameFlow
     public static int CurrentQuarter;
     public static bool IsOvertimeEnabled;
     private static bool IsOvertimeDecided;
-    private static bool IsOvertimeSecondPossession;
+    private static bool IsOvertimeStartingTeamTurn;
     private static bool IsOvertimeOpponentTurn;
     public static int OvertimePeriod;
     private static int OvertimeStartTeamId;
@@ -44,7 +44,7 @@ public static partial class GameFlow
             // Under ExtraPeriods a lead does not end the game until the starting team has the ball
             // again after the opponent's turn. These are the same conditions that set
             // IsOvertimeDecided in SimulateGame.
-            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.ExtraPeriods && game.OffensiveTeam.TeamID == OvertimeStartTeamId && !IsOvertimeSecondPossession && IsOvertimeOpponentTurn && Math.Abs(game.HomeScore - game.AwayScore) > 0) return false;
+            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.ExtraPeriods && game.OffensiveTeam.TeamID == OvertimeStartTeamId && !IsOvertimeStartingTeamTurn && IsOvertimeOpponentTurn && Math.Abs(game.HomeScore - game.AwayScore) > 0) return false;
             }
 		return true;
 	}
@@ -491,7 +491,7 @@ public static partial class GameFlow
                 IsOvertimeDecided = false;
 				while (!IsOvertimeDecided)
 				{
-                    IsOvertimeSecondPossession = true;
+                    IsOvertimeStartingTeamTurn = true;
                     IsOvertimeOpponentTurn = false;
                     // new clock for manager mode
                     GameClock = 900;
@@ -513,29 +513,29 @@ public static partial class GameFlow
 					// loop until no time on game clock
                     while (GameClock > 0 && !IsOvertimeDecided)
                     {
-                        // This state machine runs one period. IsOvertimeSecondPossession is true
+                        // This state machine runs one period. IsOvertimeStartingTeamTurn is true
                         // while the starting team has the ball. When the other team takes over it
                         // becomes false and IsOvertimeOpponentTurn becomes true. The starting team
                         // getting the ball back ends the pair of possessions: a lead decides the
                         // game, and a level score starts a new period.
                         if (a.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
-                            !IsOvertimeSecondPossession && Math.Abs(a.HomeScore - a.AwayScore) > 0)
+                            !IsOvertimeStartingTeamTurn && Math.Abs(a.HomeScore - a.AwayScore) > 0)
                         {
                             IsOvertimeDecided = true;
                             break;
                         }
                         if (a.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
-                            !IsOvertimeSecondPossession && Math.Abs(a.HomeScore - a.AwayScore) == 0)
+                            !IsOvertimeStartingTeamTurn && Math.Abs(a.HomeScore - a.AwayScore) == 0)
                         {
                             // OvertimePeriod rises only when a full pair of possessions ends
                             // level. Starting a new clock in the outer loop does not raise it.
                             OvertimePeriod++;
-                            IsOvertimeSecondPossession = true;
+                            IsOvertimeStartingTeamTurn = true;
                             IsOvertimeOpponentTurn = false;
                         }
-                        if (a.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeSecondPossession)
+                        if (a.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeStartingTeamTurn)
                         {
-                            IsOvertimeSecondPossession = false;
+                            IsOvertimeStartingTeamTurn = false;
                             IsOvertimeOpponentTurn = true;
                         }
                         #region Play Select

@@ -69,39 +69,39 @@ public static partial class GameFlow
         m_Ballcarrier.Energy -= minusStam; //We no longer restrict Energy beyond 0!
 
         Player tackler = null;
-        int cbblock = 0;
-        if (stratCheck.DefenseFocus == SchemeFocus.Run) cbblock = 4;
+        int defensePursuit = 0;
+        if (stratCheck.DefenseFocus == SchemeFocus.Run) defensePursuit = 4;
         Player pressCorner = DefensivePlayers.FirstOrDefault(p2 => p2.PlayerTraits == PlayerTraits.PressCorner);
         // A press corner adds 2 to the pursuit chance with a probability of about Intelligence / 2
         // percent.
-        if (pressCorner != null && ActionSequenceFactory.RandomBetween(1, 100) < (pressCorner.Intelligence / 2)) cbblock += 2;
+        if (pressCorner != null && ActionSequenceFactory.RandomBetween(1, 100) < (pressCorner.Intelligence / 2)) defensePursuit += 2;
 
         foreach (Player p in DefensivePlayers)
         {
-            int blockbot = 0;
+            int playerPursuit = 0;
             if (p.CurrentAction.Equals(StringTable.Get(-68974620), StringComparison.OrdinalIgnoreCase))
             {
                 if (p.Position == Position.LB && stratCheck.LBRole == LBRole.RunSupport)
-                    blockbot += 4;
+                    playerPursuit += 4;
                 else if (p.Position == Position.DE || p.Position == Position.DT)
                 {
                     if (stratCheck.DLRole == DLRole.RunSupport)
-                        blockbot += 2;
+                        playerPursuit += 2;
                 }
 
                 if (p.PlayerTraits == PlayerTraits.Perceptive)
-                    blockbot += 5;
+                    playerPursuit += 5;
                 else if (p.PlayerTraits == PlayerTraits.BoxSafety)
-                    blockbot += 2;
+                    playerPursuit += 2;
                 else if (p.PlayerTraits == PlayerTraits.PressCorner)
-                    blockbot += 1;
+                    playerPursuit += 1;
                 else if (p.PlayerTraits == PlayerTraits.Thumper)
-                    blockbot += 2;
+                    playerPursuit += 2;
 
-                // The pursuit chance is cbblock + blockbot percent. Example: run focus 4, press
+                // The pursuit chance is defensePursuit + playerPursuit percent. Example: run focus 4, press
                 // corner 2, LB run support 4 and Perceptive 5 make 15, so rolls of 1 to 14 target
                 // the carrier.
-                if ((ActionSequenceFactory.RandomBetween(1, 100) < (cbblock + blockbot))) p.TargetPlayer = m_Ballcarrier; else p.TargetPlayer = SelectDefensiveBlocker(p);
+                if ((ActionSequenceFactory.RandomBetween(1, 100) < (defensePursuit + playerPursuit))) p.TargetPlayer = m_Ballcarrier; else p.TargetPlayer = SelectDefensiveBlocker(p);
             }
         }
 
@@ -317,10 +317,10 @@ public static partial class GameFlow
                     //Quick Fire Zone Bust Check for LB, moving towards His zone. This is here to make sure we incorporate Intelligence!
                     if (i <= 5 && SlotPosition(DefensivePlayers.IndexOf(def), m_DefensivePlay.Formation) == Position.LB)
                     {
-                        int m35 = def.GetPositionSkill(Position.LB);
+                        int linebackerSkill = def.GetPositionSkill(Position.LB);
                         // In the first five frames, an LB with position skill under 60 may get the
                         // override action, and the chance is larger the lower his Intelligence.
-                        if (m35 < 60 && ActionSequenceFactory.RandomBetween(1, def.Intelligence) < 15) def.CurrentAction = StringTable.Get(-68957795);
+                        if (linebackerSkill < 60 && ActionSequenceFactory.RandomBetween(1, def.Intelligence) < 15) def.CurrentAction = StringTable.Get(-68957795);
                     }
 
                     // An action of either of these types forces the override for this frame.
@@ -382,15 +382,15 @@ public static partial class GameFlow
                     }
                     else if (action == StringTable.Get(-68974686))
                     {
-                        int intelligence4 = ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus;
+                        int intelligenceRoll = ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus;
                         // Smarter defenders commit to the carrier while he is still further behind
                         // the start. Example: above 60 they go once Y passes start - 6, which is
                         // two yards behind.
-                        if (intelligence4 > 60) //Highly Intelligent
+                        if (intelligenceRoll > 60) //Highly Intelligent
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 6 ? m_Ballcarrier : OffensivePlayers[0]); //If the player has made a little progress downfield due to his route, let's not send everyone towards the ball
-                        else if (intelligence4 > 40) //60-40 is good
+                        else if (intelligenceRoll > 40) //60-40 is good
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 4 ? m_Ballcarrier : OffensivePlayers[0]);
-                        else if (intelligence4 > 15) //40-15 is average
+                        else if (intelligenceRoll > 15) //40-15 is average
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 2 ? m_Ballcarrier : OffensivePlayers[0]);
                         else //Lower half, slow thinkers
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage ? m_Ballcarrier : OffensivePlayers[0]);
@@ -651,34 +651,34 @@ public static partial class GameFlow
             {
                 //Fumble Recovery
                 var mixed = OffensivePlayers.Concat(DefensivePlayers);
-                List<Player> FumbleRecovered = mixed.Where(p => p.PlayerTraits == PlayerTraits.HandSmasher || p.PlayerTraits == PlayerTraits.BallHawk || p.PlayerTraits == PlayerTraits.BoxSafety).ToList();
-                if (FumbleRecovered.Count == 0) FumbleRecovered = mixed.ToList();
-                Player p2 = FumbleRecovered[ActionSequenceFactory.RandomBetween(0, FumbleRecovered.Count - 1)];
+                List<Player> recoveryCandidates = mixed.Where(p => p.PlayerTraits == PlayerTraits.HandSmasher || p.PlayerTraits == PlayerTraits.BallHawk || p.PlayerTraits == PlayerTraits.BoxSafety).ToList();
+                if (recoveryCandidates.Count == 0) recoveryCandidates = mixed.ToList();
+                Player fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
                 if (!IsOvertimeEnabled)
                 {
-                    p2.GameStats.RecoveredFumbles += 1;
+                    fumbleRecoverer.GameStats.RecoveredFumbles += 1;
                 }
 
                 CurrentPlay.Fumble = true;
 
                 if (!AppState.ActiveLeague.DisablePlayDisplay)
                 {
-                    int y3 = CurrentPlay.DefensiveTeam.Max(q => (int?)q.Frame) ?? 0;
-                    int f = CurrentPlay.OffensiveTeam.Max(a => (int?)a.Frame) ?? 0;
+                    int maxDefensiveFrame = CurrentPlay.DefensiveTeam.Max(q => (int?)q.Frame) ?? 0;
+                    int maxOffensiveFrame = CurrentPlay.OffensiveTeam.Max(a => (int?)a.Frame) ?? 0;
 
-                    foreach (PlayerCoordinate p4 in CurrentPlay.DefensiveTeam.Where(a => a.Frame >= y3 && (f + 3) > a.Frame))
-                        p4.HasBall = (p4.PlayerID == p2.PlayerID);
+                    foreach (PlayerCoordinate coordinate in CurrentPlay.DefensiveTeam.Where(a => a.Frame >= maxDefensiveFrame && (maxOffensiveFrame + 3) > a.Frame))
+                        coordinate.HasBall = (coordinate.PlayerID == fumbleRecoverer.PlayerID);
 
-                    foreach (PlayerCoordinate p3 in CurrentPlay.OffensiveTeam.Where(a => a.Frame >= f))
-                        p3.HasBall = (p3.PlayerID == p2.PlayerID);
+                    foreach (PlayerCoordinate coordinate in CurrentPlay.OffensiveTeam.Where(a => a.Frame >= maxOffensiveFrame))
+                        coordinate.HasBall = (coordinate.PlayerID == fumbleRecoverer.PlayerID);
                 }
 
                 // Only an offensive recovery goes on to the final description. A defensive
                 // recovery returns before it, through CreateTurnover.
-                if (OffensivePlayers.Contains(p2))
+                if (OffensivePlayers.Contains(fumbleRecoverer))
                 {
                     //Fumble recovered by Offense
-                    DescribePlay(m_Game, String.Format(StringTable.Get(-68976476), m_Ballcarrier.ShortName, p2.ShortName), CurrentPlay);
+                    DescribePlay(m_Game, String.Format(StringTable.Get(-68976476), m_Ballcarrier.ShortName, fumbleRecoverer.ShortName), CurrentPlay);
                 }
                 else
                 {
@@ -688,7 +688,7 @@ public static partial class GameFlow
                         m_Ballcarrier.GameStats.FumblesLost += 1;
                         FlipFlopPossesionStat(m_Game);
                     }
-                    CreateTurnover(m_Game, p2, StringTable.Get(-68976500), CurrentPlay);
+                    CreateTurnover(m_Game, fumbleRecoverer, StringTable.Get(-68976500), CurrentPlay);
                     return;
                 }
             }

@@ -9,7 +9,7 @@ public sealed class GeoMath
 	//  Degree stands for a degree of angle. Which is 1/360 of a circle
 	//  Radian stands for a radian of arc length. It is 1/(2 * π) of a circle, or 57.2957795 degrees.
 
-	public static double ToRadians(double a){ return a * Math.PI / 180;}
+	public static double ToRadians(double degrees){ return degrees * Math.PI / 180;}
 
 	public static double HaversineMiles(double NorthLon, double NorthLat, double SouthLon, double SouthLat)
 	{
@@ -41,11 +41,11 @@ public sealed class GeoMath
 		double c = 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
 
         // Earth radius in kilometres, so d is kilometres until converted on return.
-        const double miles = 6378.16;
-		double d = c * miles;
+        const double earthRadiusKm = 6378.16;
+		double d = c * earthRadiusKm;
 
-		const double converterKM = 0.621371;
+		const double milesPerKm = 0.621371;
 		 
-		return d * converterKM;
+		return d * milesPerKm;
     }
 }

@@ -13,7 +13,7 @@ public static partial class GameFlow
 	/// Runs one pass play as a loop of cycles: offense moves, then defense, then contact checks. It
 	/// returns early on a penalty, an incompletion, an interception or a lost fumble.
 	/// </summary>
-	public static void BlockPass(Game game, Play offensivePlay, Play defensivePlay)
+	public static void SimulatePassPlay(Game game, Play offensivePlay, Play defensivePlay)
 	{
 		// Setup and Pre-Snap Evaluation
 		ScenarioType defensiveScenario = ((Func<ScenarioType>)(() =>

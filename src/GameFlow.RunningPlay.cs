@@ -8,7 +8,7 @@ using Action = IXDATOR.Action;
 
 public static partial class GameFlow
 {
-    public static void SimulatePlay(Game m_Game, Play m_OffensivePlay, Play m_DefensivePlay)
+    public static void SimulateRunPlay(Game m_Game, Play m_OffensivePlay, Play m_DefensivePlay)
     {
         //This function simulates the actual running play Draft Day Sports College Football
 

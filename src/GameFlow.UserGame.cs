@@ -180,14 +180,14 @@ public static partial class GameFlow
                 string playType = offensivePlayType.Type;
                 if (playType == StringTable.GetString(-68978661))
                 {
-                    BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
+                    SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
                     // Last() is the newest PlayData record. It throws only on an empty list, which
                     // the quarter record prevents.
                     CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                 }
                 else if (playType == StringTable.GetString(-68978460))
                 {
-                    SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
+                    SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
                     CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                 }
                 else if (playType == StringTable.GetString(-68969802))
@@ -267,12 +267,12 @@ public static partial class GameFlow
                         string playType = offensivePlayType.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
+                            SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
                             CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
                         {
-                            SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
                             CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68969802))
@@ -391,12 +391,12 @@ public static partial class GameFlow
                         string playType = offensivePlayType.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
+                            SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
                             CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
                         {
-                            SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
                             CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68969802))

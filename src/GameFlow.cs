@@ -236,12 +236,12 @@ public static partial class GameFlow
             return;
         if (playType == StringTable.gvj(-68978661))
         {
-            BlockPass(game, offensePlay, defensePlay);
+            SimulatePassPlay(game, offensePlay, defensePlay);
             CheckForSafetyOrTouchback(game, game.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68978460))
         {
-            SimulatePlay(game, offensePlay, defensePlay);
+            SimulateRunPlay(game, offensePlay, defensePlay);
             CheckForSafetyOrTouchback(game, game.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68969802))

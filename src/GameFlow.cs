@@ -128,14 +128,14 @@ public static partial class GameFlow
             a.AwayTeam.AutoSetStrategy();
         foreach (var item in a.HomeTeam.Players)
         {
-            item.ResetForGame();
+            item.ResetForPlay();
 
             if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
                 item.InjurySeverity -= Math.Max(ActionSequenceFactory.RandomBetween(0, 3), 0);
         }
         foreach (var item in a.AwayTeam.Players)
         {
-            item.ResetForGame();
+            item.ResetForPlay();
 
             if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
                 item.InjurySeverity -= Math.Max(ActionSequenceFactory.RandomBetween(0, 3), 0);

@@ -38,12 +38,7 @@ namespace IXDATOR
             get { return InjurySeverity <= 0; }
         }
 
-        public void ResetForGame()
-        {
-            ResetForPlay();
-        }
-
-        /// <summary>Clears the last play's state before the next one.</summary>
+        /// <summary>Clears the last play's state before the next one, and before the game.</summary>
         public void ResetForPlay()
         {
             X = 0;

@@ -118,9 +118,9 @@ public static partial class GameFlow
 		bool fumble = false;
 		bool thrownAway = false;
 		bool runout = false;
-		bool more = false;
+		bool reachedEndZone = false;
 		int cycles = 0;
-		while (!more && !tackled && !runout && !interception && !thrownAway)
+		while (!reachedEndZone && !tackled && !runout && !interception && !thrownAway)
 		{
 			// Increment number of cycles
 			cycles++;
@@ -410,7 +410,7 @@ public static partial class GameFlow
 
 			// Check for the end zone and the sideline
 			if (state.BallCarrier.Y >= 300f)
-				more = true;
+				reachedEndZone = true;
 			if (state.BallCarrier.X >= 180f || state.BallCarrier.X <= 0f)
 			{
 				BallWentOutOfBounds = true;
@@ -420,7 +420,7 @@ public static partial class GameFlow
 			// ============================================================================================
 			// Part 2: Adjust Player Coordinates for the defense
 			// ============================================================================================
-			if (!more && !runout && !interception)
+			if (!reachedEndZone && !runout && !interception)
 			{
 				foreach (var player in DefensivePlayers)
 				{
@@ -631,7 +631,7 @@ public static partial class GameFlow
 			// ============================================================================================
 			// Part 3: Check for Tackles, Sacks, and Forced Fumbles  
 			// ============================================================================================
-			if (!more && !runout && !interception)
+			if (!reachedEndZone && !runout && !interception)
 			{
 				foreach (var thisPlayer in DefensivePlayers)
 				{
@@ -790,7 +790,7 @@ public static partial class GameFlow
 		// reached or Y is at least LineToGain.
 		if (yardsAmount == 0)
 		{
-			if (more || state.BallCarrier.Y >= LineToGain)
+			if (reachedEndZone || state.BallCarrier.Y >= LineToGain)
 				yardsAmount = 1;
 		}
 
@@ -806,7 +806,7 @@ public static partial class GameFlow
 				{
 					CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
 				}
-				else if (!more)
+				else if (!reachedEndZone)
 				{
 					CommentaryMessage(game, string.Format("{0} - attempted a run, but is tackled by {1}", state.BallCarrier.ShortName, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 				}
@@ -829,7 +829,7 @@ public static partial class GameFlow
 					playData.BallEnd = new PlayerCoordinate { X = Convert.ToInt16(state.BallCarrier.X > 90f ? 180 : 0), Y = Convert.ToInt16(state.BallCarrier.Y + 35f) };
 					CommentaryMessage(game, string.Format("{0} - QB threw the ball away", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
 				}
-				else if (!more)
+				else if (!reachedEndZone)
 				{
 					playData.Sack = true;
 					CommentaryMessage(game, string.Format("{0} - sack for {1} yards, play ended by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
@@ -844,7 +844,7 @@ public static partial class GameFlow
 			{
 				CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
 			}
-			else if (!more)
+			else if (!reachedEndZone)
 			{
 				CommentaryMessage(game, string.Format("{0} - made {1} yards before being tackled by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 			}
@@ -859,7 +859,7 @@ public static partial class GameFlow
 			{
 				CommentaryMessage(game, string.Format("{0} to {1} - missed", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
 			}
-			else if (!more && !interception)
+			else if (!reachedEndZone && !interception)
 			{
 				CommentaryMessage(game, string.Format("{0} to {1} - pass not caught, deflected by {2} for an incompletion", quarterback.ShortName, targetPlayer.ShortName, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 			}
@@ -876,7 +876,7 @@ public static partial class GameFlow
 		{
 			CommentaryMessage(game, string.Format("{0} to {1} - caught, {2} yards", quarterback.ShortName, targetPlayer.ShortName, yardsAmount), true, playData, yardsAmount, false);
 		}
-		else if (!more && !interception)
+		else if (!reachedEndZone && !interception)
 		{
 			CommentaryMessage(game, string.Format("{0} to {1} - caught, {2} yards before being tackled by {3}", quarterback.ShortName, targetPlayer.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 		}
@@ -889,7 +889,7 @@ public static partial class GameFlow
 			CommentaryMessage(game, string.Format("{0} to {1} - pass intercepted", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
 		}
 
-		if (more)
+		if (reachedEndZone)
 		{
 			LineOfScrimmage = 300;
 		}
@@ -953,7 +953,7 @@ public static partial class GameFlow
 					quarterback.GameStats.LongestPass = yardsAmount;
 			}
 
-			if (!more && fumble)
+			if (!reachedEndZone && fumble)
 			{
 				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsAtLooseBall).ToList();
 				var mvp = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];

@@ -12,11 +12,10 @@ using IXDATOR;
 		private static IEnumerable<Action> BuildActionSequence(string sequenceName, ref int stepIndex)
 		{
 			List<Action> actions = new List<Action>();
-			string key;
 			// A null name is turned away here because Dictionary.TryGetValue throws
 			// ArgumentNullException on a null key. A null name gets an empty list and leaves the
 			// counter untouched.
-			if ((key = sequenceName) != null)
+			if (sequenceName != null)
 			{
 				// The table is built once, on first use, and kept in a static field, so later
 				// calls only look names up.
@@ -99,7 +98,7 @@ using IXDATOR;
 				int sequenceId;
 				// A name not in the table adds no steps, so the caller gets an empty list and an
 				// unchanged counter.
-				if (SortIndexCache.SequenceIndex.TryGetValue(key, out sequenceId))
+				if (SortIndexCache.SequenceIndex.TryGetValue(sequenceName, out sequenceId))
 				{
 					switch (sequenceId)
 					{

@@ -106,7 +106,7 @@ public static partial class GameFlow
 				OffensivePlayers[1].Actions.Add(firstAction);
 				// The back keeps his first action, then holds his X and moves to 3 units (one
 				// yard) behind the line.
-				OffensivePlayers[1].Actions.Add(new Action(false, "run", 0, 0, OffensivePlayers[1].X, (float)(LineOfScrimmage - 3)));
+				OffensivePlayers[1].Actions.Add(new Action(false, "run", 0, 0, OffensivePlayers[1].X, LineOfScrimmage - 3));
 				OffensivePlayers[1].Actions.Add(new Action(false, StringTable.gvj(-68957795), 1, 3, 0f, 0f));
 			}
 		}
@@ -476,7 +476,7 @@ public static partial class GameFlow
 							player.TargetPlayer = targetPlayer;
 						else if (coverRoll >= 75)
 						{
-							player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)(-2 + ActionSequenceFactory.RandomBetween(0, 4)), (float)(-2 + ActionSequenceFactory.RandomBetween(0, 4))));
+							player.Actions.Add(new Action(false, "man_cover", 0, 2, -2 + ActionSequenceFactory.RandomBetween(0, 4), -2 + ActionSequenceFactory.RandomBetween(0, 4)));
 						}
 						else if (coverRoll < 10)
 						{
@@ -551,9 +551,9 @@ public static partial class GameFlow
 								lateralShift = -3;
 
 							if (player.Y >= LineOfScrimmage + 20)
-								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, -(player.Y - (LineOfScrimmage + 20))));
+								player.Actions.Add(new Action(false, "man_cover", 0, 2, lateralShift, -(player.Y - (LineOfScrimmage + 20))));
 							else
-								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, LineOfScrimmage + 20 - player.Y));
+								player.Actions.Add(new Action(false, "man_cover", 0, 2, lateralShift, LineOfScrimmage + 20 - player.Y));
 						}
 						else
 							player.TargetPlayer = SelectDefensiveBlocker(player);
@@ -574,7 +574,7 @@ public static partial class GameFlow
 								player.Actions.Add(new Action(false, "man_cover", 0, 3, 0f, LineOfScrimmage + 35 - player.Y));
 						}
 						else if (ActionSequenceFactory.RandomBetween(1, 100) > 80)
-							player.Actions.Add(new Action(false, "man_cover", 0, 3, (float)ActionSequenceFactory.RandomBetween(-2, 2), (float)ActionSequenceFactory.RandomBetween(-2, 2)));
+							player.Actions.Add(new Action(false, "man_cover", 0, 3, ActionSequenceFactory.RandomBetween(-2, 2), ActionSequenceFactory.RandomBetween(-2, 2)));
 						else
 							player.TargetPlayer = SelectDefensiveBlocker(player);
 
@@ -639,7 +639,7 @@ public static partial class GameFlow
 					{
 						// This uses the same spot formula as the final yardage, so a penalty on
 						// the tackle is spotted where the carrier is.
-						int spotYards = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - LineOfScrimmage) / 3d);
+						int spotYards = (int)((Math.Min(300d, state.BallCarrier.Y) - LineOfScrimmage) / 3d);
 						if (passThrown)
 						{
 							if (Injuries(game, StringTable.gvj(-68976528), "defensive", spotYards, playData))
@@ -781,7 +781,7 @@ public static partial class GameFlow
 		// Y is in field units of three per yard, capped at 300, measured from
 		// LineOfScrimmage as the line. With the line at 90 and the carrier at 150 this is
 		// 20 yards; at 75 it is -5. Integer division truncates toward zero.
-		int yardsAmount = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - LineOfScrimmage) / 3d);
+		int yardsAmount = (int)((Math.Min(300d, state.BallCarrier.Y) - LineOfScrimmage) / 3d);
 
 		if (thrownAway)
 			yardsAmount = 0;

@@ -587,7 +587,7 @@ public static partial class GameFlow
         // Y is in thirds of a yard measured from LineOfScrimmage and capped at 300.
         // Example: start 120, carrier at 200 gives (200 - 120) / 3 = 26 yards, with integer
         // truncation.
-        int yardsGainedOnPlay = (int)((Math.Min(300, (float)m_Ballcarrier.Y) - LineOfScrimmage) / 3);
+        int yardsGainedOnPlay = (int)((Math.Min(300, m_Ballcarrier.Y) - LineOfScrimmage) / 3);
 
         // A touchdown, or a carrier at or past LineToGain, is credited at least one yard even when
         // truncation gives zero.

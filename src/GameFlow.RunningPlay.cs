@@ -18,7 +18,7 @@ public static partial class GameFlow
 
         GamePlan offPlan = m_Game.OffensiveTeam.ActiveGamePlan;
 
-        GamePlan stratCheck = m_Game.DefensiveTeam.ActiveGamePlan;
+        GamePlan defPlan = m_Game.DefensiveTeam.ActiveGamePlan;
 
         SetLineups(m_OffensivePlay, m_DefensivePlay, m_Game);
 
@@ -70,7 +70,7 @@ public static partial class GameFlow
 
         Player tackler = null;
         int defensePursuit = 0;
-        if (stratCheck.DefenseFocus == SchemeFocus.Run) defensePursuit = 4;
+        if (defPlan.DefenseFocus == SchemeFocus.Run) defensePursuit = 4;
         Player pressCorner = DefensivePlayers.FirstOrDefault(p2 => p2.PlayerTraits == PlayerTraits.PressCorner);
         // A press corner adds 2 to the pursuit chance with a probability of about Intelligence / 2
         // percent.
@@ -81,11 +81,11 @@ public static partial class GameFlow
             int playerPursuit = 0;
             if (p.CurrentAction.Equals(StringTable.Get(-68974620), StringComparison.OrdinalIgnoreCase))
             {
-                if (p.Position == Position.LB && stratCheck.LBRole == LBRole.RunSupport)
+                if (p.Position == Position.LB && defPlan.LBRole == LBRole.RunSupport)
                     playerPursuit += 4;
                 else if (p.Position == Position.DE || p.Position == Position.DT)
                 {
-                    if (stratCheck.DLRole == DLRole.RunSupport)
+                    if (defPlan.DLRole == DLRole.RunSupport)
                         playerPursuit += 2;
                 }
 
@@ -355,7 +355,7 @@ public static partial class GameFlow
                         // only defenders not already on the carrier are reassessed.
                         if (i < 5)
                         {
-                            if (stratCheck.DLRole == DLRole.RunSupport)
+                            if (defPlan.DLRole == DLRole.RunSupport)
                             {
                                 if (def.Position == Position.DT || def.Position == Position.DE)
                                 {

@@ -345,11 +345,11 @@ public static partial class GameFlow
 										{
 											if (player.Y - LineOfScrimmage > 15f)
 											{
-												var tPlayer = FindClosePlayer(player);
-												if (tPlayer.Y > player.Y)
+												var nearestDefender = FindClosePlayer(player);
+												if (nearestDefender.Y > player.Y)
 												{
 													int randomRight = ActionSequenceFactory.RandomBetween(3, 10);
-													if (tPlayer.X > player.X)
+													if (nearestDefender.X > player.X)
 														randomRight = ActionSequenceFactory.RandomBetween(-10, -3);
 
 													int randomDown = ActionSequenceFactory.RandomBetween(4, 8);

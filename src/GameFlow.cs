@@ -12,7 +12,7 @@ public static partial class GameFlow
     public static int CurrentQuarter;
     public static bool IsOvertimeEnabled;
     private static bool IsOvertimeDecided;
-    private static bool IsOvertimeSecondPossession;
+    private static bool IsOvertimeStartingTeamTurn;
     private static bool IsOvertimeOpponentTurn;
     public static int OvertimePeriod;
     private static int OvertimeStartTeamId;
@@ -33,10 +33,10 @@ public static partial class GameFlow
 	/// Returns true for any quarter from 1 to 4 and whenever the score is level. Returns false only
 	/// in overtime with unequal scores, under the rules below.
 	/// </summary>
-	public static bool IsGameFinished(IXDATOR.Game a)
+	public static bool IsGameInProgress(IXDATOR.Game game)
     {
         if (CurrentQuarter < 5) return true;
-		else if(CurrentQuarter > 4 && a.HomeScore != a.AwayScore) {
+		else if(CurrentQuarter > 4 && game.HomeScore != game.AwayScore) {
             if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.SuddenDeath)
             {
                 return false;
@@ -44,7 +44,7 @@ public static partial class GameFlow
             // Under ExtraPeriods a lead does not end the game until the starting team has the ball
             // again after the opponent's turn. These are the same conditions that set
             // IsOvertimeDecided in SimulateGame.
-            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.ExtraPeriods && a.OffensiveTeam.TeamID == OvertimeStartTeamId && !IsOvertimeSecondPossession && IsOvertimeOpponentTurn && Math.Abs(a.HomeScore - a.AwayScore) > 0) return false;
+            if (AppState.ActiveLeague.LeagueOvertimeFormat == OvertimeFormat.ExtraPeriods && game.OffensiveTeam.TeamID == OvertimeStartTeamId && !IsOvertimeStartingTeamTurn && IsOvertimeOpponentTurn && Math.Abs(game.HomeScore - game.AwayScore) > 0) return false;
             }
 		return true;
 	}
@@ -78,22 +78,22 @@ public static partial class GameFlow
         if (a.GameType == GameType.SeniorBowl)
         {
             // get all schools in both teams
-            var schools = a.HomeTeam.Players.Select(@do => @do.TeamID).Distinct();
+            var schools = a.HomeTeam.Players.Select(player => player.TeamID).Distinct();
             var awayschools =
-                a.AwayTeam.Players.Select(@do => @do.TeamID).Distinct();
+                a.AwayTeam.Players.Select(player => player.TeamID).Distinct();
             // find best team that isn't the current team.
             int bestTeamID = 0;
             // RandomItem picks from the ten best-ranked teams with no player on the home roster. That
             // team lends its staff and game plan to the home side.
             Team bestTeam =
-                ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(di => !schools.Contains(di.TeamID)).OrderBy(dg => dg.TeamRank).Take(10).ToList());
+                ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(team => !schools.Contains(team.TeamID)).OrderBy(team => team.TeamRank).Take(10).ToList());
 
             bestTeamID = bestTeam.TeamID;
 
             a.HomeTeam.TeamStaff = bestTeam.TeamStaff;
             a.HomeTeam.ActiveGamePlan = bestTeam.ActiveGamePlan;
             // find worst team that isn't the current team.
-            Team worstTeam = ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(@in => !awayschools.Contains(@in.TeamID)).OrderByDescending(dh => dh.TeamRank).Take(10).ToList());
+            Team worstTeam = ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(team => !awayschools.Contains(team.TeamID)).OrderByDescending(team => team.TeamRank).Take(10).ToList());
 
             // The replacement pick orders teams by Wins rather than OverallRank and excludes only
             // the home pick. It is not restricted to away players' schools.
@@ -101,7 +101,7 @@ public static partial class GameFlow
             {
                 worstTeam =
                     ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(
-                        is_ => is_.TeamID != bestTeamID).OrderBy(dr => dr.Wins).Take(10).ToList());
+                        team => team.TeamID != bestTeamID).OrderBy(team => team.Wins).Take(10).ToList());
             }
             a.AwayTeam.TeamStaff = worstTeam.TeamStaff;
             a.AwayTeam.ActiveGamePlan = worstTeam.ActiveGamePlan;
@@ -128,14 +128,14 @@ public static partial class GameFlow
             a.AwayTeam.AutoSetStrategy();
         foreach (var item in a.HomeTeam.Players)
         {
-            item.ResetForGame();
+            item.ResetForPlay();
 
             if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
                 item.InjurySeverity -= Math.Max(ActionSequenceFactory.RandomBetween(0, 3), 0);
         }
         foreach (var item in a.AwayTeam.Players)
         {
-            item.ResetForGame();
+            item.ResetForPlay();
 
             if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
                 item.InjurySeverity -= Math.Max(ActionSequenceFactory.RandomBetween(0, 3), 0);
@@ -152,7 +152,7 @@ public static partial class GameFlow
 		
 		#endregion
         // Only active players get a stats record for this game.
-        foreach (var item in a.HomeTeam.Players.Where(dr => dr.IsActive == true))
+        foreach (var item in a.HomeTeam.Players.Where(player => player.IsActive == true))
         {
           switch(a.GameType)
           {
@@ -176,7 +176,7 @@ public static partial class GameFlow
 			  }
 		  }
         }
-        foreach (IXDATOR.Player item in a.AwayTeam.Players.Where(dh => dh.IsActive == true))
+        foreach (IXDATOR.Player item in a.AwayTeam.Players.Where(player => player.IsActive == true))
         {
           switch(a.GameType)
 		  {
@@ -228,7 +228,7 @@ public static partial class GameFlow
         }
 	}
 
-    private static void RunPlay(IXDATOR.Game a, Play offensePlay, Play defensePlay)
+    private static void RunPlay(IXDATOR.Game game, Play offensePlay, Play defensePlay)
     {
         string playType = offensePlay.Type;
         // A play with no type is ignored and nothing is recorded.
@@ -236,23 +236,23 @@ public static partial class GameFlow
             return;
         if (playType == StringTable.gvj(-68978661))
         {
-            BlockPass(a, offensePlay, defensePlay);
-            CheckForSafetyOrTouchBackAfterKickOff(a, a.GamePlayData.Last());
+            SimulatePassPlay(game, offensePlay, defensePlay);
+            CheckForSafetyOrTouchback(game, game.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68978460))
         {
-            SimulatePlay(a, offensePlay, defensePlay);
-            CheckForSafetyOrTouchBackAfterKickOff(a, a.GamePlayData.Last());
+            SimulateRunPlay(game, offensePlay, defensePlay);
+            CheckForSafetyOrTouchback(game, game.GamePlayData.Last());
         }
         else if (playType == StringTable.gvj(-68969802))
         {
-            KickOff(a);
+            KickOff(game);
             // Both kick branches mark the ball out of bounds, unlike the two play branches above.
             BallWentOutOfBounds = true;
         }
         else if (playType == StringTable.gvj(-68969823))
         {
-            Punt(a);
+            Punt(game);
             BallWentOutOfBounds = true;
         }
     }
@@ -401,8 +401,8 @@ public static partial class GameFlow
             while (GameClock > 0)
             {
                 // while game clock is above 0
-                var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
-                var b2 = ChoosePlayType(a, StringTable.gvj(-68987005));
+                var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
+                var defensePlay = ChoosePlayType(a, StringTable.gvj(-68987005));
                 if (a.OffensiveTeam.CallPlays)
                 {
                     AppState.GameConsole.TellMeTheUsersPlay(a.OffensiveTeam, StringTable.gvj(-68986991));
@@ -414,7 +414,7 @@ public static partial class GameFlow
                     }
                     if (AppState.GameConsole.GetTheUsersPlay() != null)
                     {
-                        a2 = AppState.GameConsole.GetTheUsersPlay();
+                        offensePlay = AppState.GameConsole.GetTheUsersPlay();
                     }
                 }
                 else
@@ -431,7 +431,7 @@ public static partial class GameFlow
                     }
                     if (AppState.GameConsole.GetTheUsersPlay() != null)
                     {
-                        b2 = AppState.GameConsole.GetTheUsersPlay();
+                        defensePlay = AppState.GameConsole.GetTheUsersPlay();
                     }
                 }
                 else
@@ -439,7 +439,7 @@ public static partial class GameFlow
                     UpdatePlayCallingStats(a, StringTable.gvj(-68987005));
                 }
                 ResetTime(a);
-                RunPlay(a, a2, b2);
+                RunPlay(a, offensePlay, defensePlay);
 			}
             // end of regulation time (end of quarter)
             
@@ -476,11 +476,11 @@ public static partial class GameFlow
                         ResetTime(a);
                         // Overtime plays always come from ChoosePlayType. Human play calling applies only to
                         // regulation.
-                        var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
-                        var b2 =
+                        var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
+                        var defensePlay =
                             ChoosePlayType(a, StringTable.gvj(-68987005));
 
-                        RunPlay(a, a2, b2);
+                        RunPlay(a, offensePlay, defensePlay);
                         #endregion
                     }
 				}
@@ -491,7 +491,7 @@ public static partial class GameFlow
                 IsOvertimeDecided = false;
 				while (!IsOvertimeDecided)
 				{
-                    IsOvertimeSecondPossession = true;
+                    IsOvertimeStartingTeamTurn = true;
                     IsOvertimeOpponentTurn = false;
                     // new clock for manager mode
                     GameClock = 900;
@@ -504,46 +504,46 @@ public static partial class GameFlow
                     CommentaryMessage(a, StringTable.gvj(-68975353), true, data2, 0, false);
 					#region Kickers
 
-                    ResetTimeForOT(a);
+                    StartOvertimePossession(a);
 					#endregion
 					IsOvertimeDecided = false;
-                    // The starting team is whichever team ResetTimeForOT leaves on offense. Each period's
+                    // The starting team is whichever team StartOvertimePossession leaves on offense. Each period's
                     // pair of possessions is measured from it.
                     OvertimeStartTeamId = a.OffensiveTeam.TeamID;
 					// loop until no time on game clock
                     while (GameClock > 0 && !IsOvertimeDecided)
                     {
-                        // This state machine runs one period. IsOvertimeSecondPossession is true
+                        // This state machine runs one period. IsOvertimeStartingTeamTurn is true
                         // while the starting team has the ball. When the other team takes over it
                         // becomes false and IsOvertimeOpponentTurn becomes true. The starting team
                         // getting the ball back ends the pair of possessions: a lead decides the
                         // game, and a level score starts a new period.
                         if (a.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
-                            !IsOvertimeSecondPossession && Math.Abs(a.HomeScore - a.AwayScore) > 0)
+                            !IsOvertimeStartingTeamTurn && Math.Abs(a.HomeScore - a.AwayScore) > 0)
                         {
                             IsOvertimeDecided = true;
                             break;
                         }
                         if (a.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
-                            !IsOvertimeSecondPossession && Math.Abs(a.HomeScore - a.AwayScore) == 0)
+                            !IsOvertimeStartingTeamTurn && Math.Abs(a.HomeScore - a.AwayScore) == 0)
                         {
                             // OvertimePeriod rises only when a full pair of possessions ends
                             // level. Starting a new clock in the outer loop does not raise it.
                             OvertimePeriod++;
-                            IsOvertimeSecondPossession = true;
+                            IsOvertimeStartingTeamTurn = true;
                             IsOvertimeOpponentTurn = false;
                         }
-                        if (a.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeSecondPossession)
+                        if (a.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeStartingTeamTurn)
                         {
-                            IsOvertimeSecondPossession = false;
+                            IsOvertimeStartingTeamTurn = false;
                             IsOvertimeOpponentTurn = true;
                         }
                         #region Play Select
                         ResetTime(a);
-                        var a2 = ChoosePlayType(a, StringTable.gvj(-68986991));
-                        var b2 = ChoosePlayType(a, StringTable.gvj(-68987005));
+                        var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
+                        var defensePlay = ChoosePlayType(a, StringTable.gvj(-68987005));
 
-                        RunPlay(a, a2, b2);
+                        RunPlay(a, offensePlay, defensePlay);
                         #endregion
                     }
                 }

@@ -8,7 +8,7 @@ using Action = IXDATOR.Action;
 
 public static partial class GameFlow
 {
-    public static void SimulatePlay(Game m_Game, Play m_OffensivePlay, Play m_DefensivePlay)
+    public static void SimulateRunPlay(Game m_Game, Play m_OffensivePlay, Play m_DefensivePlay)
     {
         //This function simulates the actual running play Draft Day Sports College Football
 
@@ -18,13 +18,13 @@ public static partial class GameFlow
 
         GamePlan offPlan = m_Game.OffensiveTeam.ActiveGamePlan;
 
-        GamePlan stratCheck = m_Game.DefensiveTeam.ActiveGamePlan;
+        GamePlan defPlan = m_Game.DefensiveTeam.ActiveGamePlan;
 
-        SetRunningPlay(m_OffensivePlay, m_DefensivePlay, m_Game);
+        SetLineups(m_OffensivePlay, m_DefensivePlay, m_Game);
 
         PlayData CurrentPlay = (new PlayData
         {
-            DisplayTeamID = m_Game.OffensiveTeam.TeamID,
+            OffensiveTeamID = m_Game.OffensiveTeam.TeamID,
             OffensiveFormation = m_OffensivePlay.Formation.ToString(),
             OffensivePlayName = m_OffensivePlay.Name,
             DefensiveFormation = m_DefensivePlay.Formation.ToString(),
@@ -69,39 +69,39 @@ public static partial class GameFlow
         m_Ballcarrier.Energy -= minusStam; //We no longer restrict Energy beyond 0!
 
         Player tackler = null;
-        int cbblock = 0;
-        if (stratCheck.DefenseFocus == SchemeFocus.Run) cbblock = 4;
+        int defensePursuit = 0;
+        if (defPlan.DefenseFocus == SchemeFocus.Run) defensePursuit = 4;
         Player pressCorner = DefensivePlayers.FirstOrDefault(p2 => p2.PlayerTraits == PlayerTraits.PressCorner);
         // A press corner adds 2 to the pursuit chance with a probability of about Intelligence / 2
         // percent.
-        if (pressCorner != null && ActionSequenceFactory.RandomBetween(1, 100) < (pressCorner.Intelligence / 2)) cbblock += 2;
+        if (pressCorner != null && ActionSequenceFactory.RandomBetween(1, 100) < (pressCorner.Intelligence / 2)) defensePursuit += 2;
 
         foreach (Player p in DefensivePlayers)
         {
-            int blockbot = 0;
+            int playerPursuit = 0;
             if (p.CurrentAction.Equals(StringTable.Get(-68974620), StringComparison.OrdinalIgnoreCase))
             {
-                if (p.Position == Position.LB && stratCheck.LBRole == LBRole.RunSupport)
-                    blockbot += 4;
+                if (p.Position == Position.LB && defPlan.LBRole == LBRole.RunSupport)
+                    playerPursuit += 4;
                 else if (p.Position == Position.DE || p.Position == Position.DT)
                 {
-                    if (stratCheck.DLRole == DLRole.RunSupport)
-                        blockbot += 2;
+                    if (defPlan.DLRole == DLRole.RunSupport)
+                        playerPursuit += 2;
                 }
 
                 if (p.PlayerTraits == PlayerTraits.Perceptive)
-                    blockbot += 5;
+                    playerPursuit += 5;
                 else if (p.PlayerTraits == PlayerTraits.BoxSafety)
-                    blockbot += 2;
+                    playerPursuit += 2;
                 else if (p.PlayerTraits == PlayerTraits.PressCorner)
-                    blockbot += 1;
+                    playerPursuit += 1;
                 else if (p.PlayerTraits == PlayerTraits.Thumper)
-                    blockbot += 2;
+                    playerPursuit += 2;
 
-                // The pursuit chance is cbblock + blockbot percent. Example: run focus 4, press
+                // The pursuit chance is defensePursuit + playerPursuit percent. Example: run focus 4, press
                 // corner 2, LB run support 4 and Perceptive 5 make 15, so rolls of 1 to 14 target
                 // the carrier.
-                if ((ActionSequenceFactory.RandomBetween(1, 100) < (cbblock + blockbot))) p.TargetPlayer = m_Ballcarrier; else p.TargetPlayer = SelectDefensiveBlocker(p);
+                if ((ActionSequenceFactory.RandomBetween(1, 100) < (defensePursuit + playerPursuit))) p.TargetPlayer = m_Ballcarrier; else p.TargetPlayer = SelectDefensiveBlocker(p);
             }
         }
 
@@ -125,7 +125,7 @@ public static partial class GameFlow
 
             // True on four of every six frames (2, 3, 4, 6, then 8, 9, 10, 12, ...).
             if (i % 2 == 0 || i % 3 == 0)
-                CalculateFirstDownYard(m_Game, 1);
+                RunClock(m_Game, 1);
 
             foreach (Player p in OffensivePlayers)
             {
@@ -252,7 +252,7 @@ public static partial class GameFlow
 
                 // Movement must come before the recording block, because the continue there skips
                 // the rest of this player's iteration.
-                CreateRunningPlays(p, m_Ballcarrier, i, m_OffensivePlay);
+                MoveOffensivePlayer(p, m_Ballcarrier, i, m_OffensivePlay);
 
                 if (!AppState.ActiveLeague.DisablePlayDisplay)
                 {
@@ -315,12 +315,12 @@ public static partial class GameFlow
                     else if (def.PlayerTraits == PlayerTraits.BoxSafety) bonus = 1;
 
                     //Quick Fire Zone Bust Check for LB, moving towards His zone. This is here to make sure we incorporate Intelligence!
-                    if (i <= 5 && GetYPosition(DefensivePlayers.IndexOf(def), m_DefensivePlay.Formation) == Position.LB)
+                    if (i <= 5 && SlotPosition(DefensivePlayers.IndexOf(def), m_DefensivePlay.Formation) == Position.LB)
                     {
-                        int m35 = def.GetPositionSkill(Position.LB);
+                        int linebackerSkill = def.GetPositionSkill(Position.LB);
                         // In the first five frames, an LB with position skill under 60 may get the
                         // override action, and the chance is larger the lower his Intelligence.
-                        if (m35 < 60 && ActionSequenceFactory.RandomBetween(1, def.Intelligence) < 15) def.CurrentAction = StringTable.Get(-68957795);
+                        if (linebackerSkill < 60 && ActionSequenceFactory.RandomBetween(1, def.Intelligence) < 15) def.CurrentAction = StringTable.Get(-68957795);
                     }
 
                     // An action of either of these types forces the override for this frame.
@@ -355,7 +355,7 @@ public static partial class GameFlow
                         // only defenders not already on the carrier are reassessed.
                         if (i < 5)
                         {
-                            if (stratCheck.DLRole == DLRole.RunSupport)
+                            if (defPlan.DLRole == DLRole.RunSupport)
                             {
                                 if (def.Position == Position.DT || def.Position == Position.DE)
                                 {
@@ -382,15 +382,15 @@ public static partial class GameFlow
                     }
                     else if (action == StringTable.Get(-68974686))
                     {
-                        int intelligence4 = ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus;
+                        int intelligenceRoll = ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus;
                         // Smarter defenders commit to the carrier while he is still further behind
                         // the start. Example: above 60 they go once Y passes start - 6, which is
                         // two yards behind.
-                        if (intelligence4 > 60) //Highly Intelligent
+                        if (intelligenceRoll > 60) //Highly Intelligent
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 6 ? m_Ballcarrier : OffensivePlayers[0]); //If the player has made a little progress downfield due to his route, let's not send everyone towards the ball
-                        else if (intelligence4 > 40) //60-40 is good
+                        else if (intelligenceRoll > 40) //60-40 is good
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 4 ? m_Ballcarrier : OffensivePlayers[0]);
-                        else if (intelligence4 > 15) //40-15 is average
+                        else if (intelligenceRoll > 15) //40-15 is average
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 2 ? m_Ballcarrier : OffensivePlayers[0]);
                         else //Lower half, slow thinkers
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage ? m_Ballcarrier : OffensivePlayers[0]);
@@ -499,7 +499,7 @@ public static partial class GameFlow
 
                     // As on offense, the move comes before recording so the stationary-player
                     // continue below skips only the coordinate capture.
-                    CreateRunningPlaysDefense(def, i, m_OffensivePlay);
+                    MoveDefensivePlayer(def, i, m_OffensivePlay);
 
                     if (m_Game.HomeTeam.CallPlays || m_Game.AwayTeam.CallPlays || !m_Game.HomeTeam.CPURun || !m_Game.AwayTeam.CPURun || AppState.ActiveLeague.LeagueType == LeagueType.Standard || AppState.ActiveLeague.LeagueType == LeagueType.Career || m_Game.GameType == GameType.BowlGame)
                     {
@@ -525,9 +525,9 @@ public static partial class GameFlow
                 //Tackle?
                 foreach (Player d in DefensivePlayers)
                 {
-                    // Contact alone is not a tackle. DetermineFumble must also return true,
+                    // Contact alone is not a tackle. IsTackleMade must also return true,
                     // otherwise the defender gets the block-shedding roll instead.
-                    if (m_Ballcarrier.CollidesWith(d) && DetermineFumble(m_Game, d, m_Ballcarrier, m_OffensivePlay, m_DefensivePlay))
+                    if (m_Ballcarrier.CollidesWith(d) && IsTackleMade(m_Game, d, m_Ballcarrier, m_OffensivePlay, m_DefensivePlay))
                     {
                         // An injury on the tackle exits before any tackle, fumble or rushing stats
                         // are recorded.
@@ -587,7 +587,7 @@ public static partial class GameFlow
         // Y is in thirds of a yard measured from LineOfScrimmage and capped at 300.
         // Example: start 120, carrier at 200 gives (200 - 120) / 3 = 26 yards, with integer
         // truncation.
-        int yardsGainedOnPlay = (int)((Math.Min(300, (float)m_Ballcarrier.Y) - LineOfScrimmage) / 3);
+        int yardsGainedOnPlay = (int)((Math.Min(300, m_Ballcarrier.Y) - LineOfScrimmage) / 3);
 
         // A touchdown, or a carrier at or past LineToGain, is credited at least one yard even when
         // truncation gives zero.
@@ -628,7 +628,7 @@ public static partial class GameFlow
         if (Touchdown)
             LineOfScrimmage = 300;
         else
-            SetFirstDownYard(yardsGainedOnPlay);
+            AdvanceBall(yardsGainedOnPlay);
 
         //Add long runs to the game highlights
         if (!AppState.ActiveLeague.DisablePlayDisplay && yardsGainedOnPlay >= 50 && (m_Game.GameType != GameType.RegularSeason && m_Game.GameType != GameType.Exhibition && m_Game.GameType != GameType.SeniorBowl))
@@ -651,34 +651,34 @@ public static partial class GameFlow
             {
                 //Fumble Recovery
                 var mixed = OffensivePlayers.Concat(DefensivePlayers);
-                List<Player> FumbleRecovered = mixed.Where(p => p.PlayerTraits == PlayerTraits.HandSmasher || p.PlayerTraits == PlayerTraits.BallHawk || p.PlayerTraits == PlayerTraits.BoxSafety).ToList();
-                if (FumbleRecovered.Count == 0) FumbleRecovered = mixed.ToList();
-                Player p2 = FumbleRecovered[ActionSequenceFactory.RandomBetween(0, FumbleRecovered.Count - 1)];
+                List<Player> recoveryCandidates = mixed.Where(p => p.PlayerTraits == PlayerTraits.HandSmasher || p.PlayerTraits == PlayerTraits.BallHawk || p.PlayerTraits == PlayerTraits.BoxSafety).ToList();
+                if (recoveryCandidates.Count == 0) recoveryCandidates = mixed.ToList();
+                Player fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
                 if (!IsOvertimeEnabled)
                 {
-                    p2.GameStats.RecoveredFumbles += 1;
+                    fumbleRecoverer.GameStats.RecoveredFumbles += 1;
                 }
 
                 CurrentPlay.Fumble = true;
 
                 if (!AppState.ActiveLeague.DisablePlayDisplay)
                 {
-                    int y3 = CurrentPlay.DefensiveTeam.Max(q => (int?)q.Frame) ?? 0;
-                    int f = CurrentPlay.OffensiveTeam.Max(a => (int?)a.Frame) ?? 0;
+                    int maxDefensiveFrame = CurrentPlay.DefensiveTeam.Max(q => (int?)q.Frame) ?? 0;
+                    int maxOffensiveFrame = CurrentPlay.OffensiveTeam.Max(a => (int?)a.Frame) ?? 0;
 
-                    foreach (PlayerCoordinate p4 in CurrentPlay.DefensiveTeam.Where(a => a.Frame >= y3 && (f + 3) > a.Frame))
-                        p4.HasBall = (p4.PlayerID == p2.PlayerID);
+                    foreach (PlayerCoordinate coordinate in CurrentPlay.DefensiveTeam.Where(a => a.Frame >= maxDefensiveFrame && (maxOffensiveFrame + 3) > a.Frame))
+                        coordinate.HasBall = (coordinate.PlayerID == fumbleRecoverer.PlayerID);
 
-                    foreach (PlayerCoordinate p3 in CurrentPlay.OffensiveTeam.Where(a => a.Frame >= f))
-                        p3.HasBall = (p3.PlayerID == p2.PlayerID);
+                    foreach (PlayerCoordinate coordinate in CurrentPlay.OffensiveTeam.Where(a => a.Frame >= maxOffensiveFrame))
+                        coordinate.HasBall = (coordinate.PlayerID == fumbleRecoverer.PlayerID);
                 }
 
                 // Only an offensive recovery goes on to the final description. A defensive
                 // recovery returns before it, through CreateTurnover.
-                if (OffensivePlayers.Contains(p2))
+                if (OffensivePlayers.Contains(fumbleRecoverer))
                 {
                     //Fumble recovered by Offense
-                    DescribePlay(m_Game, String.Format(StringTable.Get(-68976476), m_Ballcarrier.ShortName, p2.ShortName), CurrentPlay);
+                    DescribePlay(m_Game, String.Format(StringTable.Get(-68976476), m_Ballcarrier.ShortName, fumbleRecoverer.ShortName), CurrentPlay);
                 }
                 else
                 {
@@ -688,7 +688,7 @@ public static partial class GameFlow
                         m_Ballcarrier.GameStats.FumblesLost += 1;
                         FlipFlopPossesionStat(m_Game);
                     }
-                    CreateTurnover(m_Game, p2, StringTable.Get(-68976500), CurrentPlay);
+                    CreateTurnover(m_Game, fumbleRecoverer, StringTable.Get(-68976500), CurrentPlay);
                     return;
                 }
             }
@@ -717,8 +717,8 @@ public static partial class GameFlow
             }
         }
 
-        DescribePlay(m_Game, CurrentPlay);
+        RecordPlayEnd(m_Game, CurrentPlay);
 
-        ShouldPunsSimulate(m_Game, m_OffensivePlay.Type, m_Ballcarrier, yardsGainedOnPlay - (LineOfScrimmage - 300), tackler, CurrentPlay);
+        ApplyPlayResult(m_Game, m_OffensivePlay.Type, m_Ballcarrier, yardsGainedOnPlay - (LineOfScrimmage - 300), tackler, CurrentPlay);
     }
 }

@@ -180,15 +180,15 @@ public static partial class GameFlow
                 string playType = offensivePlayType.Type;
                 if (playType == StringTable.GetString(-68978661))
                 {
-                    BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
+                    SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
                     // Last() is the newest PlayData record. It throws only on an empty list, which
                     // the quarter record prevents.
-                    CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                    CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                 }
                 else if (playType == StringTable.GetString(-68978460))
                 {
-                    SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
-                    CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                    SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                    CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                 }
                 else if (playType == StringTable.GetString(-68969802))
                 {
@@ -267,13 +267,13 @@ public static partial class GameFlow
                         string playType = offensivePlayType.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
-                            CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                            SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
                         {
-                            SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
-                            CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                            SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68969802))
                         {
@@ -300,7 +300,7 @@ public static partial class GameFlow
                 {
                     // Each alternating period resets the possession state. The team on offense at
                     // the start is treated as taking the first possession.
-                    IsOvertimeSecondPossession = true;
+                    IsOvertimeStartingTeamTurn = true;
                     IsOvertimeOpponentTurn = false;
                     OvertimePeriod = 1;
 
@@ -317,7 +317,7 @@ public static partial class GameFlow
 
                     CommentaryMessage(CurrentGame, StringTable.GetString(-68975353), true, ot, 0, false);
 
-                    ResetTimeForOT(CurrentGame);
+                    StartOvertimePossession(CurrentGame);
 
                     IsOvertimeDecided = false;
 
@@ -333,7 +333,7 @@ public static partial class GameFlow
                         // opponent's turn and the scores differ. For example, team A scores 7,
                         // team B gets the ball and does not score, and the game ends when A is on
                         // offense again.
-                        if (CurrentGame.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn == true && IsOvertimeSecondPossession == false && Math.Abs(CurrentGame.HomeScore - CurrentGame.AwayScore) > 0)
+                        if (CurrentGame.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn == true && IsOvertimeStartingTeamTurn == false && Math.Abs(CurrentGame.HomeScore - CurrentGame.AwayScore) > 0)
                         {
                             IsOvertimeDecided = true;
                             break;
@@ -341,16 +341,16 @@ public static partial class GameFlow
 
                         // When the scores are still level after both turns, another pair of
                         // possessions begins inside the same period.
-                        if (CurrentGame.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn == true && IsOvertimeSecondPossession == false && Math.Abs(CurrentGame.HomeScore - CurrentGame.AwayScore) == 0)
+                        if (CurrentGame.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn == true && IsOvertimeStartingTeamTurn == false && Math.Abs(CurrentGame.HomeScore - CurrentGame.AwayScore) == 0)
                         {
                             IsOvertimeOpponentTurn = false;
-                            IsOvertimeSecondPossession = true;
+                            IsOvertimeStartingTeamTurn = true;
                         }
 
                         // The first play with the other team on offense marks the opponent's turn.
-                        if (CurrentGame.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeSecondPossession == true)
+                        if (CurrentGame.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeStartingTeamTurn == true)
                         {
-                            IsOvertimeSecondPossession = false;
+                            IsOvertimeStartingTeamTurn = false;
                             IsOvertimeOpponentTurn = true;
                         }
 
@@ -391,13 +391,13 @@ public static partial class GameFlow
                         string playType = offensivePlayType.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            BlockPass(CurrentGame, offensivePlayType, defensivePlayType);
-                            CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                            SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
                         {
-                            SimulatePlay(CurrentGame, offensivePlayType, defensivePlayType);
-                            CheckForSafetyOrTouchBackAfterKickOff(CurrentGame, CurrentGame.GamePlayData.Last());
+                            SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68969802))
                         {

@@ -13,7 +13,7 @@ public static partial class GameFlow
 	/// Runs one pass play as a loop of cycles: offense moves, then defense, then contact checks. It
 	/// returns early on a penalty, an incompletion, an interception or a lost fumble.
 	/// </summary>
-	public static void BlockPass(Game game, Play offensivePlay, Play defensivePlay)
+	public static void SimulatePassPlay(Game game, Play offensivePlay, Play defensivePlay)
 	{
 		// Setup and Pre-Snap Evaluation
 		ScenarioType defensiveScenario = ((Func<ScenarioType>)(() =>
@@ -28,7 +28,7 @@ public static partial class GameFlow
 
 			ActionSequenceFactory.AdjustDefenseToScenario(game.DefensiveTeam, scenario);
 
-			SetRunningPlay(offensivePlay, defensivePlay, game);
+			SetLineups(offensivePlay, defensivePlay, game);
 
 			AssignPlayActions(OffensivePlayers, offensivePlay, game, offensivePlay.Type == "defensive");
 
@@ -38,7 +38,7 @@ public static partial class GameFlow
 		}))();
 
 		// Setup Play Data to Record 
-		var playData = new PlayData() { DisplayTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = offensivePlay.Formation.ToString(), OffensivePlayName = offensivePlay.Name, DefensiveFormation = defensivePlay.Formation.ToString(), DefensivePlayName = defensivePlay.Name, GameID = game.GameID, OffensiveStats = new List<string>(), DefensiveStats = new List<string>() };
+		var playData = new PlayData() { OffensiveTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = offensivePlay.Formation.ToString(), OffensivePlayName = offensivePlay.Name, DefensiveFormation = defensivePlay.Formation.ToString(), DefensivePlayName = defensivePlay.Name, GameID = game.GameID, OffensiveStats = new List<string>(), DefensiveStats = new List<string>() };
 		foreach (var player in OffensivePlayers)
 			playData.OffensiveStats.Add(player.GameStats.ShortPerformanceDisplay(player, false, false));
 		foreach (var player in DefensivePlayers)
@@ -106,7 +106,7 @@ public static partial class GameFlow
 				OffensivePlayers[1].Actions.Add(firstAction);
 				// The back keeps his first action, then holds his X and moves to 3 units (one
 				// yard) behind the line.
-				OffensivePlayers[1].Actions.Add(new Action(false, "run", 0, 0, OffensivePlayers[1].X, (float)(LineOfScrimmage - 3)));
+				OffensivePlayers[1].Actions.Add(new Action(false, "run", 0, 0, OffensivePlayers[1].X, LineOfScrimmage - 3));
 				OffensivePlayers[1].Actions.Add(new Action(false, StringTable.gvj(-68957795), 1, 3, 0f, 0f));
 			}
 		}
@@ -118,17 +118,17 @@ public static partial class GameFlow
 		bool fumble = false;
 		bool thrownAway = false;
 		bool runout = false;
-		bool more = false;
+		bool reachedEndZone = false;
 		int cycles = 0;
-		while (!more && !tackled && !runout && !interception && !thrownAway)
+		while (!reachedEndZone && !tackled && !runout && !interception && !thrownAway)
 		{
 			// Increment number of cycles
 			cycles++;
 
-			// CalculateFirstDownYard runs on cycles divisible by 2 or 3, which is four of every six cycles.
+			// RunClock runs on cycles divisible by 2 or 3, which is four of every six cycles.
 			if (cycles % 2 == 0 || cycles % 3 == 0)
 			{
-				CalculateFirstDownYard(game, 1);
+				RunClock(game, 1);
 			}
 
 			// ============================================================================================
@@ -238,9 +238,9 @@ public static partial class GameFlow
 
 							BallWentOutOfBounds = true;
 
-							DescribePlay(game, playData);
+							RecordPlayEnd(game, playData);
 
-							ShouldPunsSimulate(game, offensivePlay.Type, quarterback, 0, null, playData);
+							ApplyPlayResult(game, offensivePlay.Type, quarterback, 0, null, playData);
 							// Returning here skips the frame loop and the end-of-play tally, so
 							// nothing after this line runs for a dropped or defensed pass.
 							return;
@@ -345,11 +345,11 @@ public static partial class GameFlow
 										{
 											if (player.Y - LineOfScrimmage > 15f)
 											{
-												var tPlayer = FindClosePlayer(player);
-												if (tPlayer.Y > player.Y)
+												var nearestDefender = FindClosePlayer(player);
+												if (nearestDefender.Y > player.Y)
 												{
 													int randomRight = ActionSequenceFactory.RandomBetween(3, 10);
-													if (tPlayer.X > player.X)
+													if (nearestDefender.X > player.X)
 														randomRight = ActionSequenceFactory.RandomBetween(-10, -3);
 
 													int randomDown = ActionSequenceFactory.RandomBetween(4, 8);
@@ -410,7 +410,7 @@ public static partial class GameFlow
 
 			// Check for the end zone and the sideline
 			if (state.BallCarrier.Y >= 300f)
-				more = true;
+				reachedEndZone = true;
 			if (state.BallCarrier.X >= 180f || state.BallCarrier.X <= 0f)
 			{
 				BallWentOutOfBounds = true;
@@ -420,7 +420,7 @@ public static partial class GameFlow
 			// ============================================================================================
 			// Part 2: Adjust Player Coordinates for the defense
 			// ============================================================================================
-			if (!more && !runout && !interception)
+			if (!reachedEndZone && !runout && !interception)
 			{
 				foreach (var player in DefensivePlayers)
 				{
@@ -436,7 +436,7 @@ public static partial class GameFlow
 					var action = player.CurrentAction;
 
 					// Weak linebackers may hesitate early in the play
-					if (cycles <= 5 && GetYPosition(DefensivePlayers.IndexOf(player), defensivePlay.Formation) == Position.LB)
+					if (cycles <= 5 && SlotPosition(DefensivePlayers.IndexOf(player), defensivePlay.Formation) == Position.LB)
 					{
 						int linebackerSkill = player.GetPositionSkill(Position.LB);
 						if (linebackerSkill < 60 && ActionSequenceFactory.RandomBetween(1, player.Intelligence) < 15)
@@ -453,13 +453,13 @@ public static partial class GameFlow
 							player.TargetPlayer = targetPlayer;
 						else if (state.BallCarrier.Y > LineOfScrimmage)
 							player.TargetPlayer = state.BallCarrier;
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974634))
 					{
 						// Run to where the ball was thrown
 						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : state.BallCarrier;
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974647))
 					{
@@ -476,7 +476,7 @@ public static partial class GameFlow
 							player.TargetPlayer = targetPlayer;
 						else if (coverRoll >= 75)
 						{
-							player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)(-2 + ActionSequenceFactory.RandomBetween(0, 4)), (float)(-2 + ActionSequenceFactory.RandomBetween(0, 4))));
+							player.Actions.Add(new Action(false, "man_cover", 0, 2, -2 + ActionSequenceFactory.RandomBetween(0, 4), -2 + ActionSequenceFactory.RandomBetween(0, 4)));
 						}
 						else if (coverRoll < 10)
 						{
@@ -486,7 +486,7 @@ public static partial class GameFlow
 						{
 							player.TargetPlayer = state.BallCarrier;
 						}
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974673))
 					{
@@ -533,7 +533,7 @@ public static partial class GameFlow
 								player.TargetPlayer = targetPlayer;
 						}
 
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974664))
 					{
@@ -551,14 +551,14 @@ public static partial class GameFlow
 								lateralShift = -3;
 
 							if (player.Y >= LineOfScrimmage + 20)
-								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, -(player.Y - (LineOfScrimmage + 20))));
+								player.Actions.Add(new Action(false, "man_cover", 0, 2, lateralShift, -(player.Y - (LineOfScrimmage + 20))));
 							else
-								player.Actions.Add(new Action(false, "man_cover", 0, 2, (float)lateralShift, LineOfScrimmage + 20 - player.Y));
+								player.Actions.Add(new Action(false, "man_cover", 0, 2, lateralShift, LineOfScrimmage + 20 - player.Y));
 						}
 						else
 							player.TargetPlayer = SelectDefensiveBlocker(player);
 
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974715))
 					{
@@ -574,11 +574,11 @@ public static partial class GameFlow
 								player.Actions.Add(new Action(false, "man_cover", 0, 3, 0f, LineOfScrimmage + 35 - player.Y));
 						}
 						else if (ActionSequenceFactory.RandomBetween(1, 100) > 80)
-							player.Actions.Add(new Action(false, "man_cover", 0, 3, (float)ActionSequenceFactory.RandomBetween(-2, 2), (float)ActionSequenceFactory.RandomBetween(-2, 2)));
+							player.Actions.Add(new Action(false, "man_cover", 0, 3, ActionSequenceFactory.RandomBetween(-2, 2), ActionSequenceFactory.RandomBetween(-2, 2)));
 						else
 							player.TargetPlayer = SelectDefensiveBlocker(player);
 
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68974686))
 					{
@@ -588,7 +588,7 @@ public static partial class GameFlow
 						if (!holdForRun)
 						{
 							player.TargetPlayer = quarterback;
-							CreateRunningPlaysDefense(player, cycles, offensivePlay);
+							MoveDefensivePlayer(player, cycles, offensivePlay);
 						}
 					}
 					else if (currentAction == StringTable.gvj(-68974702))
@@ -596,7 +596,7 @@ public static partial class GameFlow
 						// Before a catch the rusher goes after the quarterback on a roll above 40,
 						// otherwise OffensivePlayers[1].
 						player.TargetPlayer = targetPlayer.HasBall ? targetPlayer : ActionSequenceFactory.RandomBetween(1, 100) > 40 ? quarterback : OffensivePlayers[1];
-						CreateRunningPlaysDefense(player, cycles, offensivePlay);
+						MoveDefensivePlayer(player, cycles, offensivePlay);
 					}
 					else if (currentAction == StringTable.gvj(-68957795))
 					{
@@ -631,15 +631,15 @@ public static partial class GameFlow
 			// ============================================================================================
 			// Part 3: Check for Tackles, Sacks, and Forced Fumbles  
 			// ============================================================================================
-			if (!more && !runout && !interception)
+			if (!reachedEndZone && !runout && !interception)
 			{
 				foreach (var thisPlayer in DefensivePlayers)
 				{
-					if (state.BallCarrier.CollidesWith(thisPlayer) && DetermineFumble(game, thisPlayer, state.BallCarrier, offensivePlay, defensivePlay))
+					if (state.BallCarrier.CollidesWith(thisPlayer) && IsTackleMade(game, thisPlayer, state.BallCarrier, offensivePlay, defensivePlay))
 					{
 						// This uses the same spot formula as the final yardage, so a penalty on
 						// the tackle is spotted where the carrier is.
-						int spotYards = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - LineOfScrimmage) / 3d);
+						int spotYards = (int)((Math.Min(300d, state.BallCarrier.Y) - LineOfScrimmage) / 3d);
 						if (passThrown)
 						{
 							if (Injuries(game, StringTable.gvj(-68976528), "defensive", spotYards, playData))
@@ -781,7 +781,7 @@ public static partial class GameFlow
 		// Y is in field units of three per yard, capped at 300, measured from
 		// LineOfScrimmage as the line. With the line at 90 and the carrier at 150 this is
 		// 20 yards; at 75 it is -5. Integer division truncates toward zero.
-		int yardsAmount = (int)((Math.Min(300d, (double)state.BallCarrier.Y) - LineOfScrimmage) / 3d);
+		int yardsAmount = (int)((Math.Min(300d, state.BallCarrier.Y) - LineOfScrimmage) / 3d);
 
 		if (thrownAway)
 			yardsAmount = 0;
@@ -790,7 +790,7 @@ public static partial class GameFlow
 		// reached or Y is at least LineToGain.
 		if (yardsAmount == 0)
 		{
-			if (more || state.BallCarrier.Y >= LineToGain)
+			if (reachedEndZone || state.BallCarrier.Y >= LineToGain)
 				yardsAmount = 1;
 		}
 
@@ -806,7 +806,7 @@ public static partial class GameFlow
 				{
 					CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
 				}
-				else if (!more)
+				else if (!reachedEndZone)
 				{
 					CommentaryMessage(game, string.Format("{0} - attempted a run, but is tackled by {1}", state.BallCarrier.ShortName, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 				}
@@ -829,7 +829,7 @@ public static partial class GameFlow
 					playData.BallEnd = new PlayerCoordinate { X = Convert.ToInt16(state.BallCarrier.X > 90f ? 180 : 0), Y = Convert.ToInt16(state.BallCarrier.Y + 35f) };
 					CommentaryMessage(game, string.Format("{0} - QB threw the ball away", state.BallCarrier.ShortName), true, playData, yardsAmount, false);
 				}
-				else if (!more)
+				else if (!reachedEndZone)
 				{
 					playData.Sack = true;
 					CommentaryMessage(game, string.Format("{0} - sack for {1} yards, play ended by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
@@ -844,7 +844,7 @@ public static partial class GameFlow
 			{
 				CommentaryMessage(game, string.Format("{0} - ran out of bounds", state.BallCarrier.ShortName, yardsAmount), true, playData, yardsAmount, false);
 			}
-			else if (!more)
+			else if (!reachedEndZone)
 			{
 				CommentaryMessage(game, string.Format("{0} - made {1} yards before being tackled by {2}", state.BallCarrier.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 			}
@@ -859,7 +859,7 @@ public static partial class GameFlow
 			{
 				CommentaryMessage(game, string.Format("{0} to {1} - missed", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
 			}
-			else if (!more && !interception)
+			else if (!reachedEndZone && !interception)
 			{
 				CommentaryMessage(game, string.Format("{0} to {1} - pass not caught, deflected by {2} for an incompletion", quarterback.ShortName, targetPlayer.ShortName, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 			}
@@ -876,7 +876,7 @@ public static partial class GameFlow
 		{
 			CommentaryMessage(game, string.Format("{0} to {1} - caught, {2} yards", quarterback.ShortName, targetPlayer.ShortName, yardsAmount), true, playData, yardsAmount, false);
 		}
-		else if (!more && !interception)
+		else if (!reachedEndZone && !interception)
 		{
 			CommentaryMessage(game, string.Format("{0} to {1} - caught, {2} yards before being tackled by {3}", quarterback.ShortName, targetPlayer.ShortName, yardsAmount, endOfScrimmagePlayer.ShortName), true, playData, yardsAmount, false);
 		}
@@ -889,13 +889,13 @@ public static partial class GameFlow
 			CommentaryMessage(game, string.Format("{0} to {1} - pass intercepted", quarterback.ShortName, targetPlayer.ShortName), true, playData, yardsAmount, false);
 		}
 
-		if (more)
+		if (reachedEndZone)
 		{
 			LineOfScrimmage = 300;
 		}
 		else
 		{
-			SetFirstDownYard(yardsAmount);
+			AdvanceBall(yardsAmount);
 		}
 
 		if (passThrown)
@@ -904,8 +904,7 @@ public static partial class GameFlow
 			{
 				if (!AppState.ActiveLeague.DisablePlayDisplay)
 				{
-					var display = new FumbleDisplayContext();
-					display.State = state;
+					var display = new TurnoverReplayFrames();
 					var interceptingPlayer = DefensivePlayers.First(defender => defender.HasBall);
 
 					display.MaxDefensiveFrame = playData.DefensiveTeam.Max(CoordinateFrame) ?? 0;
@@ -954,7 +953,7 @@ public static partial class GameFlow
 					quarterback.GameStats.LongestPass = yardsAmount;
 			}
 
-			if (!more && fumble)
+			if (!reachedEndZone && fumble)
 			{
 				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsAtLooseBall).ToList();
 				var mvp = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
@@ -1007,8 +1006,7 @@ public static partial class GameFlow
 
 				if (!AppState.ActiveLeague.DisablePlayDisplay)
 				{
-					var display = new FumbleDisplayContext();
-					display.State = state;
+					var display = new TurnoverReplayFrames();
 					display.MaxDefensiveFrame = playData.DefensiveTeam.Max(coordinate => (int?)coordinate.Frame) ?? 0;
 					display.MaxOffensiveFrame = playData.OffensiveTeam.Max(CoordinateFrame) ?? 0;
 
@@ -1038,9 +1036,9 @@ public static partial class GameFlow
 			}
 		}
 
-		DescribePlay(game, playData);
+		RecordPlayEnd(game, playData);
 		// When the ball reaches the end zone, LineOfScrimmage was set to 300 above, so the
 		// subtracted term is zero and yardsAmount passes through unchanged.
-		ShouldPunsSimulate(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (LineOfScrimmage - 300), endOfScrimmagePlayer, playData);
+		ApplyPlayResult(game, offensivePlay.Type, state.BallCarrier, yardsAmount - (LineOfScrimmage - 300), endOfScrimmagePlayer, playData);
 	}
 }

@@ -157,7 +157,8 @@ public sealed class GameScoreboardPanel : PanelBase
                 PlayerStats homeStats = (from s in homePlayer.Games
                                          where s.ID == game.GameID
                                          select s).FirstOrDefault<PlayerStats>();
-                // If no entry matches, the player keeps the GameStats it already had.
+                // If no entry matches, the player keeps the GameStats it already had, and is left
+                // out of the leaders below.
                 if (homeStats != null)
                 {
                     homePlayer.GameStats = homeStats;
@@ -177,7 +178,7 @@ public sealed class GameScoreboardPanel : PanelBase
             }
             // Home players are scanned first and the test is a strict >, so on a tie the earlier
             // player keeps the lead and home wins over away.
-            foreach (Player homePlayer in homePlayers)
+            foreach (Player homePlayer in homePlayers.Where(p => p.GameStats.ID == game.GameID))
             {
                 if (homePlayer.GameStats.RushingYards > bestRushingYards)
                 {
@@ -198,7 +199,7 @@ public sealed class GameScoreboardPanel : PanelBase
                     receivingTeamID = game.HomeTeamID;
                 }
             }
-            foreach (Player awayPlayer in awayPlayers)
+            foreach (Player awayPlayer in awayPlayers.Where(p => p.GameStats.ID == game.GameID))
             {
                 if (awayPlayer.GameStats.RushingYards > bestRushingYards)
                 {
@@ -219,7 +220,7 @@ public sealed class GameScoreboardPanel : PanelBase
                     receivingTeamID = game.AwayTeamID;
                 }
             }
-            // A leader is null only when both player lists are empty.
+            // A leader is null only when no listed player has stats for this game.
             if (passingLeader != null)
             {
                 // For example, 18 of 27 for 245 yards with 2 TD and 0 INT gives "[18/27, 245YD],

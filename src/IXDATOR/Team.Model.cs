@@ -175,12 +175,19 @@ namespace IXDATOR
         /// <summary>The conference record as it stood at the end of last week.</summary>
         public WeeklyRecord LastWeekRecordConf
         {
-            get { return LastWeekSeasonStatsIndividual == null ? null : new WeeklyRecord(LastWeekSeasonStatsIndividual); }
+            get { return LastWeekRecordConfWLT == null ? null : new WeeklyRecord(LastWeekRecordConfWLT); }
         }
 
+        /// <summary>The conference games among the played games that last week's stats count.</summary>
         public PlayerStats LastWeekRecordConfWLT
         {
-            get { return LastWeekSeasonStatsIndividual; }
+            get
+            {
+                if (LastWeekSeasonStatsIndividual == null)
+                    return null;
+                List<Game> games = PlayedGames.Take(LastWeekSeasonStatsIndividual.TotalGames).Where(a => Opponent(a).conference == conference).ToList();
+                return new PlayerStats { Wins = (short)games.Count(Won), Losses = (short)games.Count(Lost) };
+            }
         }
 
         public Bitmap TeamLogo

@@ -175,7 +175,11 @@ namespace IXDATOR
         /// <summary>The conference record as it stood at the end of last week.</summary>
         public WeeklyRecord LastWeekRecordConf
         {
-            get { return LastWeekRecordConfWLT == null ? null : new WeeklyRecord(LastWeekRecordConfWLT); }
+            get
+            {
+                PlayerStats wlt = LastWeekRecordConfWLT;
+                return wlt == null ? null : new WeeklyRecord(wlt);
+            }
         }
 
         /// <summary>The conference games among the played games that last week's stats count.</summary>

@@ -49,7 +49,7 @@ public static partial class GameFlow
 		return true;
 	}
 
-    private static bool PrepareGame(IXDATOR.Game a)
+    private static bool PrepareGame(IXDATOR.Game game)
     {
         // The game is refused with a message when bsm is false and the league already has three or
         // more schedules.
@@ -64,10 +64,10 @@ public static partial class GameFlow
 
         // Roster cuts run only for regular season, bowl and untyped games. Exhibitions and the
         // senior bowl keep their rosters as they are.
-        if (a.GameType == GameType.RegularSeason || a.GameType == GameType.BowlGame || a.GameType == GameType.None)
+        if (game.GameType == GameType.RegularSeason || game.GameType == GameType.BowlGame || game.GameType == GameType.None)
         {
-            AppState.ActiveLeague.RunRosterCuts(a.HomeTeam, false);
-            AppState.ActiveLeague.RunRosterCuts(a.AwayTeam, false);
+            AppState.ActiveLeague.RunRosterCuts(game.HomeTeam, false);
+            AppState.ActiveLeague.RunRosterCuts(game.AwayTeam, false);
         }
 
 
@@ -75,12 +75,12 @@ public static partial class GameFlow
         // Senior Bowl Team Selection
         // ***************************
 
-        if (a.GameType == GameType.SeniorBowl)
+        if (game.GameType == GameType.SeniorBowl)
         {
             // get all schools in both teams
-            var schools = a.HomeTeam.Players.Select(player => player.TeamID).Distinct();
+            var schools = game.HomeTeam.Players.Select(player => player.TeamID).Distinct();
             var awayschools =
-                a.AwayTeam.Players.Select(player => player.TeamID).Distinct();
+                game.AwayTeam.Players.Select(player => player.TeamID).Distinct();
             // find best team that isn't the current team.
             int bestTeamID = 0;
             // RandomItem picks from the ten best-ranked teams with no player on the home roster. That
@@ -90,8 +90,8 @@ public static partial class GameFlow
 
             bestTeamID = bestTeam.TeamID;
 
-            a.HomeTeam.TeamStaff = bestTeam.TeamStaff;
-            a.HomeTeam.ActiveGamePlan = bestTeam.ActiveGamePlan;
+            game.HomeTeam.TeamStaff = bestTeam.TeamStaff;
+            game.HomeTeam.ActiveGamePlan = bestTeam.ActiveGamePlan;
             // find worst team that isn't the current team.
             Team worstTeam = ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(team => !awayschools.Contains(team.TeamID)).OrderByDescending(team => team.TeamRank).Take(10).ToList());
 
@@ -103,37 +103,37 @@ public static partial class GameFlow
                     ActionSequenceFactory.RandomItem(AppState.ActiveLeague.Teams.Where(
                         team => team.TeamID != bestTeamID).OrderBy(team => team.Wins).Take(10).ToList());
             }
-            a.AwayTeam.TeamStaff = worstTeam.TeamStaff;
-            a.AwayTeam.ActiveGamePlan = worstTeam.ActiveGamePlan;
+            game.AwayTeam.TeamStaff = worstTeam.TeamStaff;
+            game.AwayTeam.ActiveGamePlan = worstTeam.ActiveGamePlan;
         }
-        a.SetWeather();
+        game.SetWeather();
         // The overtime period count restarts at 1 for each game.
         OvertimePeriod = 1;
         #region Reset Depth Chart
 
-        a.HomeTeam.ResetInvalidDepthCharts();
+        game.HomeTeam.ResetInvalidDepthCharts();
 
         #endregion
 
         #region Reset Depth Chart
 
-        a.AwayTeam.ResetInvalidDepthCharts();
+        game.AwayTeam.ResetInvalidDepthCharts();
 
         #endregion
-        a.HomeTeam.PlayerList = null;
-        a.AwayTeam.PlayerList = null;
-        if (a.HomeTeam.ActiveGamePlan == null)
-            a.HomeTeam.AutoSetStrategy();
-        if (a.AwayTeam.ActiveGamePlan == null)
-            a.AwayTeam.AutoSetStrategy();
-        foreach (var item in a.HomeTeam.Players)
+        game.HomeTeam.PlayerList = null;
+        game.AwayTeam.PlayerList = null;
+        if (game.HomeTeam.ActiveGamePlan == null)
+            game.HomeTeam.AutoSetStrategy();
+        if (game.AwayTeam.ActiveGamePlan == null)
+            game.AwayTeam.AutoSetStrategy();
+        foreach (var item in game.HomeTeam.Players)
         {
             item.ResetForPlay();
 
             if (item.InjurySeverity > 0 && item.InjurySeverity != 100)
                 item.InjurySeverity -= Math.Max(ActionSequenceFactory.RandomBetween(0, 3), 0);
         }
-        foreach (var item in a.AwayTeam.Players)
+        foreach (var item in game.AwayTeam.Players)
         {
             item.ResetForPlay();
 
@@ -143,56 +143,56 @@ public static partial class GameFlow
         
         AppState.bup = string.Empty;
         AppState.buo = string.Empty;
-        a.ClearStats();
+        game.ClearStats();
 		
 		#region Adjust Strategies
 		
-		AdjustStrategy(a.HomeTeam);
-		AdjustStrategy(a.AwayTeam);
+		AdjustStrategy(game.HomeTeam);
+		AdjustStrategy(game.AwayTeam);
 		
 		#endregion
         // Only active players get a stats record for this game.
-        foreach (var item in a.HomeTeam.Players.Where(player => player.IsActive == true))
+        foreach (var item in game.HomeTeam.Players.Where(player => player.IsActive == true))
         {
-          switch(a.GameType)
+          switch(game.GameType)
           {
 			  case GameType.Exhibition:
 			  {
 				   // Exhibition and senior bowl stats go into weeks past the regular season. With
 				   // 12 weeks, senior bowl stats land in week 13 and exhibition stats in week 14.
 				   // All other games use the current week.
-				   item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 2, item.PlayerID) { Team = a.HomeTeamID };
+				   item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 2, item.PlayerID) { Team = game.HomeTeamID };
 				  break;
 			  }
 			  case GameType.SeniorBowl:
 			  {
-				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 1, item.PlayerID) { Team = a.HomeTeamID };
+				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 1, item.PlayerID) { Team = game.HomeTeamID };
 				  break;
 			  }
 			  default:
 			  {
-				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.CurrentWeek, item.PlayerID) { Team = a.HomeTeamID };
+				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.CurrentWeek, item.PlayerID) { Team = game.HomeTeamID };
 				  break;
 			  }
 		  }
         }
-        foreach (IXDATOR.Player item in a.AwayTeam.Players.Where(player => player.IsActive == true))
+        foreach (IXDATOR.Player item in game.AwayTeam.Players.Where(player => player.IsActive == true))
         {
-          switch(a.GameType)
+          switch(game.GameType)
 		  {
 			  case GameType.Exhibition:
 			  {
-                  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 2, item.PlayerID) { Team = a.AwayTeamID };
+                  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 2, item.PlayerID) { Team = game.AwayTeamID };
 				  break;
 			  }
 			  case GameType.SeniorBowl:
 			  {
-				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 1, item.PlayerID) { Team = a.AwayTeamID };
+				  item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.NumberofWeeks + 1, item.PlayerID) { Team = game.AwayTeamID };
 				  break;
 			  }
 			  default:
 			  {
-				   item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.CurrentWeek, item.PlayerID) { Team = a.AwayTeamID };
+				   item.GameStats = new IXDATOR.PlayerStats(AppState.ActiveLeague.CurrentSeason, AppState.ActiveLeague.CurrentWeek, item.PlayerID) { Team = game.AwayTeamID };
                   break;
 			  }
 			}
@@ -200,18 +200,18 @@ public static partial class GameFlow
         #region Find Strategies
         
         // Computer-run teams drop their stored play-calling preferences before every game.
-        if (a.HomeTeam.CPURun) a.HomeTeam.DefensivePlaycallingPreferences.Clear();
-        if (a.HomeTeam.CPURun) a.HomeTeam.OffensivePlaycallingPreferences.Clear();
+        if (game.HomeTeam.CPURun) game.HomeTeam.DefensivePlaycallingPreferences.Clear();
+        if (game.HomeTeam.CPURun) game.HomeTeam.OffensivePlaycallingPreferences.Clear();
 
-        if (a.AwayTeam.CPURun) a.AwayTeam.DefensivePlaycallingPreferences.Clear();
-        if (a.AwayTeam.CPURun) a.AwayTeam.OffensivePlaycallingPreferences.Clear();
+        if (game.AwayTeam.CPURun) game.AwayTeam.DefensivePlaycallingPreferences.Clear();
+        if (game.AwayTeam.CPURun) game.AwayTeam.OffensivePlaycallingPreferences.Clear();
 		
         #endregion
 
-        if (a.HomeTeam.ActiveGamePlan == null)
-            a.HomeTeam.AutoSetStrategy();
-        if (a.AwayTeam.ActiveGamePlan == null)
-            a.AwayTeam.AutoSetStrategy();
+        if (game.HomeTeam.ActiveGamePlan == null)
+            game.HomeTeam.AutoSetStrategy();
+        if (game.AwayTeam.ActiveGamePlan == null)
+            game.AwayTeam.AutoSetStrategy();
 
         {
             if (PossessionSide == ReceiveChoice.None || GameDirection == KickReceiveCoin.None)

@@ -260,23 +260,23 @@ public static partial class GameFlow
     /// <summary>
 	/// Simulates a college game.
 	/// </summary>
-	/// <param name="a">The game.</param>
-    public static void SimulateGame(IXDATOR.Game a)
+	/// <param name="game">The game.</param>
+    public static void SimulateGame(IXDATOR.Game game)
     {
         // These fields are static and would otherwise carry over from the previous game. Clearing
         // them makes PrepareGame always draw a fresh toss.
         PossessionSide = ReceiveChoice.None;
         GameDirection = KickReceiveCoin.None;
         if (AppState.ActiveLeague == null) return;
-        if (!PrepareGame(a))
+        if (!PrepareGame(game))
         {
             return;
         }
 
         // Both teams start on computer play calling. The human branches below take effect only if
         // CallPlays is set true after this.
-        a.HomeTeam.CallPlays = false;
-        a.AwayTeam.CallPlays = false;
+        game.HomeTeam.CallPlays = false;
+        game.AwayTeam.CallPlays = false;
 
         for (int i = 1; i <= 4; i++)
         {
@@ -287,26 +287,26 @@ public static partial class GameFlow
 
             CurrentQuarter = i;
             PlayData pd = new PlayData();
-            a.GamePlayData.Add(pd);
+            game.GamePlayData.Add(pd);
 			switch(CurrentQuarter)
 			{
 				case 1:
-                    CommentaryMessage(a, StringTable.gvj(-68975467), true, pd, 0, false);
+                    CommentaryMessage(game, StringTable.gvj(-68975467), true, pd, 0, false);
 					break;
 				case 2:
-                    CommentaryMessage(a, StringTable.gvj(-68975247), true, pd, 0, false);
+                    CommentaryMessage(game, StringTable.gvj(-68975247), true, pd, 0, false);
 					break;
 				case 3:
-                    CommentaryMessage(a, StringTable.gvj(-68975284), true, pd, 0, false);
+                    CommentaryMessage(game, StringTable.gvj(-68975284), true, pd, 0, false);
 					break;
 				case 4:
-                    CommentaryMessage(a, StringTable.gvj(-68975320), true, pd, 0, false);
+                    CommentaryMessage(game, StringTable.gvj(-68975320), true, pd, 0, false);
 					break;
 			}
             
             if (i == 1)
             {
-                foreach (var player in a.HomeTeam.Players.Concat(a.AwayTeam.Players))
+                foreach (var player in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
                 {
                     // Min caps energy at 100 when severity has gone negative: severity -2 gives
                     // 100, and severity 30 gives 70. Energy is restored at the start of each half.
@@ -317,42 +317,42 @@ public static partial class GameFlow
                 // Away/Away). A mismatch puts Away on offense.
                 if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Tails)
                 {
-                    a.OffensiveTeam = a.HomeTeam;
-                    a.DefensiveTeam = a.AwayTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
                 if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Heads)
                 {
-                    a.OffensiveTeam = a.HomeTeam;
-                    a.DefensiveTeam = a.AwayTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
                 if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Edge)
                 {
-                    a.OffensiveTeam = a.AwayTeam;
-                    a.DefensiveTeam = a.HomeTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
                 if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Tails)
                 {
-                    a.OffensiveTeam = a.AwayTeam;
-                    a.DefensiveTeam = a.HomeTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
                 if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Heads)
                 {
-                    a.OffensiveTeam = a.AwayTeam;
-                    a.DefensiveTeam = a.HomeTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
                 if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Edge)
                 {
-                    a.OffensiveTeam = a.HomeTeam;
-                    a.DefensiveTeam = a.AwayTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
                 #endregion
 
-                SaveGame(a);
+                SaveGame(game);
             }
 
             if (i == 3)
             {
-                foreach (var player in a.HomeTeam.Players.Concat(a.AwayTeam.Players))
+                foreach (var player in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
                 {
                     player.Energy = Math.Min(100, 100 - player.InjurySeverity);
                 }
@@ -361,54 +361,54 @@ public static partial class GameFlow
                 // on offense therefore does not start the second half on offense.
                 if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Tails)
                 {
-                    a.OffensiveTeam = a.AwayTeam;
-                    a.DefensiveTeam = a.HomeTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
                 if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Edge)
                 {
-                    a.OffensiveTeam = a.HomeTeam;
-                    a.DefensiveTeam = a.AwayTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
 
                 if (PossessionSide == ReceiveChoice.KickOff && GameDirection == KickReceiveCoin.Heads)
                 {
-                    a.OffensiveTeam = a.AwayTeam;
-                    a.DefensiveTeam = a.HomeTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
                 if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Tails)
                 {
-                    a.OffensiveTeam = a.HomeTeam;
-                    a.DefensiveTeam = a.AwayTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
                 if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Edge)
                 {
-                    a.OffensiveTeam = a.AwayTeam;
-                    a.DefensiveTeam = a.HomeTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
                 if (PossessionSide == ReceiveChoice.Receive && GameDirection == KickReceiveCoin.Heads)
                 {
-                    a.OffensiveTeam = a.HomeTeam;
-                    a.DefensiveTeam = a.AwayTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
                 #endregion
                 // Each team gets three timeouts at the start of the second half.
-                a.HomeTimeOuts = 3;
-                a.AwayTimeOuts = 3;
+                game.HomeTimeOuts = 3;
+                game.AwayTimeOuts = 3;
 
-                SaveGame(a);
+                SaveGame(game);
             }
 
             while (GameClock > 0)
             {
                 // while game clock is above 0
-                var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
-                var defensePlay = ChoosePlayType(a, StringTable.gvj(-68987005));
-                if (a.OffensiveTeam.CallPlays)
+                var offensePlay = ChoosePlayType(game, StringTable.gvj(-68986991));
+                var defensePlay = ChoosePlayType(game, StringTable.gvj(-68987005));
+                if (game.OffensiveTeam.CallPlays)
                 {
-                    AppState.GameConsole.TellMeTheUsersPlay(a.OffensiveTeam, StringTable.gvj(-68986991));
+                    AppState.GameConsole.TellMeTheUsersPlay(game.OffensiveTeam, StringTable.gvj(-68986991));
                     // Waits for the UI to return a play. If CallPlays is switched off while
                     // waiting, the ChoosePlayType pick made above stands.
-                    while (AppState.GameConsole.GetTheUsersPlay() == null && a.OffensiveTeam.CallPlays)
+                    while (AppState.GameConsole.GetTheUsersPlay() == null && game.OffensiveTeam.CallPlays)
                     {
                         Application.DoEvents();
                     }
@@ -420,12 +420,12 @@ public static partial class GameFlow
                 else
                 {
                     // UpdatePlayCallingStats runs only for a side the computer is calling.
-                    UpdatePlayCallingStats(a, StringTable.gvj(-68986991));
+                    UpdatePlayCallingStats(game, StringTable.gvj(-68986991));
                 }
-                if (a.DefensiveTeam.CallPlays)
+                if (game.DefensiveTeam.CallPlays)
                 {
-                    AppState.GameConsole.TellMeTheUsersPlay(a.DefensiveTeam, StringTable.gvj(-68987005));
-                    while (AppState.GameConsole.GetTheUsersPlay() == null && a.DefensiveTeam.CallPlays)
+                    AppState.GameConsole.TellMeTheUsersPlay(game.DefensiveTeam, StringTable.gvj(-68987005));
+                    while (AppState.GameConsole.GetTheUsersPlay() == null && game.DefensiveTeam.CallPlays)
                     {
                         Application.DoEvents();
                     }
@@ -436,15 +436,15 @@ public static partial class GameFlow
                 }
                 else
                 {
-                    UpdatePlayCallingStats(a, StringTable.gvj(-68987005));
+                    UpdatePlayCallingStats(game, StringTable.gvj(-68987005));
                 }
-                ResetTime(a);
-                RunPlay(a, offensePlay, defensePlay);
+                ResetTime(game);
+                RunPlay(game, offensePlay, defensePlay);
 			}
             // end of regulation time (end of quarter)
             
 		}
-        if (a.HomeScore == a.AwayScore)
+        if (game.HomeScore == game.AwayScore)
         {
             #region overtime
 
@@ -452,35 +452,35 @@ public static partial class GameFlow
             {
                 // Each pass starts a fresh 900-second period. If the clock runs out still tied,
                 // another full period follows.
-                while (a.HomeScore == a.AwayScore)
+                while (game.HomeScore == game.AwayScore)
                 {
                     // new clock for manager mode
                     GameClock = 900;
                     ClockAtSnap = 900;
                     BallWentOutOfBounds = true;
                     CurrentQuarter = 5;
-                    a.Overtime = true;
+                    game.Overtime = true;
                     var data2 = new PlayData();
-                    a.GamePlayData.Add(data2);
-                    CommentaryMessage(a, StringTable.gvj(-68975353), true, data2, 0, false);
+                    game.GamePlayData.Add(data2);
+                    CommentaryMessage(game, StringTable.gvj(-68975353), true, data2, 0, false);
                     #region Kickers
 
-                    SaveGame(a);
+                    SaveGame(game);
                     #endregion
                     // loop until no time on game clock
-                    while (GameClock > 0 && a.HomeScore == a.AwayScore)
+                    while (GameClock > 0 && game.HomeScore == game.AwayScore)
                     {
                     
                         #region Play Select
 
-                        ResetTime(a);
+                        ResetTime(game);
                         // Overtime plays always come from ChoosePlayType. Human play calling applies only to
                         // regulation.
-                        var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
+                        var offensePlay = ChoosePlayType(game, StringTable.gvj(-68986991));
                         var defensePlay =
-                            ChoosePlayType(a, StringTable.gvj(-68987005));
+                            ChoosePlayType(game, StringTable.gvj(-68987005));
 
-                        RunPlay(a, offensePlay, defensePlay);
+                        RunPlay(game, offensePlay, defensePlay);
                         #endregion
                     }
 				}
@@ -498,18 +498,18 @@ public static partial class GameFlow
                     ClockAtSnap = 900;
                     BallWentOutOfBounds = true;
 					CurrentQuarter = 5;
-                    a.Overtime = true;
+                    game.Overtime = true;
 					var data2 = new PlayData();
-                    a.GamePlayData.Add(data2);
-                    CommentaryMessage(a, StringTable.gvj(-68975353), true, data2, 0, false);
+                    game.GamePlayData.Add(data2);
+                    CommentaryMessage(game, StringTable.gvj(-68975353), true, data2, 0, false);
 					#region Kickers
 
-                    StartOvertimePossession(a);
+                    StartOvertimePossession(game);
 					#endregion
 					IsOvertimeDecided = false;
                     // The starting team is whichever team StartOvertimePossession leaves on offense. Each period's
                     // pair of possessions is measured from it.
-                    OvertimeStartTeamId = a.OffensiveTeam.TeamID;
+                    OvertimeStartTeamId = game.OffensiveTeam.TeamID;
 					// loop until no time on game clock
                     while (GameClock > 0 && !IsOvertimeDecided)
                     {
@@ -518,14 +518,14 @@ public static partial class GameFlow
                         // becomes false and IsOvertimeOpponentTurn becomes true. The starting team
                         // getting the ball back ends the pair of possessions: a lead decides the
                         // game, and a level score starts a new period.
-                        if (a.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
-                            !IsOvertimeStartingTeamTurn && Math.Abs(a.HomeScore - a.AwayScore) > 0)
+                        if (game.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
+                            !IsOvertimeStartingTeamTurn && Math.Abs(game.HomeScore - game.AwayScore) > 0)
                         {
                             IsOvertimeDecided = true;
                             break;
                         }
-                        if (a.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
-                            !IsOvertimeStartingTeamTurn && Math.Abs(a.HomeScore - a.AwayScore) == 0)
+                        if (game.OffensiveTeam.TeamID == OvertimeStartTeamId && IsOvertimeOpponentTurn &&
+                            !IsOvertimeStartingTeamTurn && Math.Abs(game.HomeScore - game.AwayScore) == 0)
                         {
                             // OvertimePeriod rises only when a full pair of possessions ends
                             // level. Starting a new clock in the outer loop does not raise it.
@@ -533,17 +533,17 @@ public static partial class GameFlow
                             IsOvertimeStartingTeamTurn = true;
                             IsOvertimeOpponentTurn = false;
                         }
-                        if (a.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeStartingTeamTurn)
+                        if (game.OffensiveTeam.TeamID != OvertimeStartTeamId && IsOvertimeStartingTeamTurn)
                         {
                             IsOvertimeStartingTeamTurn = false;
                             IsOvertimeOpponentTurn = true;
                         }
                         #region Play Select
-                        ResetTime(a);
-                        var offensePlay = ChoosePlayType(a, StringTable.gvj(-68986991));
-                        var defensePlay = ChoosePlayType(a, StringTable.gvj(-68987005));
+                        ResetTime(game);
+                        var offensePlay = ChoosePlayType(game, StringTable.gvj(-68986991));
+                        var defensePlay = ChoosePlayType(game, StringTable.gvj(-68987005));
 
-                        RunPlay(a, offensePlay, defensePlay);
+                        RunPlay(game, offensePlay, defensePlay);
                         #endregion
                     }
                 }
@@ -554,7 +554,7 @@ public static partial class GameFlow
 
         // A tie reaching here throws before any results are applied. For example, a format that is
         // neither SuddenDeath nor ExtraPeriods leaves regulation ties untouched.
-        if (a.HomeScore == a.AwayScore) throw new Exception(StringTable.gvj(-68975332));
-        ApplyGameResults(a);
+        if (game.HomeScore == game.AwayScore) throw new Exception(StringTable.gvj(-68975332));
+        ApplyGameResults(game);
     }
 }

@@ -460,9 +460,9 @@ public static partial class GameFlow
                     BallWentOutOfBounds = true;
                     CurrentQuarter = 5;
                     game.Overtime = true;
-                    var data2 = new PlayData();
-                    game.GamePlayData.Add(data2);
-                    CommentaryMessage(game, StringTable.gvj(-68975353), true, data2, 0, false);
+                    var periodStart = new PlayData();
+                    game.GamePlayData.Add(periodStart);
+                    CommentaryMessage(game, StringTable.gvj(-68975353), true, periodStart, 0, false);
                     #region Kickers
 
                     SaveGame(game);
@@ -499,9 +499,9 @@ public static partial class GameFlow
                     BallWentOutOfBounds = true;
 					CurrentQuarter = 5;
                     game.Overtime = true;
-					var data2 = new PlayData();
-                    game.GamePlayData.Add(data2);
-                    CommentaryMessage(game, StringTable.gvj(-68975353), true, data2, 0, false);
+					var periodStart = new PlayData();
+                    game.GamePlayData.Add(periodStart);
+                    CommentaryMessage(game, StringTable.gvj(-68975353), true, periodStart, 0, false);
 					#region Kickers
 
                     StartOvertimePossession(game);

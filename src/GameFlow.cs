@@ -216,12 +216,12 @@ public static partial class GameFlow
         {
             if (PossessionSide == ReceiveChoice.None || GameDirection == KickReceiveCoin.None)
             {
-                var fir = ActionSequenceFactory.RandomBetween(1, 100);
-                var sec = ActionSequenceFactory.RandomBetween(1, 100);
+                var sideRoll = ActionSequenceFactory.RandomBetween(1, 100);
+                var coinRoll = ActionSequenceFactory.RandomBetween(1, 100);
 
-                PossessionSide = fir > 50 ? ReceiveChoice.KickOff : ReceiveChoice.Receive;
+                PossessionSide = sideRoll > 50 ? ReceiveChoice.KickOff : ReceiveChoice.Receive;
                 // This draw yields only Home or Away, never Neutral.
-                GameDirection = sec > 65 ? KickReceiveCoin.Edge : KickReceiveCoin.Tails;
+                GameDirection = coinRoll > 65 ? KickReceiveCoin.Edge : KickReceiveCoin.Tails;
             }
 
             return true;

@@ -242,8 +242,7 @@ public static partial class ActionSequenceFactory
         // form a triangle behind slot 0, at (-8, -15), (0, -10) and (8, -15).
         if (formation == Formation.Wishbone)
         {
-            int num = playerIndex;
-            switch (num)
+            switch (playerIndex)
             {
                 case 0:
                     list.Add(new Action(false, StringTable.gvj(-68957807), actionId++, 0, 0, -5));

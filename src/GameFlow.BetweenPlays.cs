@@ -385,7 +385,7 @@ public static partial class GameFlow
     }
 
     /// <summary>A turnover counts against the team that had the ball.</summary>
-    public static void FlipFlopPossesionStat(Game game)
+    public static void FlipFlopPossessionStat(Game game)
     {
         if (game.OffensiveTeam.TeamID == game.HomeTeamID)
             game.HomeTurnovers += 1;

@@ -917,7 +917,7 @@ public static partial class GameFlow
 				}
 
 				if (!IsOvertimeEnabled)
-					FlipFlopPossesionStat(game);
+					FlipFlopPossessionStat(game);
 
 				// Interceptions return here, so the completion stats below never count them.
 				CreateTurnover(game, endOfScrimmagePlayer, StringTable.gvj(-68975755), playData);
@@ -976,7 +976,7 @@ public static partial class GameFlow
 					if (!IsOvertimeEnabled)
 					{
 						state.BallCarrier.GameStats.FumblesLost += 1;
-						FlipFlopPossesionStat(game);
+						FlipFlopPossessionStat(game);
 					}
 					CreateTurnover(game, mvp, "fumbled", playData);
 					return;
@@ -1028,7 +1028,7 @@ public static partial class GameFlow
 					if (!IsOvertimeEnabled)
 					{
 						state.BallCarrier.GameStats.FumblesLost += 1;
-						FlipFlopPossesionStat(game);
+						FlipFlopPossessionStat(game);
 					}
 					CreateTurnover(game, fumbleRecoverer, "fumbled", playData);
 					return;

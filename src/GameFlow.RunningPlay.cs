@@ -686,7 +686,7 @@ public static partial class GameFlow
                     if (!IsOvertimeEnabled)
                     {
                         m_Ballcarrier.GameStats.FumblesLost += 1;
-                        FlipFlopPossesionStat(m_Game);
+                        FlipFlopPossessionStat(m_Game);
                     }
                     CreateTurnover(m_Game, fumbleRecoverer, StringTable.Get(-68976500), CurrentPlay);
                     return;

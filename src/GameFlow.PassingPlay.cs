@@ -956,20 +956,20 @@ public static partial class GameFlow
 			if (!reachedEndZone && fumble)
 			{
 				var recoveryCandidates = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsAtLooseBall).ToList();
-				var mvp = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
+				var fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 				// With personalities on, a recoverer whose Agility plus Competitiveness loses the
 				// roll is redrawn once. The second draw stands.
-				if (AppState.ActiveLeague.PersonalitiesEnabled && ActionSequenceFactory.RandomBetween(1, 150) > mvp.Agility + mvp.Personality.Competitiveness)
-					mvp = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
+				if (AppState.ActiveLeague.PersonalitiesEnabled && ActionSequenceFactory.RandomBetween(1, 150) > fumbleRecoverer.Agility + fumbleRecoverer.Personality.Competitiveness)
+					fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
 
 				if (!IsOvertimeEnabled)
-					mvp.GameStats.RecoveredFumbles += 1;
+					fumbleRecoverer.GameStats.RecoveredFumbles += 1;
 
 				// Recovery by the offense lets the play finish normally. Recovery by the defense
 				// is a turnover and returns early.
-				if (OffensivePlayers.Contains(mvp))
+				if (OffensivePlayers.Contains(fumbleRecoverer))
 				{
-					DescribePlay(game, string.Format("{0} fumbles the ball (forced by the defense), but it is recovered by {1}", state.BallCarrier.ShortName, mvp.ShortName), playData);
+					DescribePlay(game, string.Format("{0} fumbles the ball (forced by the defense), but it is recovered by {1}", state.BallCarrier.ShortName, fumbleRecoverer.ShortName), playData);
 				}
 				else
 				{
@@ -978,7 +978,7 @@ public static partial class GameFlow
 						state.BallCarrier.GameStats.FumblesLost += 1;
 						FlipFlopPossessionStat(game);
 					}
-					CreateTurnover(game, mvp, "fumbled", playData);
+					CreateTurnover(game, fumbleRecoverer, "fumbled", playData);
 					return;
 				}
 			}

@@ -110,7 +110,7 @@ public static partial class GameFlow
         bool Tackled = false;
         bool Touchdown = false;
         bool StopRun = false;
-        bool fumb = false;
+        bool fumble = false;
         int i = 0;
         bool powerSwitched = false;
         // There is no frame limit. The loop ends only on a touchdown, a tackle, the carrier going
@@ -562,7 +562,7 @@ public static partial class GameFlow
                                 m_Ballcarrier.GameStats.Fumbles += 1;
                             }
 
-                            fumb = true;
+                            fumble = true;
                             RunningFumble(m_Game, m_Ballcarrier, CurrentPlay);
                         }
 
@@ -646,8 +646,8 @@ public static partial class GameFlow
                 if (yardsGainedOnPlay > m_Ballcarrier.GameStats.LongestRun) m_Ballcarrier.GameStats.LongestRun = yardsGainedOnPlay;
             }
 
-            // fumb is set only inside a tackle, so a fumble is never handled on a touchdown.
-            if (fumb == true)
+            // fumble is set only inside a tackle, so a fumble is never handled on a touchdown.
+            if (fumble == true)
             {
                 //Fumble Recovery
                 var mixed = OffensivePlayers.Concat(DefensivePlayers);

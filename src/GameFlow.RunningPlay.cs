@@ -466,10 +466,10 @@ public static partial class GameFlow
                     {
                         // A roll from 5 to 25 leaves the target unchanged. The check after it
                         // overrides any result once the carrier is past the start.
-                        int intelligence = ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus;
-                        if (intelligence > 25)
+                        int intelligenceRoll = ActionSequenceFactory.RandomBetween(1, def.Intelligence) + bonus;
+                        if (intelligenceRoll > 25)
                             def.TargetPlayer = (m_Ballcarrier.Y > LineOfScrimmage - 3 ? m_Ballcarrier : OffensivePlayers[1]);
-                        else if (intelligence < 5)
+                        else if (intelligenceRoll < 5)
                             def.TargetPlayer = OffensivePlayers[0];
                         if (m_Ballcarrier.Y > LineOfScrimmage) //Run Blitz
                             def.TargetPlayer = m_Ballcarrier;

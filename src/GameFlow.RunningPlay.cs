@@ -210,16 +210,16 @@ public static partial class GameFlow
                                     if (m_CloseMan.Y > p.Y)
                                     {
                                         //Based on Def, with a little random
-                                        int rando = ActionSequenceFactory.RandomBetween(1, 100);
+                                        int cutRoll = ActionSequenceFactory.RandomBetween(1, 100);
                                         // A faster carrier than the nearest player gets +15, which
                                         // lifts the chance of the wider move.
                                         if (p.Speed > m_CloseMan.Speed)
-                                            rando += 15;
+                                            cutRoll += 15;
 
                                         // Above 70 he crosses the field, from 51 to 70 he cuts
                                         // away from the nearest player, and otherwise nothing is
                                         // added.
-                                        if (rando > 70)//Move him across field
+                                        if (cutRoll > 70)//Move him across field
                                         {
                                             if (p.X > 105) //Go Right
                                             {
@@ -234,7 +234,7 @@ public static partial class GameFlow
                                                 p.Actions.Add(new Action(false, StringTable.Get(-68957820), 0, 0, p.X + xset, p.Y + yset));
                                             }
                                         }
-                                        else if (rando > 50)
+                                        else if (cutRoll > 50)
                                         {
                                             int xset = ActionSequenceFactory.RandomBetween(3, 12);
                                             if (m_CloseMan.X > p.X)

@@ -167,7 +167,7 @@ public static partial class GameFlow
                 if (p.HasBall == true)
                 {
                     // A PowerRunner never adds these extra moves once his actions are complete.
-                    if (p.Actions.All(Action => Action.Complete == true) && p.PlayerTraits != PlayerTraits.PowerRunner)
+                    if (p.Actions.All(IsComplete) && p.PlayerTraits != PlayerTraits.PowerRunner)
                     {
                         //Player is carrying the ball and should move more towards LOS. Assess Weight, turbo, and PlayerTraits
                         int turboLimit = 25;
@@ -493,7 +493,7 @@ public static partial class GameFlow
                         if (ActionSequenceFactory.RandomBetween(1, def.Agility) > 20)
                         {
                             //Remove Artficial Block
-                            def.Actions.RemoveAll(Action => Action.Target == EngageTarget.Block && Action.Complete == false);
+                            def.Actions.RemoveAll(IsActiveBlockHold);
                         }
                     }
 

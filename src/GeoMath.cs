@@ -11,32 +11,32 @@ public sealed class GeoMath
 
 	public static double ToRadians(double degrees){ return degrees * Math.PI / 180;}
 
-	public static double HaversineMiles(double NorthLon, double NorthLat, double SouthLon, double SouthLat)
+	public static double HaversineMiles(double fromLon, double fromLat, double toLon, double toLat)
 	{
         // Signs are dropped, so both points are treated as lying in one hemisphere and west
         // longitudes may be given as negative or positive.
-        NorthLat = Math.Abs(NorthLat);
-        NorthLon = Math.Abs(NorthLon);
-        SouthLat = Math.Abs(SouthLat);
-        SouthLon = Math.Abs(SouthLon);
+        fromLat = Math.Abs(fromLat);
+        fromLon = Math.Abs(fromLon);
+        toLat = Math.Abs(toLat);
+        toLon = Math.Abs(toLon);
 
 		// Implausible coordinates fall back to a default location.
-		if (NorthLat < 23 && NorthLon > 150)
+		if (fromLat < 23 && fromLon > 150)
 		{
-			NorthLon = 117;
-			NorthLat = 32;
+			fromLon = 117;
+			fromLat = 32;
 		}
 
-		if (SouthLat < 23 && SouthLon > 150)
+		if (toLat < 23 && toLon > 150)
 		{
-			SouthLon = 117;
-			SouthLat = 32;
+			toLon = 117;
+			toLat = 32;
 		}
 
-		double dLon = ToRadians(SouthLon - NorthLon);
-		double dLat = ToRadians(SouthLat - NorthLat);
+		double dLon = ToRadians(toLon - fromLon);
+		double dLat = ToRadians(toLat - fromLat);
 
-		double a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) + Math.Cos(ToRadians(NorthLat)) * Math.Cos(ToRadians(SouthLat))*(Math.Sin(dLon / 2) * Math.Sin(dLon / 2));
+		double a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) + Math.Cos(ToRadians(fromLat)) * Math.Cos(ToRadians(toLat))*(Math.Sin(dLon / 2) * Math.Sin(dLon / 2));
 
 		double c = 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
 

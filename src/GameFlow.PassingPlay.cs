@@ -433,7 +433,7 @@ public static partial class GameFlow
 					bool holdAction = false;
 					// The current action is saved so a forced hold below can restore it at the end
 					// of this defender's turn.
-					var action = player.CurrentAction;
+					var savedAction = player.CurrentAction;
 
 					// Weak linebackers may hesitate early in the play
 					if (cycles <= 5 && SlotPosition(DefensivePlayers.IndexOf(player), defensivePlay.Formation) == Position.LB)
@@ -607,7 +607,7 @@ public static partial class GameFlow
 					{
 						// The saved action is restored, so a hold lasts one cycle unless it is
 						// forced again.
-						player.CurrentAction = action;
+						player.CurrentAction = savedAction;
 						if (ActionSequenceFactory.RandomBetween(1, player.Agility) > 20)
 							player.Actions.RemoveAll(IsActiveBlockHold);
 					}

@@ -306,7 +306,7 @@ public static partial class GameFlow
                     // Keep the assigned action so a temporary override set just below can be
                     // undone when the defender is reset further down.
                     bool reset = false;
-                    string currentWork = def.CurrentAction;
+                    string savedAction = def.CurrentAction;
 
                     //Bonuses for PlayerTraits
                     int bonus = 0;
@@ -489,7 +489,7 @@ public static partial class GameFlow
                     {
                         // Restores the action saved before the overrides, so the override lasts
                         // only one frame and the assigned job comes back next frame.
-                        def.CurrentAction = currentWork;
+                        def.CurrentAction = savedAction;
                         if (ActionSequenceFactory.RandomBetween(1, def.Agility) > 20)
                         {
                             //Remove Artficial Block

@@ -186,12 +186,12 @@ public static partial class GameFlow
                             else if ((p.Y - LineOfScrimmage) > 15)
                             {
                                 //Pick closest player
-                                Player m_CloseMan = FindClosePlayer(p);
+                                Player nearestDefender = FindClosePlayer(p);
                                 //Check Y
-                                if (m_CloseMan.Y > p.Y)
+                                if (nearestDefender.Y > p.Y)
                                 {
                                     int xset = ActionSequenceFactory.RandomBetween(5, 15);
-                                    if (m_CloseMan.X > p.X)
+                                    if (nearestDefender.X > p.X)
                                         xset = ActionSequenceFactory.RandomBetween(-15, -5);
 
                                     int yset = ActionSequenceFactory.RandomBetween(2, 8);
@@ -205,15 +205,15 @@ public static partial class GameFlow
                                 // from 75 to 105.
                                 if (p.X > 105 || p.X < 75)
                                 {
-                                    Player m_CloseMan = FindClosePlayer(p);
+                                    Player nearestDefender = FindClosePlayer(p);
 
-                                    if (m_CloseMan.Y > p.Y)
+                                    if (nearestDefender.Y > p.Y)
                                     {
                                         //Based on Def, with a little random
                                         int cutRoll = ActionSequenceFactory.RandomBetween(1, 100);
                                         // A faster carrier than the nearest player gets +15, which
                                         // lifts the chance of the wider move.
-                                        if (p.Speed > m_CloseMan.Speed)
+                                        if (p.Speed > nearestDefender.Speed)
                                             cutRoll += 15;
 
                                         // Above 70 he crosses the field, from 51 to 70 he cuts
@@ -237,7 +237,7 @@ public static partial class GameFlow
                                         else if (cutRoll > 50)
                                         {
                                             int xset = ActionSequenceFactory.RandomBetween(3, 12);
-                                            if (m_CloseMan.X > p.X)
+                                            if (nearestDefender.X > p.X)
                                                 xset = ActionSequenceFactory.RandomBetween(-12, -3);
 
                                             int yset = ActionSequenceFactory.RandomBetween(2, 5);

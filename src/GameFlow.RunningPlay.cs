@@ -650,9 +650,9 @@ public static partial class GameFlow
             if (fumble == true)
             {
                 //Fumble Recovery
-                var mixed = OffensivePlayers.Concat(DefensivePlayers);
-                List<Player> recoveryCandidates = mixed.Where(p => p.PlayerTraits == PlayerTraits.HandSmasher || p.PlayerTraits == PlayerTraits.BallHawk || p.PlayerTraits == PlayerTraits.BoxSafety).ToList();
-                if (recoveryCandidates.Count == 0) recoveryCandidates = mixed.ToList();
+                var onField = OffensivePlayers.Concat(DefensivePlayers);
+                List<Player> recoveryCandidates = onField.Where(p => p.PlayerTraits == PlayerTraits.HandSmasher || p.PlayerTraits == PlayerTraits.BallHawk || p.PlayerTraits == PlayerTraits.BoxSafety).ToList();
+                if (recoveryCandidates.Count == 0) recoveryCandidates = onField.ToList();
                 Player fumbleRecoverer = recoveryCandidates[ActionSequenceFactory.RandomBetween(0, recoveryCandidates.Count - 1)];
                 if (!IsOvertimeEnabled)
                 {

@@ -134,8 +134,8 @@ public static partial class GameFlow
             {
                 // Computer picks are made for both sides first. They stay in use if a human coach
                 // stops calling plays while the console is waiting.
-                Play offensivePlayType = ChoosePlayType(CurrentGame, StringTable.GetString(-68986991));
-                Play defensivePlayType = ChoosePlayType(CurrentGame, StringTable.GetString(-68987005));
+                Play offensePlay = ChoosePlayType(CurrentGame, StringTable.GetString(-68986991));
+                Play defensePlay = ChoosePlayType(CurrentGame, StringTable.GetString(-68987005));
 
                 // User Controlled Play Types
                 if (CurrentGame.OffensiveTeam.CallPlays != false)
@@ -149,7 +149,7 @@ public static partial class GameFlow
 
                     // The console is read again because the wait may have ended through CallPlays
                     // rather than through a chosen play.
-                    if (AppState.GameConsole.GetTheUsersPlay() != null) { offensivePlayType = AppState.GameConsole.GetTheUsersPlay(); }
+                    if (AppState.GameConsole.GetTheUsersPlay() != null) { offensePlay = AppState.GameConsole.GetTheUsersPlay(); }
                 }
                 else
                 {
@@ -166,7 +166,7 @@ public static partial class GameFlow
                     // defense receives that same Play.
                     while (AppState.GameConsole.GetTheUsersPlay() == null && CurrentGame.DefensiveTeam.CallPlays != false) { System.Windows.Forms.Application.DoEvents(); }
 
-                    if (AppState.GameConsole.GetTheUsersPlay() != null) { defensivePlayType = AppState.GameConsole.GetTheUsersPlay(); }
+                    if (AppState.GameConsole.GetTheUsersPlay() != null) { defensePlay = AppState.GameConsole.GetTheUsersPlay(); }
                 }
                 else
                 {
@@ -177,17 +177,17 @@ public static partial class GameFlow
 
                 // Only the offensive play's Type selects the handler. A Type matching none of the
                 // four strings runs nothing, and the loop repeats with the clock unchanged.
-                string playType = offensivePlayType.Type;
+                string playType = offensePlay.Type;
                 if (playType == StringTable.GetString(-68978661))
                 {
-                    SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                    SimulatePassPlay(CurrentGame, offensePlay, defensePlay);
                     // Last() is the newest PlayData record. It throws only on an empty list, which
                     // the quarter record prevents.
                     CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                 }
                 else if (playType == StringTable.GetString(-68978460))
                 {
-                    SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                    SimulateRunPlay(CurrentGame, offensePlay, defensePlay);
                     CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                 }
                 else if (playType == StringTable.GetString(-68969802))
@@ -230,8 +230,8 @@ public static partial class GameFlow
 
                     while (GameClock > 0 && CurrentGame.HomeScore == CurrentGame.AwayScore)
                     {
-                        Play offensivePlayType = ChoosePlayType(CurrentGame, StringTable.GetString(-68986991));
-                        Play defensivePlayType = ChoosePlayType(CurrentGame, StringTable.GetString(-68987005));
+                        Play offensePlay = ChoosePlayType(CurrentGame, StringTable.GetString(-68986991));
+                        Play defensePlay = ChoosePlayType(CurrentGame, StringTable.GetString(-68987005));
 
                         // User Controlled Play Types
                         if (CurrentGame.OffensiveTeam.CallPlays != false)
@@ -241,7 +241,7 @@ public static partial class GameFlow
 
                             while (AppState.GameConsole.GetTheUsersPlay() == null && CurrentGame.OffensiveTeam.CallPlays != false) { System.Windows.Forms.Application.DoEvents(); }
 
-                            if (AppState.GameConsole.GetTheUsersPlay() != null) { offensivePlayType = AppState.GameConsole.GetTheUsersPlay(); }
+                            if (AppState.GameConsole.GetTheUsersPlay() != null) { offensePlay = AppState.GameConsole.GetTheUsersPlay(); }
                         }
                         else
                         {
@@ -255,7 +255,7 @@ public static partial class GameFlow
 
                             while (AppState.GameConsole.GetTheUsersPlay() == null && CurrentGame.DefensiveTeam.CallPlays != false) { System.Windows.Forms.Application.DoEvents(); }
 
-                            if (AppState.GameConsole.GetTheUsersPlay() != null) { defensivePlayType = AppState.GameConsole.GetTheUsersPlay(); }
+                            if (AppState.GameConsole.GetTheUsersPlay() != null) { defensePlay = AppState.GameConsole.GetTheUsersPlay(); }
                         }
                         else
                         {
@@ -264,15 +264,15 @@ public static partial class GameFlow
 
                         ResetTime(CurrentGame);
 
-                        string playType = offensivePlayType.Type;
+                        string playType = offensePlay.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            SimulatePassPlay(CurrentGame, offensePlay, defensePlay);
                             CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
                         {
-                            SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            SimulateRunPlay(CurrentGame, offensePlay, defensePlay);
                             CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68969802))
@@ -354,8 +354,8 @@ public static partial class GameFlow
                             IsOvertimeOpponentTurn = true;
                         }
 
-                        Play offensivePlayType = ChoosePlayType(CurrentGame, StringTable.GetString(-68986991));
-                        Play defensivePlayType = ChoosePlayType(CurrentGame, StringTable.GetString(-68987005));
+                        Play offensePlay = ChoosePlayType(CurrentGame, StringTable.GetString(-68986991));
+                        Play defensePlay = ChoosePlayType(CurrentGame, StringTable.GetString(-68987005));
 
                         // User Controlled Play Types
                         if (CurrentGame.OffensiveTeam.CallPlays != false)
@@ -365,7 +365,7 @@ public static partial class GameFlow
 
                             while (AppState.GameConsole.GetTheUsersPlay() == null && CurrentGame.OffensiveTeam.CallPlays != false) { System.Windows.Forms.Application.DoEvents(); }
 
-                            if (AppState.GameConsole.GetTheUsersPlay() != null) { offensivePlayType = AppState.GameConsole.GetTheUsersPlay(); }
+                            if (AppState.GameConsole.GetTheUsersPlay() != null) { offensePlay = AppState.GameConsole.GetTheUsersPlay(); }
                         }
                         else
                         {
@@ -379,7 +379,7 @@ public static partial class GameFlow
 
                             while (AppState.GameConsole.GetTheUsersPlay() == null && CurrentGame.DefensiveTeam.CallPlays != false) { System.Windows.Forms.Application.DoEvents(); }
 
-                            if (AppState.GameConsole.GetTheUsersPlay() != null) { defensivePlayType = AppState.GameConsole.GetTheUsersPlay(); }
+                            if (AppState.GameConsole.GetTheUsersPlay() != null) { defensePlay = AppState.GameConsole.GetTheUsersPlay(); }
                         }
                         else
                         {
@@ -388,15 +388,15 @@ public static partial class GameFlow
 
                         ResetTime(CurrentGame);
 
-                        string playType = offensivePlayType.Type;
+                        string playType = offensePlay.Type;
                         if (playType == StringTable.GetString(-68978661))
                         {
-                            SimulatePassPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            SimulatePassPlay(CurrentGame, offensePlay, defensePlay);
                             CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68978460))
                         {
-                            SimulateRunPlay(CurrentGame, offensivePlayType, defensivePlayType);
+                            SimulateRunPlay(CurrentGame, offensePlay, defensePlay);
                             CheckForSafetyOrTouchback(CurrentGame, CurrentGame.GamePlayData.Last());
                         }
                         else if (playType == StringTable.GetString(-68969802))

@@ -107,15 +107,15 @@ public static partial class GameFlow
 
         //We now have the final QB part of the play and we'll move into the runner broken into frames.
         //For visualization we will need to adjust based on Frame and divide by 3 to get the right result.
-        bool Tackled = false;
-        bool Touchdown = false;
-        bool StopRun = false;
+        bool tackled = false;
+        bool touchdown = false;
+        bool outOfBounds = false;
         bool fumble = false;
         int i = 0;
         bool powerSwitched = false;
         // There is no frame limit. The loop ends only on a touchdown, a tackle, the carrier going
         // out of bounds, or an early return.
-        while (!Touchdown && !Tackled && !StopRun)
+        while (!touchdown && !tackled && !outOfBounds)
         {
             #region Move Players
 
@@ -283,7 +283,7 @@ public static partial class GameFlow
             if (m_Ballcarrier.Y >= 300)
             {
                 // Y of 300 or more is a touchdown.
-                Touchdown = true;
+                touchdown = true;
             }
 
             //Check to see if the ball carrier ran out of bounds
@@ -291,12 +291,12 @@ public static partial class GameFlow
             {
                 // X at or beyond 0 or 180 is out of bounds and stops the run.
                 BallWentOutOfBounds = true;
-                StopRun = true;
+                outOfBounds = true;
             }
 
             // On a frame that ends in a touchdown or out of bounds, the defense is not moved,
             // recorded or checked for a tackle.
-            if (!Touchdown && !StopRun)
+            if (!touchdown && !outOfBounds)
             {
                 foreach (Player def in DefensivePlayers)
                 {
@@ -548,7 +548,7 @@ public static partial class GameFlow
                             }
                         }
 
-                        Tackled = true;
+                        tackled = true;
                         tackler = d;
 
                         if (FumbleCheck(m_Game, d, m_Ballcarrier))
@@ -591,18 +591,18 @@ public static partial class GameFlow
 
         // A touchdown, or a carrier at or past LineToGain, is credited at least one yard even when
         // truncation gives zero.
-        if (yardsGainedOnPlay == 0 && (Touchdown || m_Ballcarrier.Y >= LineToGain))
+        if (yardsGainedOnPlay == 0 && (touchdown || m_Ballcarrier.Y >= LineToGain))
             yardsGainedOnPlay = 1;
 
         // Zero yards with Y above the start means less than one yard was gained. Example: start
         // 120, Y 122 gives 0.
         if (yardsGainedOnPlay == 0 && m_Ballcarrier.Y > LineOfScrimmage)
         {
-            if (StopRun)
+            if (outOfBounds)
             {
                 CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976576), m_Ballcarrier.ShortName), true, CurrentPlay, yardsGainedOnPlay, false);
             }
-            else if (!Touchdown)
+            else if (!touchdown)
             {
                 // tackler is set here, because the loop can end without a touchdown or
                 // out-of-bounds only through a tackle.
@@ -615,9 +615,9 @@ public static partial class GameFlow
         }
         else
         {
-            if (StopRun)
+            if (outOfBounds)
                 CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976615), m_Ballcarrier.ShortName, yardsGainedOnPlay), true, CurrentPlay, yardsGainedOnPlay, false);
-            else if (!Touchdown)
+            else if (!touchdown)
                 CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976394), m_Ballcarrier.ShortName, yardsGainedOnPlay, tackler.ShortName), true, CurrentPlay, yardsGainedOnPlay, false);
             else
                 CommentaryMessage(m_Game, String.Format(StringTable.Get(-68976615), m_Ballcarrier.FullName, yardsGainedOnPlay), true, CurrentPlay, yardsGainedOnPlay, false);
@@ -625,7 +625,7 @@ public static partial class GameFlow
 
         // After a touchdown LineOfScrimmage is 300, so the term subtracted from the yards
         // in the last call becomes zero.
-        if (Touchdown)
+        if (touchdown)
             LineOfScrimmage = 300;
         else
             AdvanceBall(yardsGainedOnPlay);
@@ -635,7 +635,7 @@ public static partial class GameFlow
             AppState.ActiveLeague.GameHighlights.Add(CurrentPlay);
 
         //Stats...
-        if (!Touchdown)
+        if (!touchdown)
         {
             if (!IsOvertimeEnabled)
             {

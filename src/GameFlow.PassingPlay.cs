@@ -16,26 +16,21 @@ public static partial class GameFlow
 	public static void SimulatePassPlay(Game game, Play offensivePlay, Play defensivePlay)
 	{
 		// Setup and Pre-Snap Evaluation
-		ScenarioType defensiveScenario = ((Func<ScenarioType>)(() =>
-		{
-			// Setup variables for later evaluation
-			ClockAtSnap = GameClock;
-			// This is reset every play. An incompletion, the sideline or a throw-away sets it
-			// again.
-			BallWentOutOfBounds = false;
+		// Setup variables for later evaluation
+		ClockAtSnap = GameClock;
+		// This is reset every play. An incompletion, the sideline or a throw-away sets it
+		// again.
+		BallWentOutOfBounds = false;
 
-			var scenario = ReadScenario(game);
+		var scenario = ReadScenario(game);
 
-			ActionSequenceFactory.AdjustDefenseToScenario(game.DefensiveTeam, scenario);
+		ActionSequenceFactory.AdjustDefenseToScenario(game.DefensiveTeam, scenario);
 
-			SetLineups(offensivePlay, defensivePlay, game);
+		SetLineups(offensivePlay, defensivePlay, game);
 
-			AssignPlayActions(OffensivePlayers, offensivePlay, game, offensivePlay.Type == "defensive");
+		AssignPlayActions(OffensivePlayers, offensivePlay, game, offensivePlay.Type == "defensive");
 
-			AssignPlayActions(DefensivePlayers, defensivePlay, game, offensivePlay.Type == "defensive");
-
-			return scenario;
-		}))();
+		AssignPlayActions(DefensivePlayers, defensivePlay, game, offensivePlay.Type == "defensive");
 
 		// Setup Play Data to Record 
 		var playData = new PlayData() { OffensiveTeamID = game.OffensiveTeam.TeamID, OffensiveFormation = offensivePlay.Formation.ToString(), OffensivePlayName = offensivePlay.Name, DefensiveFormation = defensivePlay.Formation.ToString(), DefensivePlayName = defensivePlay.Name, GameID = game.GameID, OffensiveStats = new List<string>(), DefensiveStats = new List<string>() };

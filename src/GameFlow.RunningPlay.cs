@@ -305,7 +305,7 @@ public static partial class GameFlow
 
                     // Keep the assigned action so a temporary override set just below can be
                     // undone when the defender is reset further down.
-                    bool reset = false;
+                    bool holdAction = false;
                     string savedAction = def.CurrentAction;
 
                     //Bonuses for PlayerTraits
@@ -478,14 +478,14 @@ public static partial class GameFlow
                     {
                         // The override action changes no target this frame. It only triggers the
                         // restore below.
-                        reset = true;
+                        holdAction = true;
                     }
                     else
                     {
                         def.TargetPlayer = m_Ballcarrier;
                     }
 
-                    if (reset == true)
+                    if (holdAction == true)
                     {
                         // Restores the action saved before the overrides, so the override lasts
                         // only one frame and the assigned job comes back next frame.

@@ -44,11 +44,11 @@ public sealed class CoachEditForm : BaseForm
     private NumericUpDown nudStaffLoyalty;
     private NumericUpDown nudStaffTrainingLB;
     private NumericUpDown nudStaffTrainingDLine;
-    private NumericUpDown nudPhysicalRecovery;
+    private NumericUpDown nudStaffPhysicalTraining;
     private NumericUpDown nudYoungsters;
-    private NumericUpDown nudPhysicalEndurance;
-    private NumericUpDown nudPhysicalStrength;
-    private NumericUpDown nudPhysicalAcceleration;
+    private NumericUpDown nudStaffTrainingSTS;
+    private NumericUpDown nudStaffTrainingOL;
+    private NumericUpDown nudStaffTrainingOffSkillPos;
     private NumericUpDown nudStaffLeadership;
     private Button btnSave;
     private ToolStripPanel topLeftPanel;
@@ -176,15 +176,15 @@ public sealed class CoachEditForm : BaseForm
         } catch {
         }
         try {
-            this.nudPhysicalAcceleration.Value = this.coach.Ratings.TrainOffSkillPos;
+            this.nudStaffTrainingOffSkillPos.Value = this.coach.Ratings.TrainOffSkillPos;
         } catch {
         }
         try {
-            this.nudPhysicalStrength.Value = this.coach.Ratings.TrainOL;
+            this.nudStaffTrainingOL.Value = this.coach.Ratings.TrainOL;
         } catch {
         }
         try {
-            this.nudPhysicalEndurance.Value = this.coach.Ratings.TrainSTS;
+            this.nudStaffTrainingSTS.Value = this.coach.Ratings.TrainSTS;
         } catch {
         }
         try {
@@ -192,7 +192,7 @@ public sealed class CoachEditForm : BaseForm
         } catch {
         }
         try {
-            this.nudPhysicalRecovery.Value = this.coach.Ratings.PhysicalTraining;
+            this.nudStaffPhysicalTraining.Value = this.coach.Ratings.PhysicalTraining;
         } catch {
         }
         try {
@@ -295,7 +295,7 @@ public sealed class CoachEditForm : BaseForm
         // and schemes stay editable even then.
         if (!this.allowEditing && AppState.ActiveLeague.LeagueType == IXDATOR.Enums.LeagueType.Career)
         {
-            this.txtSalary.Enabled = (this.cmbContrLength.Enabled = (this.nudExperience.Enabled = (this.nudStaffCoachingOffense.Enabled = (this.nudStaffCoachingDefense.Enabled = (this.nudStaffMotivating.Enabled = (this.nudStaffIntelligence.Enabled = (this.nudStaffDiscipline.Enabled = (this.nudStaffPreparation.Enabled = (this.nudStaffScouting.Enabled = (this.nudStaffScoutingAbility.Enabled = (this.nudStaffPlayerEvaluation.Enabled = (this.nudStaffDevelopment.Enabled = (this.nudStaffFlexibility.Enabled = (this.nudStaffAttentionDetail.Enabled = (this.nudStaffLeadership.Enabled = (this.nudPhysicalAcceleration.Enabled = (this.nudPhysicalStrength.Enabled = (this.nudPhysicalEndurance.Enabled = (this.nudYoungsters.Enabled = (this.nudPhysicalRecovery.Enabled = (this.nudStaffTrainingDLine.Enabled = (this.nudStaffTrainingLB.Enabled = (this.nudStaffLoyalty.Enabled = (this.nudStaffTrainingDB.Enabled = (this.nudStaffTrainingQB.Enabled = (this.nudStaffCharisma.Enabled = (this.nudStaffRecruiting.Enabled = false)))))))))))))))))))))))))));
+            this.txtSalary.Enabled = (this.cmbContrLength.Enabled = (this.nudExperience.Enabled = (this.nudStaffCoachingOffense.Enabled = (this.nudStaffCoachingDefense.Enabled = (this.nudStaffMotivating.Enabled = (this.nudStaffIntelligence.Enabled = (this.nudStaffDiscipline.Enabled = (this.nudStaffPreparation.Enabled = (this.nudStaffScouting.Enabled = (this.nudStaffScoutingAbility.Enabled = (this.nudStaffPlayerEvaluation.Enabled = (this.nudStaffDevelopment.Enabled = (this.nudStaffFlexibility.Enabled = (this.nudStaffAttentionDetail.Enabled = (this.nudStaffLeadership.Enabled = (this.nudStaffTrainingOffSkillPos.Enabled = (this.nudStaffTrainingOL.Enabled = (this.nudStaffTrainingSTS.Enabled = (this.nudYoungsters.Enabled = (this.nudStaffPhysicalTraining.Enabled = (this.nudStaffTrainingDLine.Enabled = (this.nudStaffTrainingLB.Enabled = (this.nudStaffLoyalty.Enabled = (this.nudStaffTrainingDB.Enabled = (this.nudStaffTrainingQB.Enabled = (this.nudStaffCharisma.Enabled = (this.nudStaffRecruiting.Enabled = false)))))))))))))))))))))))))));
         }
     }
 
@@ -387,11 +387,11 @@ public sealed class CoachEditForm : BaseForm
         this.coach.Ratings.Preparation = (int)this.nudStaffPreparation.Value;
         this.coach.Ratings.AssessAbility = (int)this.nudStaffScoutingAbility.Value;
         this.coach.Ratings.Leadership = (int)this.nudStaffLeadership.Value;
-        this.coach.Ratings.TrainOffSkillPos = (int)this.nudPhysicalAcceleration.Value;
-        this.coach.Ratings.TrainOL = (int)this.nudPhysicalStrength.Value;
-        this.coach.Ratings.TrainSTS = (int)this.nudPhysicalEndurance.Value;
+        this.coach.Ratings.TrainOffSkillPos = (int)this.nudStaffTrainingOffSkillPos.Value;
+        this.coach.Ratings.TrainOL = (int)this.nudStaffTrainingOL.Value;
+        this.coach.Ratings.TrainSTS = (int)this.nudStaffTrainingSTS.Value;
         this.coach.Ratings.Youngsters = (int)this.nudYoungsters.Value;
-        this.coach.Ratings.PhysicalTraining = (int)this.nudPhysicalRecovery.Value;
+        this.coach.Ratings.PhysicalTraining = (int)this.nudStaffPhysicalTraining.Value;
         this.coach.Ratings.TrainDLine = (int)this.nudStaffTrainingDLine.Value;
         this.coach.Ratings.TrainLBs = (int)this.nudStaffTrainingLB.Value;
         this.coach.Ratings.Loyalty = (int)this.nudStaffLoyalty.Value;
@@ -427,11 +427,11 @@ public sealed class CoachEditForm : BaseForm
     private void InitializeComponent()
     {
         ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(CoachEditForm));
-        this.nudPhysicalRecovery = new NumericUpDown();
+        this.nudStaffPhysicalTraining = new NumericUpDown();
         this.nudYoungsters = new NumericUpDown();
-        this.nudPhysicalEndurance = new NumericUpDown();
-        this.nudPhysicalStrength = new NumericUpDown();
-        this.nudPhysicalAcceleration = new NumericUpDown();
+        this.nudStaffTrainingSTS = new NumericUpDown();
+        this.nudStaffTrainingOL = new NumericUpDown();
+        this.nudStaffTrainingOffSkillPos = new NumericUpDown();
         this.nudStaffLeadership = new NumericUpDown();
         this.nudStaffScoutingAbility = new NumericUpDown();
         this.nudStaffDevelopment = new NumericUpDown();
@@ -472,11 +472,11 @@ public sealed class CoachEditForm : BaseForm
         this.nudStaffRecruiting = new NumericUpDown();
         this.cmbOffScheme = new ComboBox();
         this.cmbDefScheme = new ComboBox();
-        this.nudPhysicalRecovery.BeginInit();
+        this.nudStaffPhysicalTraining.BeginInit();
         this.nudYoungsters.BeginInit();
-        this.nudPhysicalEndurance.BeginInit();
-        this.nudPhysicalStrength.BeginInit();
-        this.nudPhysicalAcceleration.BeginInit();
+        this.nudStaffTrainingSTS.BeginInit();
+        this.nudStaffTrainingOL.BeginInit();
+        this.nudStaffTrainingOffSkillPos.BeginInit();
         this.nudStaffLeadership.BeginInit();
         this.nudStaffScoutingAbility.BeginInit();
         this.nudStaffDevelopment.BeginInit();
@@ -503,16 +503,16 @@ public sealed class CoachEditForm : BaseForm
         this.nudReputation.BeginInit();
         this.nudStaffRecruiting.BeginInit();
         base.SuspendLayout();
-        this.nudPhysicalRecovery.BackColor = Color.White;
-        this.nudPhysicalRecovery.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        this.nudPhysicalRecovery.ForeColor = Color.FromArgb(51, 51, 51);
-        this.nudPhysicalRecovery.Location = new Point(665, 381);
-        this.nudPhysicalRecovery.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
-        this.nudPhysicalRecovery.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudPhysicalRecovery.Name = "nudPhysicalRecovery";
-        this.nudPhysicalRecovery.Size = new Size(45, 22);
-        this.nudPhysicalRecovery.TabIndex = 59;
-        this.nudPhysicalRecovery.Value = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffPhysicalTraining.BackColor = Color.White;
+        this.nudStaffPhysicalTraining.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.nudStaffPhysicalTraining.ForeColor = Color.FromArgb(51, 51, 51);
+        this.nudStaffPhysicalTraining.Location = new Point(665, 381);
+        this.nudStaffPhysicalTraining.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+        this.nudStaffPhysicalTraining.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffPhysicalTraining.Name = "nudStaffPhysicalTraining";
+        this.nudStaffPhysicalTraining.Size = new Size(45, 22);
+        this.nudStaffPhysicalTraining.TabIndex = 59;
+        this.nudStaffPhysicalTraining.Value = new decimal(new int[] { 1, 0, 0, 0 });
         this.nudYoungsters.BackColor = Color.White;
         this.nudYoungsters.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.nudYoungsters.ForeColor = Color.FromArgb(51, 51, 51);
@@ -523,36 +523,36 @@ public sealed class CoachEditForm : BaseForm
         this.nudYoungsters.Size = new Size(45, 22);
         this.nudYoungsters.TabIndex = 58;
         this.nudYoungsters.Value = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudPhysicalEndurance.BackColor = Color.White;
-        this.nudPhysicalEndurance.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        this.nudPhysicalEndurance.ForeColor = Color.FromArgb(51, 51, 51);
-        this.nudPhysicalEndurance.Location = new Point(665, 632);
-        this.nudPhysicalEndurance.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
-        this.nudPhysicalEndurance.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudPhysicalEndurance.Name = "nudPhysicalEndurance";
-        this.nudPhysicalEndurance.Size = new Size(45, 22);
-        this.nudPhysicalEndurance.TabIndex = 57;
-        this.nudPhysicalEndurance.Value = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudPhysicalStrength.BackColor = Color.White;
-        this.nudPhysicalStrength.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        this.nudPhysicalStrength.ForeColor = Color.FromArgb(51, 51, 51);
-        this.nudPhysicalStrength.Location = new Point(665, 489);
-        this.nudPhysicalStrength.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
-        this.nudPhysicalStrength.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudPhysicalStrength.Name = "nudPhysicalStrength";
-        this.nudPhysicalStrength.Size = new Size(45, 22);
-        this.nudPhysicalStrength.TabIndex = 56;
-        this.nudPhysicalStrength.Value = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudPhysicalAcceleration.BackColor = Color.White;
-        this.nudPhysicalAcceleration.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        this.nudPhysicalAcceleration.ForeColor = Color.FromArgb(51, 51, 51);
-        this.nudPhysicalAcceleration.Location = new Point(665, 453);
-        this.nudPhysicalAcceleration.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
-        this.nudPhysicalAcceleration.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudPhysicalAcceleration.Name = "nudPhysicalAcceleration";
-        this.nudPhysicalAcceleration.Size = new Size(45, 22);
-        this.nudPhysicalAcceleration.TabIndex = 55;
-        this.nudPhysicalAcceleration.Value = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffTrainingSTS.BackColor = Color.White;
+        this.nudStaffTrainingSTS.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.nudStaffTrainingSTS.ForeColor = Color.FromArgb(51, 51, 51);
+        this.nudStaffTrainingSTS.Location = new Point(665, 632);
+        this.nudStaffTrainingSTS.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+        this.nudStaffTrainingSTS.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffTrainingSTS.Name = "nudStaffTrainingSTS";
+        this.nudStaffTrainingSTS.Size = new Size(45, 22);
+        this.nudStaffTrainingSTS.TabIndex = 57;
+        this.nudStaffTrainingSTS.Value = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffTrainingOL.BackColor = Color.White;
+        this.nudStaffTrainingOL.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.nudStaffTrainingOL.ForeColor = Color.FromArgb(51, 51, 51);
+        this.nudStaffTrainingOL.Location = new Point(665, 489);
+        this.nudStaffTrainingOL.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+        this.nudStaffTrainingOL.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffTrainingOL.Name = "nudStaffTrainingOL";
+        this.nudStaffTrainingOL.Size = new Size(45, 22);
+        this.nudStaffTrainingOL.TabIndex = 56;
+        this.nudStaffTrainingOL.Value = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffTrainingOffSkillPos.BackColor = Color.White;
+        this.nudStaffTrainingOffSkillPos.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.nudStaffTrainingOffSkillPos.ForeColor = Color.FromArgb(51, 51, 51);
+        this.nudStaffTrainingOffSkillPos.Location = new Point(665, 453);
+        this.nudStaffTrainingOffSkillPos.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+        this.nudStaffTrainingOffSkillPos.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffTrainingOffSkillPos.Name = "nudStaffTrainingOffSkillPos";
+        this.nudStaffTrainingOffSkillPos.Size = new Size(45, 22);
+        this.nudStaffTrainingOffSkillPos.TabIndex = 55;
+        this.nudStaffTrainingOffSkillPos.Value = new decimal(new int[] { 1, 0, 0, 0 });
         this.nudStaffLeadership.BackColor = Color.White;
         this.nudStaffLeadership.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.nudStaffLeadership.ForeColor = Color.FromArgb(51, 51, 51);
@@ -944,20 +944,20 @@ public sealed class CoachEditForm : BaseForm
         base.Controls.Add(this.picCoach);
         base.Controls.Add(this.btnSave);
         base.Controls.Add(this.nudStaffDevelopment);
-        base.Controls.Add(this.nudPhysicalRecovery);
+        base.Controls.Add(this.nudStaffPhysicalTraining);
         base.Controls.Add(this.nudYoungsters);
         base.Controls.Add(this.nudStaffPreparation);
-        base.Controls.Add(this.nudPhysicalEndurance);
+        base.Controls.Add(this.nudStaffTrainingSTS);
         base.Controls.Add(this.nudStaffDiscipline);
         base.Controls.Add(this.nudStaffIntelligence);
         base.Controls.Add(this.nudStaffFlexibility);
         base.Controls.Add(this.nudStaffMotivating);
-        base.Controls.Add(this.nudPhysicalStrength);
+        base.Controls.Add(this.nudStaffTrainingOL);
         base.Controls.Add(this.nudStaffCoachingDefense);
         base.Controls.Add(this.nudStaffAttentionDetail);
         base.Controls.Add(this.nudStaffCoachingOffense);
         base.Controls.Add(this.nudStaffCharisma);
-        base.Controls.Add(this.nudPhysicalAcceleration);
+        base.Controls.Add(this.nudStaffTrainingOffSkillPos);
         base.Controls.Add(this.nudStaffPlayerEvaluation);
         base.Controls.Add(this.nudStaffRecruiting);
         base.Controls.Add(this.nudReputation);
@@ -991,11 +991,11 @@ public sealed class CoachEditForm : BaseForm
         {
             this.LoadCoach();
         });
-        this.nudPhysicalRecovery.EndInit();
+        this.nudStaffPhysicalTraining.EndInit();
         this.nudYoungsters.EndInit();
-        this.nudPhysicalEndurance.EndInit();
-        this.nudPhysicalStrength.EndInit();
-        this.nudPhysicalAcceleration.EndInit();
+        this.nudStaffTrainingSTS.EndInit();
+        this.nudStaffTrainingOL.EndInit();
+        this.nudStaffTrainingOffSkillPos.EndInit();
         this.nudStaffLeadership.EndInit();
         this.nudStaffScoutingAbility.EndInit();
         this.nudStaffDevelopment.EndInit();

@@ -32,11 +32,11 @@ public sealed class CoachEditForm : BaseForm
     private ComboBox cmbPosition;
     private ComboBox cmbContrLength;
     private TextBox txtSalary;
-    private NumericUpDown nudStaffScoutingAbility;
+    private NumericUpDown nudStaffAssessAbility;
     private NumericUpDown nudStaffDevelopment;
     private NumericUpDown nudStaffFlexibility;
     private NumericUpDown nudStaffAttentionDetail;
-    private NumericUpDown nudStaffPlayerEvaluation;
+    private NumericUpDown nudStaffAssessPotential;
     private NumericUpDown nudStaffScouting;
     private NumericUpDown nudStaffCharisma;
     private NumericUpDown nudStaffTrainingQB;
@@ -140,11 +140,11 @@ public sealed class CoachEditForm : BaseForm
         } catch {
         }
         try {
-            this.nudStaffPlayerEvaluation.Value = this.coach.Ratings.AssessPotential;
+            this.nudStaffAssessPotential.Value = this.coach.Ratings.AssessPotential;
         } catch {
         }
         try {
-            this.nudStaffScoutingAbility.Value = this.coach.Ratings.AssessAbility;
+            this.nudStaffAssessAbility.Value = this.coach.Ratings.AssessAbility;
         } catch {
         }
         try {
@@ -295,7 +295,7 @@ public sealed class CoachEditForm : BaseForm
         // and schemes stay editable even then.
         if (!this.allowEditing && AppState.ActiveLeague.LeagueType == IXDATOR.Enums.LeagueType.Career)
         {
-            this.txtSalary.Enabled = (this.cmbContrLength.Enabled = (this.nudExperience.Enabled = (this.nudStaffCoachingOffense.Enabled = (this.nudStaffCoachingDefense.Enabled = (this.nudStaffMotivating.Enabled = (this.nudStaffIntelligence.Enabled = (this.nudStaffDiscipline.Enabled = (this.nudStaffPreparation.Enabled = (this.nudStaffScouting.Enabled = (this.nudStaffScoutingAbility.Enabled = (this.nudStaffPlayerEvaluation.Enabled = (this.nudStaffDevelopment.Enabled = (this.nudStaffFlexibility.Enabled = (this.nudStaffAttentionDetail.Enabled = (this.nudStaffLeadership.Enabled = (this.nudStaffTrainingOffSkillPos.Enabled = (this.nudStaffTrainingOL.Enabled = (this.nudStaffTrainingSTS.Enabled = (this.nudYoungsters.Enabled = (this.nudStaffPhysicalTraining.Enabled = (this.nudStaffTrainingDLine.Enabled = (this.nudStaffTrainingLB.Enabled = (this.nudStaffLoyalty.Enabled = (this.nudStaffTrainingDB.Enabled = (this.nudStaffTrainingQB.Enabled = (this.nudStaffCharisma.Enabled = (this.nudStaffRecruiting.Enabled = false)))))))))))))))))))))))))));
+            this.txtSalary.Enabled = (this.cmbContrLength.Enabled = (this.nudExperience.Enabled = (this.nudStaffCoachingOffense.Enabled = (this.nudStaffCoachingDefense.Enabled = (this.nudStaffMotivating.Enabled = (this.nudStaffIntelligence.Enabled = (this.nudStaffDiscipline.Enabled = (this.nudStaffPreparation.Enabled = (this.nudStaffScouting.Enabled = (this.nudStaffAssessAbility.Enabled = (this.nudStaffAssessPotential.Enabled = (this.nudStaffDevelopment.Enabled = (this.nudStaffFlexibility.Enabled = (this.nudStaffAttentionDetail.Enabled = (this.nudStaffLeadership.Enabled = (this.nudStaffTrainingOffSkillPos.Enabled = (this.nudStaffTrainingOL.Enabled = (this.nudStaffTrainingSTS.Enabled = (this.nudYoungsters.Enabled = (this.nudStaffPhysicalTraining.Enabled = (this.nudStaffTrainingDLine.Enabled = (this.nudStaffTrainingLB.Enabled = (this.nudStaffLoyalty.Enabled = (this.nudStaffTrainingDB.Enabled = (this.nudStaffTrainingQB.Enabled = (this.nudStaffCharisma.Enabled = (this.nudStaffRecruiting.Enabled = false)))))))))))))))))))))))))));
         }
     }
 
@@ -377,7 +377,7 @@ public sealed class CoachEditForm : BaseForm
         this.coach.Ratings.Discipline = (int)this.nudStaffDiscipline.Value;
         this.coach.Ratings.CoachingDefense = (int)this.nudStaffCoachingDefense.Value;
         this.coach.Ratings.Motivating = (int)this.nudStaffMotivating.Value;
-        this.coach.Ratings.AssessPotential = (int)this.nudStaffPlayerEvaluation.Value;
+        this.coach.Ratings.AssessPotential = (int)this.nudStaffAssessPotential.Value;
         this.coach.Ratings.Development = (int)this.nudStaffDevelopment.Value;
         this.coach.Ratings.Intelligence = (int)this.nudStaffIntelligence.Value;
         this.coach.Ratings.Flexibility = (int)this.nudStaffFlexibility.Value;
@@ -385,7 +385,7 @@ public sealed class CoachEditForm : BaseForm
         this.coach.Ratings.Scouting = (int)this.nudStaffScouting.Value;
         this.coach.Ratings.CoachingOffense = (int)this.nudStaffCoachingOffense.Value;
         this.coach.Ratings.Preparation = (int)this.nudStaffPreparation.Value;
-        this.coach.Ratings.AssessAbility = (int)this.nudStaffScoutingAbility.Value;
+        this.coach.Ratings.AssessAbility = (int)this.nudStaffAssessAbility.Value;
         this.coach.Ratings.Leadership = (int)this.nudStaffLeadership.Value;
         this.coach.Ratings.TrainOffSkillPos = (int)this.nudStaffTrainingOffSkillPos.Value;
         this.coach.Ratings.TrainOL = (int)this.nudStaffTrainingOL.Value;
@@ -433,13 +433,13 @@ public sealed class CoachEditForm : BaseForm
         this.nudStaffTrainingOL = new NumericUpDown();
         this.nudStaffTrainingOffSkillPos = new NumericUpDown();
         this.nudStaffLeadership = new NumericUpDown();
-        this.nudStaffScoutingAbility = new NumericUpDown();
+        this.nudStaffAssessAbility = new NumericUpDown();
         this.nudStaffDevelopment = new NumericUpDown();
         this.cmbBackground = new ComboBox();
         this.nudExperience = new NumericUpDown();
         this.nudStaffFlexibility = new NumericUpDown();
         this.nudStaffAttentionDetail = new NumericUpDown();
-        this.nudStaffPlayerEvaluation = new NumericUpDown();
+        this.nudStaffAssessPotential = new NumericUpDown();
         this.nudStaffScouting = new NumericUpDown();
         this.nudStaffPreparation = new NumericUpDown();
         this.nudStaffDiscipline = new NumericUpDown();
@@ -478,12 +478,12 @@ public sealed class CoachEditForm : BaseForm
         this.nudStaffTrainingOL.BeginInit();
         this.nudStaffTrainingOffSkillPos.BeginInit();
         this.nudStaffLeadership.BeginInit();
-        this.nudStaffScoutingAbility.BeginInit();
+        this.nudStaffAssessAbility.BeginInit();
         this.nudStaffDevelopment.BeginInit();
         this.nudExperience.BeginInit();
         this.nudStaffFlexibility.BeginInit();
         this.nudStaffAttentionDetail.BeginInit();
-        this.nudStaffPlayerEvaluation.BeginInit();
+        this.nudStaffAssessPotential.BeginInit();
         this.nudStaffScouting.BeginInit();
         this.nudStaffPreparation.BeginInit();
         this.nudStaffDiscipline.BeginInit();
@@ -563,16 +563,16 @@ public sealed class CoachEditForm : BaseForm
         this.nudStaffLeadership.Size = new Size(45, 22);
         this.nudStaffLeadership.TabIndex = 54;
         this.nudStaffLeadership.Value = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudStaffScoutingAbility.BackColor = Color.White;
-        this.nudStaffScoutingAbility.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        this.nudStaffScoutingAbility.ForeColor = Color.FromArgb(51, 51, 51);
-        this.nudStaffScoutingAbility.Location = new Point(916, 381);
-        this.nudStaffScoutingAbility.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
-        this.nudStaffScoutingAbility.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudStaffScoutingAbility.Name = "nudStaffScoutingAbility";
-        this.nudStaffScoutingAbility.Size = new Size(45, 22);
-        this.nudStaffScoutingAbility.TabIndex = 18;
-        this.nudStaffScoutingAbility.Value = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffAssessAbility.BackColor = Color.White;
+        this.nudStaffAssessAbility.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.nudStaffAssessAbility.ForeColor = Color.FromArgb(51, 51, 51);
+        this.nudStaffAssessAbility.Location = new Point(916, 381);
+        this.nudStaffAssessAbility.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+        this.nudStaffAssessAbility.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffAssessAbility.Name = "nudStaffAssessAbility";
+        this.nudStaffAssessAbility.Size = new Size(45, 22);
+        this.nudStaffAssessAbility.TabIndex = 18;
+        this.nudStaffAssessAbility.Value = new decimal(new int[] { 1, 0, 0, 0 });
         this.nudStaffDevelopment.BackColor = Color.White;
         this.nudStaffDevelopment.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.nudStaffDevelopment.ForeColor = Color.FromArgb(51, 51, 51);
@@ -622,16 +622,16 @@ public sealed class CoachEditForm : BaseForm
         this.nudStaffAttentionDetail.Size = new Size(45, 22);
         this.nudStaffAttentionDetail.TabIndex = 21;
         this.nudStaffAttentionDetail.Value = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudStaffPlayerEvaluation.BackColor = Color.White;
-        this.nudStaffPlayerEvaluation.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        this.nudStaffPlayerEvaluation.ForeColor = Color.FromArgb(51, 51, 51);
-        this.nudStaffPlayerEvaluation.Location = new Point(916, 418);
-        this.nudStaffPlayerEvaluation.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
-        this.nudStaffPlayerEvaluation.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-        this.nudStaffPlayerEvaluation.Name = "nudStaffPlayerEvaluation";
-        this.nudStaffPlayerEvaluation.Size = new Size(45, 22);
-        this.nudStaffPlayerEvaluation.TabIndex = 19;
-        this.nudStaffPlayerEvaluation.Value = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffAssessPotential.BackColor = Color.White;
+        this.nudStaffAssessPotential.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.nudStaffAssessPotential.ForeColor = Color.FromArgb(51, 51, 51);
+        this.nudStaffAssessPotential.Location = new Point(916, 418);
+        this.nudStaffAssessPotential.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+        this.nudStaffAssessPotential.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+        this.nudStaffAssessPotential.Name = "nudStaffAssessPotential";
+        this.nudStaffAssessPotential.Size = new Size(45, 22);
+        this.nudStaffAssessPotential.TabIndex = 19;
+        this.nudStaffAssessPotential.Value = new decimal(new int[] { 1, 0, 0, 0 });
         this.nudStaffScouting.BackColor = Color.White;
         this.nudStaffScouting.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.nudStaffScouting.ForeColor = Color.FromArgb(51, 51, 51);
@@ -958,7 +958,7 @@ public sealed class CoachEditForm : BaseForm
         base.Controls.Add(this.nudStaffCoachingOffense);
         base.Controls.Add(this.nudStaffCharisma);
         base.Controls.Add(this.nudStaffTrainingOffSkillPos);
-        base.Controls.Add(this.nudStaffPlayerEvaluation);
+        base.Controls.Add(this.nudStaffAssessPotential);
         base.Controls.Add(this.nudStaffRecruiting);
         base.Controls.Add(this.nudReputation);
         base.Controls.Add(this.btnCancel);
@@ -973,7 +973,7 @@ public sealed class CoachEditForm : BaseForm
         base.Controls.Add(this.nudStaffTrainingLB);
         base.Controls.Add(this.cmbPosition);
         base.Controls.Add(this.nudAge);
-        base.Controls.Add(this.nudStaffScoutingAbility);
+        base.Controls.Add(this.nudStaffAssessAbility);
         base.Controls.Add(this.txtFirstName);
         base.Controls.Add(this.txtLastName);
         base.Controls.Add(this.cmbBackground);
@@ -997,12 +997,12 @@ public sealed class CoachEditForm : BaseForm
         this.nudStaffTrainingOL.EndInit();
         this.nudStaffTrainingOffSkillPos.EndInit();
         this.nudStaffLeadership.EndInit();
-        this.nudStaffScoutingAbility.EndInit();
+        this.nudStaffAssessAbility.EndInit();
         this.nudStaffDevelopment.EndInit();
         this.nudExperience.EndInit();
         this.nudStaffFlexibility.EndInit();
         this.nudStaffAttentionDetail.EndInit();
-        this.nudStaffPlayerEvaluation.EndInit();
+        this.nudStaffAssessPotential.EndInit();
         this.nudStaffScouting.EndInit();
         this.nudStaffPreparation.EndInit();
         this.nudStaffDiscipline.EndInit();

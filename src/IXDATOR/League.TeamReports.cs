@@ -345,7 +345,7 @@ namespace IXDATOR
             stringBuilder.Append("<td class=\"HeaderCellLeft\">POWER RANKING</td>");
             stringBuilder.Append("</tr>");
             var num = 0;
-            foreach (Team current in list)
+            foreach (Team team in list)
             {
                 // The Rank cell shows the team's position in this list, counting from 1. It is not
                 // the PowerRanking value, which is printed in the last column.
@@ -357,12 +357,12 @@ namespace IXDATOR
                 flag = !flag;
                 if (flag)
                 {
-                    if (current.CPURun)
+                    if (team.CPURun)
                         stringBuilder.Append("<tr class=\"RowAlt2\"><td class=\"TableStandingsLeft\">");
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\"><td class=\"TableStandingsLeft\">");
                 }
-                else if (current.CPURun)
+                else if (team.CPURun)
                     stringBuilder.Append("<tr class=\"RowAlt1\"><td class=\"TableStandingsRight\">");
                 else
                     stringBuilder.Append("<tr class=\"RowAlt3\"><td class=\"TableStandingsRight\">");
@@ -372,28 +372,28 @@ namespace IXDATOR
                 // path. Any other format leaves the logo cell out of the row.
                 if (htmltype == Enums.OutputFormat.Internal)
                 {
-                    stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", current.TeamLogo_Small_HTML_Internal);
+                    stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", team.TeamLogo_Small_HTML_Internal);
                 }
                 if (htmltype == Enums.OutputFormat.ESPN)
                 {
-                    stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", current.TeamLogo_Small_HTML_External);
+                    stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", team.TeamLogo_Small_HTML_External);
                 }
 
                 stringBuilder.Append("<td class=\"LineupCell\"><nobr>");
-                stringBuilder.Append(current.TeamNameWithRecord);
+                stringBuilder.Append(team.TeamNameWithRecord);
                 stringBuilder.Append("</nobr></td>");
 
-                stringBuilder.Append("<td >" + current.Wins + "</td>");
-                stringBuilder.Append("<td >" + current.Losses + "</td>");
-                stringBuilder.Append("<td >" + current.WinPct.ToString("#.000") + "</td>");
-                stringBuilder.Append("<td >" + current.PointsFor + "</td>");
-                stringBuilder.Append("<td >" + current.PointsAgainst + "</td>");
-                stringBuilder.Append("<td >" + current.HomeWins + "-" + current.HomeLosses + "</td>");
-                stringBuilder.Append("<td >" + current.AwayWins + "-" + current.AwayLosses + "</td>");
-                stringBuilder.Append("<td >" + current.ConferenceWins + "-" + current.ConferenceLosses + "</td>");
-                stringBuilder.Append("<td >" + current.DivisionWins + "-" + current.DivisionLosses + "</td>");
-                stringBuilder.Append("<td >" + current.Streak + "</td>");
-                stringBuilder.Append("<td >" + current.PowerRanking + "</td>");
+                stringBuilder.Append("<td >" + team.Wins + "</td>");
+                stringBuilder.Append("<td >" + team.Losses + "</td>");
+                stringBuilder.Append("<td >" + team.WinPct.ToString("#.000") + "</td>");
+                stringBuilder.Append("<td >" + team.PointsFor + "</td>");
+                stringBuilder.Append("<td >" + team.PointsAgainst + "</td>");
+                stringBuilder.Append("<td >" + team.HomeWins + "-" + team.HomeLosses + "</td>");
+                stringBuilder.Append("<td >" + team.AwayWins + "-" + team.AwayLosses + "</td>");
+                stringBuilder.Append("<td >" + team.ConferenceWins + "-" + team.ConferenceLosses + "</td>");
+                stringBuilder.Append("<td >" + team.DivisionWins + "-" + team.DivisionLosses + "</td>");
+                stringBuilder.Append("<td >" + team.Streak + "</td>");
+                stringBuilder.Append("<td >" + team.PowerRanking + "</td>");
                 stringBuilder.Append("</tr>");
             }
             stringBuilder.Append("</table> </div>");
@@ -425,18 +425,18 @@ namespace IXDATOR
             stringBuilder.Append("<td class=\"HeaderCell_Left\">Team</td>");
             stringBuilder.Append("</tr>");
             var num = 0;
-            foreach (Team current in list)
+            foreach (Team team in list)
             {
                 num++;
                 flag = !flag;
                 if (flag)
                 {
-                    if (current.CPURun)
+                    if (team.CPURun)
                         stringBuilder.Append("<tr class=\"RowAlt2\"><td class=\"TableStandingsLeft\">");
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\"><td class=\"TableStandingsLeft\">");
                 }
-                else if (current.CPURun)
+                else if (team.CPURun)
                     stringBuilder.Append("<tr class=\"RowAlt1\"><td class=\"TableStandingsRight\">");
                 else
                     stringBuilder.Append("<tr class=\"RowAlt3\"><td class=\"TableStandingsRight\">");
@@ -444,15 +444,15 @@ namespace IXDATOR
                 stringBuilder.AppendFormat("<B>{0}</B></td>", num);
                 if (htmltype == Enums.OutputFormat.Internal)
                 {
-                    stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", current.TeamLogo_Small_HTML_Internal);
+                    stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", team.TeamLogo_Small_HTML_Internal);
                 }
                 if (htmltype == Enums.OutputFormat.ESPN)
                 {
-                    stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", current.TeamLogo_Small_HTML_External);
+                    stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", team.TeamLogo_Small_HTML_External);
                 }
 
                 stringBuilder.Append("<td class=\"LineupCell\"><nobr>");
-                stringBuilder.Append(current.TeamNameWithRecord);
+                stringBuilder.Append(team.TeamNameWithRecord);
                 stringBuilder.Append("</nobr></td>");
                 stringBuilder.Append("</tr>");
             }
@@ -494,7 +494,7 @@ namespace IXDATOR
                 stringBuilder.Append("</tr>");
                 // Risers need a strictly positive gain and are sorted so the biggest gain comes
                 // first. Take(10) gives fewer rows when fewer than 10 players qualify.
-                foreach (Player current in (from y in AppState.ActiveLeague.AllActivePlayers
+                foreach (Player riser in (from y in AppState.ActiveLeague.AllActivePlayers
                                             where y.TrainingCampGains > 0
                                             orderby y.TrainingCampGains descending
                                             select y).ToList().Take(10))
@@ -508,11 +508,11 @@ namespace IXDATOR
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
 
-                    stringBuilder.Append("<TD class=\"TableStandingsLeft\">" + current.ShortNameWithLink(UsePlayerLink) + "</TD>");
-                    stringBuilder.Append("<TD >" + current.Position + "</TD>");
-                    stringBuilder.Append("<TD >" + current.TeamAbbreviation + "</TD>");
-                    stringBuilder.Append("<TD >" + current.Age + "</TD>");
-                    stringBuilder.Append("<TD >" + current.TrainingCampGains + "</TD>");
+                    stringBuilder.Append("<TD class=\"TableStandingsLeft\">" + riser.ShortNameWithLink(UsePlayerLink) + "</TD>");
+                    stringBuilder.Append("<TD >" + riser.Position + "</TD>");
+                    stringBuilder.Append("<TD >" + riser.TeamAbbreviation + "</TD>");
+                    stringBuilder.Append("<TD >" + riser.Age + "</TD>");
+                    stringBuilder.Append("<TD >" + riser.TrainingCampGains + "</TD>");
                     stringBuilder.Append("</tr>");
                 }
                 stringBuilder.Append("<tr class=\"CSSTableGenerator\"><td class=\"DivisionName\" colspan=\"5\">");
@@ -528,7 +528,7 @@ namespace IXDATOR
                 // Fallers are players whose gain is zero or below, with exactly -999 left out.
                 // They are sorted ascending, so the largest drop comes first. A player with a gain
                 // of exactly 0 can only appear here, never among the risers.
-                foreach (Player current2 in (from a in AppState.ActiveLeague.AllActivePlayers
+                foreach (Player faller in (from a in AppState.ActiveLeague.AllActivePlayers
                                              where a.TrainingCampGains <= 0 && a.TrainingCampGains != -999
                                              select a into y
                                              orderby y.TrainingCampGains
@@ -540,24 +540,24 @@ namespace IXDATOR
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
 
-                    stringBuilder.Append("<TD class=\"TableStandingsLeft\">" + current2.ShortNameWithLink(UsePlayerLink) + "</TD>");
-                    stringBuilder.Append("<TD >" + current2.Position + "</TD>");
-                    stringBuilder.Append("<TD >" + current2.TeamAbbreviation + "</TD>");
-                    stringBuilder.Append("<TD >" + current2.Age + "</TD>");
-                    stringBuilder.Append("<TD >" + current2.TrainingCampGains + "</TD>");
+                    stringBuilder.Append("<TD class=\"TableStandingsLeft\">" + faller.ShortNameWithLink(UsePlayerLink) + "</TD>");
+                    stringBuilder.Append("<TD >" + faller.Position + "</TD>");
+                    stringBuilder.Append("<TD >" + faller.TeamAbbreviation + "</TD>");
+                    stringBuilder.Append("<TD >" + faller.Age + "</TD>");
+                    stringBuilder.Append("<TD >" + faller.TrainingCampGains + "</TD>");
                     stringBuilder.Append("</tr>");
                 }
                 stringBuilder.Append("<TR class=\"CSSTableGenerator\"><td style=\"height: 10px\" colspan=\"11\">");
 
             }
-            foreach (Team current3 in list)
+            foreach (Team team in list)
             {
                 // In the league view each team shows at most 5 risers and 5 fallers, which keeps a
                 // full-league page short. A single-team view uses 999, so in practice every
                 // qualifying player on the roster is shown.
                 var maxRows = TeamID == 0 ? 5 : 999;
                 stringBuilder.Append("<div id=\"tabs\">");
-                stringBuilder.Append("<div class=\"PowerRankings\"> " + current3.School + " </div>");
+                stringBuilder.Append("<div class=\"PowerRankings\"> " + team.School + " </div>");
                 stringBuilder.Append("<table class=\"Data_02\" width=\"100%\">");
                 stringBuilder.Append("<TR class=\"CSSTableGenerator\">");
 
@@ -568,8 +568,8 @@ namespace IXDATOR
                 stringBuilder.Append("</tr>");
                 // These are the team's own risers, limited to players with a positive gain and
                 // capped at maxRows rows.
-                foreach (Player current4 in
-                    (from a in current3.AllPlayers
+                foreach (Player riser in
+                    (from a in team.AllPlayers
                      where a.TrainingCampGains > 0
                      orderby a.TrainingCampGains descending
                      select a).Take(maxRows))
@@ -580,17 +580,17 @@ namespace IXDATOR
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
 
-                    stringBuilder.Append("<TD class=\"TableStandingsLeft\">" + current4.ShortNameWithLink(UsePlayerLink) + "</TD>");
-                    stringBuilder.Append("<TD >" + current4.Position + "</TD>");
-                    stringBuilder.Append("<TD >" + current4.Age + "</TD>");
-                    stringBuilder.Append("<TD >" + current4.TrainingCampGains + "</TD>");
+                    stringBuilder.Append("<TD class=\"TableStandingsLeft\">" + riser.ShortNameWithLink(UsePlayerLink) + "</TD>");
+                    stringBuilder.Append("<TD >" + riser.Position + "</TD>");
+                    stringBuilder.Append("<TD >" + riser.Age + "</TD>");
+                    stringBuilder.Append("<TD >" + riser.TrainingCampGains + "</TD>");
                     stringBuilder.Append("</tr>");
                 }
                 stringBuilder.Append("<TR class=\"CSSTableGenerator\"><td class=\"DivisionName\" colspan=\"11\">");
                 // These are the team's own fallers, using the same filter as the league-wide list:
                 // a gain of zero or below, with -999 left out.
-                foreach (Player current5 in
-                    (from a in current3.AllPlayers
+                foreach (Player faller in
+                    (from a in team.AllPlayers
                      where a.TrainingCampGains <= 0 && a.TrainingCampGains != -999
                      orderby a.TrainingCampGains
                      select a).Take(maxRows))
@@ -601,10 +601,10 @@ namespace IXDATOR
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
 
-                    stringBuilder.Append("<TD class=\"TableStandingsLeft\">" + current5.ShortNameWithLink(UsePlayerLink) + "</TD>");
-                    stringBuilder.Append("<TD >" + current5.Position + "</TD>");
-                    stringBuilder.Append("<TD >" + current5.Age + "</TD>");
-                    stringBuilder.Append("<TD >" + current5.TrainingCampGains + "</TD>");
+                    stringBuilder.Append("<TD class=\"TableStandingsLeft\">" + faller.ShortNameWithLink(UsePlayerLink) + "</TD>");
+                    stringBuilder.Append("<TD >" + faller.Position + "</TD>");
+                    stringBuilder.Append("<TD >" + faller.Age + "</TD>");
+                    stringBuilder.Append("<TD >" + faller.TrainingCampGains + "</TD>");
 
                     stringBuilder.Append("</tr>");
                 }
@@ -646,27 +646,27 @@ namespace IXDATOR
                 stringBuilder.Append("<TD >Walk-Ons</TD>");
                 stringBuilder.Append("</tr>");
 
-                foreach (Team current in list)
+                foreach (Team team in list)
                 {
-                    if (current.CPURun)
+                    if (team.CPURun)
                         stringBuilder.Append("<tr class=\"RowAlt2\">");
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
 
                     // The Rank cell shows RecruitingCenter.ClassRanking, not the team's position
                     // in the list.
-                    stringBuilder.AppendFormat("<td class=\"TableStandingsLeftFirst\">{0}</td>", current.RecruitingCenter.ClassRanking);
-                    stringBuilder.AppendFormat("<td ><a href=\"{0}Team_{1}.html\"> {2}</a></td>", AppState.ActiveLeague.GetRoot(), current.TeamID, current.TeamName);
+                    stringBuilder.AppendFormat("<td class=\"TableStandingsLeftFirst\">{0}</td>", team.RecruitingCenter.ClassRanking);
+                    stringBuilder.AppendFormat("<td ><a href=\"{0}Team_{1}.html\"> {2}</a></td>", AppState.ActiveLeague.GetRoot(), team.TeamID, team.TeamName);
 
                     // Each count is the number of roster players with one Experience value. The
                     // last count groups every value of 5 or above, so no player is left out of the
                     // counts.
-                    stringBuilder.AppendFormat("<td >{0}</td>", current.Players.Count(a => a.Experience == 0));
-                    stringBuilder.AppendFormat("<td >{0}</td>", current.Players.Count(a => a.Experience == 1));
-                    stringBuilder.AppendFormat("<td >{0}</td>", current.Players.Count(a => a.Experience == 2));
-                    stringBuilder.AppendFormat("<td >{0}</td>", current.Players.Count(a => a.Experience == 3));
-                    stringBuilder.AppendFormat("<td >{0}</td>", current.Players.Count(a => a.Experience == 4));
-                    stringBuilder.AppendFormat("<td >{0}</td>", current.Players.Count(a => a.Experience >= 5));
+                    stringBuilder.AppendFormat("<td >{0}</td>", team.Players.Count(a => a.Experience == 0));
+                    stringBuilder.AppendFormat("<td >{0}</td>", team.Players.Count(a => a.Experience == 1));
+                    stringBuilder.AppendFormat("<td >{0}</td>", team.Players.Count(a => a.Experience == 2));
+                    stringBuilder.AppendFormat("<td >{0}</td>", team.Players.Count(a => a.Experience == 3));
+                    stringBuilder.AppendFormat("<td >{0}</td>", team.Players.Count(a => a.Experience == 4));
+                    stringBuilder.AppendFormat("<td >{0}</td>", team.Players.Count(a => a.Experience >= 5));
 
                     stringBuilder.Append("</tr>");
                 }
@@ -690,7 +690,7 @@ namespace IXDATOR
 
                 // Recruits are the players with Experience 0. They are ordered by star rating, and
                 // within the same star rating by player rating, highest first in both.
-                foreach (Player current2 in
+                foreach (Player recruit in
                     (from a in teamByID.Players
                      where a.Experience == 0
                      orderby a.StarRating descending, a.Overall descending
@@ -702,11 +702,11 @@ namespace IXDATOR
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
 
-                    stringBuilder.AppendFormat("<td class=\"TableStandingsLeftFirst\">{0}</td>", current2.ShortNameWithLink(UsePlayerLink));
-                    stringBuilder.AppendFormat("<td >{0}</td>", current2.Position);
-                    stringBuilder.AppendFormat("<td >{0}</td>", current2.HomeTown);
-                    stringBuilder.AppendFormat("<td >{0}</td>", current2.Overall);
-                    stringBuilder.AppendFormat("<td >{0}</td>", current2.StarRatingDisplay);
+                    stringBuilder.AppendFormat("<td class=\"TableStandingsLeftFirst\">{0}</td>", recruit.ShortNameWithLink(UsePlayerLink));
+                    stringBuilder.AppendFormat("<td >{0}</td>", recruit.Position);
+                    stringBuilder.AppendFormat("<td >{0}</td>", recruit.HomeTown);
+                    stringBuilder.AppendFormat("<td >{0}</td>", recruit.Overall);
+                    stringBuilder.AppendFormat("<td >{0}</td>", recruit.StarRatingDisplay);
 
                     stringBuilder.Append("</tr>");
                 }

@@ -731,20 +731,14 @@ namespace IXDATOR
         {
             get
             {
-                double pye = 0;
+                double rating = 0;
                 if (this.PassingAttempts > 0)
                 {
-                    double pye1 = 8.4 * Convert.ToDouble(this.PassingYards);
-                    double pye2 = 330 * Convert.ToDouble(this.PassingTouchdowns);
-                    double pye3 = 100 * Convert.ToDouble(this.PassingCompletions);
-                    double pye4 = 200 * Convert.ToDouble(this.PassingInterceptions);
-                    pye1 += pye2;
-                    pye1 += pye3;
-                    pye1 -= pye4;
-                    double pye5 = Convert.ToDouble(this.PassingAttempts);
-                    pye = pye1 / pye5;
+                    double points = 8.4 * Convert.ToDouble(this.PassingYards) + 330 * Convert.ToDouble(this.PassingTouchdowns)
+                        + 100 * Convert.ToDouble(this.PassingCompletions) - 200 * Convert.ToDouble(this.PassingInterceptions);
+                    rating = points / Convert.ToDouble(this.PassingAttempts);
                 }
-                return Math.Round(pye, 1);
+                return Math.Round(rating, 1);
             }
         }
 

@@ -260,8 +260,8 @@ namespace IXDATOR
                         // the score, so a team under 60 rolls four times.
                         if (thisteam.Prestige < 80)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
-                            if (positivechancereturn22 <= prestigeincrementdouble / 2d)
+                            var extrachancereturn = ActionSequenceFactory.RandomBetween(0, 100);
+                            if (extrachancereturn <= prestigeincrementdouble / 2d)
                             {
                                 int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
@@ -270,8 +270,8 @@ namespace IXDATOR
 
                         if (thisteam.Prestige < 70)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
-                            if (positivechancereturn22 <= prestigeincrementdouble /2d)
+                            var extrachancereturn = ActionSequenceFactory.RandomBetween(0, 100);
+                            if (extrachancereturn <= prestigeincrementdouble /2d)
                             {
                                 int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
@@ -280,8 +280,8 @@ namespace IXDATOR
 
                         if (thisteam.Prestige < 60)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
-                            if (positivechancereturn22 <= prestigeincrementdouble / 4d)
+                            var extrachancereturn = ActionSequenceFactory.RandomBetween(0, 100);
+                            if (extrachancereturn <= prestigeincrementdouble / 4d)
                             {
                                 int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
@@ -304,28 +304,28 @@ namespace IXDATOR
                         // prestige 92, a magnitude of 10 triggers it when the roll is under 40.
                         if (thisteam.Prestige > 89  )
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 4d) { var rval = ActionSequenceFactory.RandomBetween(1, 2);  negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble * 4d) { var rval = ActionSequenceFactory.RandomBetween(1, 2);  negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 84)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 2.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble * 2.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 79)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 2d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble * 2d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 70)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 1.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble * 1.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
 
                         // we have a decent shot at flaking out

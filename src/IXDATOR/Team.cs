@@ -196,25 +196,25 @@ namespace IXDATOR
                     // Same keys in the same order as the descending table, so one string maps to
                     // the same case number in both switches. When adding a column, add it to both
                     // tables and both switches.
-                    Dictionary<string, int> dictionary2 = new Dictionary<string, int>(17);
-                    dictionary2.Add(ConstantStrings.GetString(-68983790), 0);
-                    dictionary2.Add(ConstantStrings.GetString(-69003815), 1);
-                    dictionary2.Add(ConstantStrings.GetString(-68944669), 2);
-                    dictionary2.Add(ConstantStrings.GetString(-69172823), 3);
-                    dictionary2.Add(ConstantStrings.GetString(-68944651), 4);
-                    dictionary2.Add(ConstantStrings.GetString(-68944696), 5);
-                    dictionary2.Add(ConstantStrings.GetString(-68944728), 6);
-                    dictionary2.Add(ConstantStrings.GetString(-68944760), 7);
-                    dictionary2.Add(ConstantStrings.GetString(-68944544), 8);
-                    dictionary2.Add(ConstantStrings.GetString(-68944516), 9);
-                    dictionary2.Add(ConstantStrings.GetString(-68944594), 10);
-                    dictionary2.Add(ConstantStrings.GetString(-68944625), 11);
-                    dictionary2.Add(ConstantStrings.GetString(-68944404), 12);
-                    dictionary2.Add(ConstantStrings.GetString(-68944433), 13);
-                    dictionary2.Add(ConstantStrings.GetString(-68944471), 14);
-                    dictionary2.Add(ConstantStrings.GetString(-68944287), 15);
-                    dictionary2.Add(ConstantStrings.GetString(-68944511), 16);
-                    SortIndexCache.AscendingSortIndex = dictionary2;
+                    Dictionary<string, int> dictionary = new Dictionary<string, int>(17);
+                    dictionary.Add(ConstantStrings.GetString(-68983790), 0);
+                    dictionary.Add(ConstantStrings.GetString(-69003815), 1);
+                    dictionary.Add(ConstantStrings.GetString(-68944669), 2);
+                    dictionary.Add(ConstantStrings.GetString(-69172823), 3);
+                    dictionary.Add(ConstantStrings.GetString(-68944651), 4);
+                    dictionary.Add(ConstantStrings.GetString(-68944696), 5);
+                    dictionary.Add(ConstantStrings.GetString(-68944728), 6);
+                    dictionary.Add(ConstantStrings.GetString(-68944760), 7);
+                    dictionary.Add(ConstantStrings.GetString(-68944544), 8);
+                    dictionary.Add(ConstantStrings.GetString(-68944516), 9);
+                    dictionary.Add(ConstantStrings.GetString(-68944594), 10);
+                    dictionary.Add(ConstantStrings.GetString(-68944625), 11);
+                    dictionary.Add(ConstantStrings.GetString(-68944404), 12);
+                    dictionary.Add(ConstantStrings.GetString(-68944433), 13);
+                    dictionary.Add(ConstantStrings.GetString(-68944471), 14);
+                    dictionary.Add(ConstantStrings.GetString(-68944287), 15);
+                    dictionary.Add(ConstantStrings.GetString(-68944511), 16);
+                    SortIndexCache.AscendingSortIndex = dictionary;
                 }
                 // Unlike the descending path, the whole SortBy is the key here, with nothing
                 // stripped.

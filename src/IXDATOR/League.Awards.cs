@@ -27,8 +27,8 @@ namespace IXDATOR
             // All lists draw from the same ranking, so one player can appear in the MVP, side and
             // position lists at once.
             List<Player> mvp = peformanceters.Take(takenum).ToList();
-            List<Player> offenseerp = peformanceters.Where(a => ActionSequenceFactory.OffensivePositions.Contains(a.Position)).Take(takenum).ToList();
-            List<Player> defenseerp = peformanceters.Where(a => ActionSequenceFactory.DefensivePositions.Contains(a.Position)).Take(takenum).ToList();
+            List<Player> offense = peformanceters.Where(a => ActionSequenceFactory.OffensivePositions.Contains(a.Position)).Take(takenum).ToList();
+            List<Player> defense = peformanceters.Where(a => ActionSequenceFactory.DefensivePositions.Contains(a.Position)).Take(takenum).ToList();
 
             // These queries are lazy and re-run over peformanceters on each First or ToList. That
             // list is already materialized, so results stay the same between calls.
@@ -50,8 +50,8 @@ namespace IXDATOR
                 // PerformanceValue. First throws InvalidOperationException on an empty group, and
                 // that happens before any prestige is touched.
                 RecordAward(StringTable.gvj(-69042627), mvp.First());
-                RecordAward(StringTable.gvj(-69042661), offenseerp.First());
-                RecordAward(StringTable.gvj(-69042493), defenseerp.First());
+                RecordAward(StringTable.gvj(-69042661), offense.First());
+                RecordAward(StringTable.gvj(-69042493), defense.First());
                 RecordAward(StringTable.gvj(-69042517), qbs.First());
                 RecordAward(StringTable.gvj(-69042545), rbs.First());
                 RecordAward(StringTable.gvj(-69042320), wrs.First());
@@ -142,8 +142,8 @@ namespace IXDATOR
 
                     // award bonus points to teams
                     if (thisteam.Players.Find(a => mvp.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 5; }
-                    if (thisteam.Players.Find(a => offenseerp.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
-                    if (thisteam.Players.Find(a => defenseerp.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
+                    if (thisteam.Players.Find(a => offense.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
+                    if (thisteam.Players.Find(a => defense.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
 
                     // Teams Whose Of Interest for Prestige Change
                     var teamgames = AppState.ActiveLeague.Schedule.Games.Where(a => a.HomeTeamID == thisteam.TeamID || a.AwayTeamID == thisteam.TeamID).ToList();
@@ -433,8 +433,8 @@ namespace IXDATOR
             var sb = new StringBuilder();
             sb.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
             AppendPlayerTable(sb, StringTable.gvj(-69042627), mvp.ToList());
-            AppendPlayerTable(sb, StringTable.gvj(-69042661), offenseerp.ToList());
-            AppendPlayerTable(sb, StringTable.gvj(-69042493), defenseerp.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042661), offense.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042493), defense.ToList());
             AppendPlayerTable(sb, StringTable.gvj(-69042517), qbs.ToList());
             AppendPlayerTable(sb, StringTable.gvj(-69042545), rbs.ToList());
             AppendPlayerTable(sb, StringTable.gvj(-69042320), wrs.ToList());

@@ -459,9 +459,9 @@ namespace IXDATOR
         {
             // Selections are ordered by Position enum value. OrderBy is stable, so players at the
             // same position keep their AllActivePlayers order.
-            var f = AllActivePlayers.Where(a => a.ConsensusFirstTeamAll == true).OrderBy(a => a.Position)
+            var firstTeam = AllActivePlayers.Where(a => a.ConsensusFirstTeamAll == true).OrderBy(a => a.Position)
                 .Select(a => a.FullName + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
-            var s = AllActivePlayers.Where(a => a.ConsensusSecondTeamAll == true).OrderBy(a => a.Position)
+            var secondTeam = AllActivePlayers.Where(a => a.ConsensusSecondTeamAll == true).OrderBy(a => a.Position)
                 .Select(a => a.FullName + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
 
             var sb = new StringBuilder();
@@ -471,14 +471,14 @@ namespace IXDATOR
             sb.Append(StringTable.gvj(-69045752));
             sb.Append(StringTable.gvj(-68945466));
             sb.Append(StringTable.gvj(-69043906));
-            var every = false;
-            foreach (var h in f)
+            var oddRow = false;
+            foreach (var entry in firstTeam)
             {
                 // The row style alternates, with the first row taking the first style.
-                every = !every;
-                sb.Append(every ? StringTable.gvj(-68944371) : StringTable.gvj(-68951507));
+                oddRow = !oddRow;
+                sb.Append(oddRow ? StringTable.gvj(-68944371) : StringTable.gvj(-68951507));
                 sb.Append(StringTable.gvj(-68943946));
-                sb.Append(h);
+                sb.Append(entry);
                 sb.Append(StringTable.gvj(-68951552));
             }
             sb.Append(StringTable.gvj(-68981661));
@@ -486,13 +486,13 @@ namespace IXDATOR
             sb.Append(StringTable.gvj(-68945466));
             sb.Append(StringTable.gvj(-69043730));
             // This reset makes the second-team table start with the same row style as the first.
-            every = false;
-            foreach (var h in s)
+            oddRow = false;
+            foreach (var entry in secondTeam)
             {
-                every = !every;
-                sb.Append(every ? StringTable.gvj(-68944371) : StringTable.gvj(-68951507));
+                oddRow = !oddRow;
+                sb.Append(oddRow ? StringTable.gvj(-68944371) : StringTable.gvj(-68951507));
                 sb.Append(StringTable.gvj(-68943946));
-                sb.Append(h);
+                sb.Append(entry);
                 sb.Append(StringTable.gvj(-68951552));
             }
             sb.Append(StringTable.gvj(-68981661));

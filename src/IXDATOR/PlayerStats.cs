@@ -2112,7 +2112,7 @@ namespace IXDATOR
                             defensivemessage += "; ";
                         defensivemessage += string.Format("<b>{0}</b> Fumble Rec", this.RecoveredFumbles);
                     }
-                    output = string.Format("{0}", defensivemessage);
+                    output = defensivemessage;
                     break;
             }
             if (!ShowWeek)
@@ -2202,7 +2202,7 @@ namespace IXDATOR
                             defensivemessage += "; ";
                         defensivemessage += string.Format("<b>{0}</b> Fumble Rec", this.RecoveredFumbles);
                     }
-                    output = string.Format("{0}", defensivemessage);
+                    output = defensivemessage;
                     break;
             }
             if (!ShowWeek)

@@ -344,12 +344,12 @@ namespace IXDATOR
             stringBuilder.Append("<td class=\"HeaderCell\">STREAK</td>");
             stringBuilder.Append("<td class=\"HeaderCellLeft\">POWER RANKING</td>");
             stringBuilder.Append("</tr>");
-            var num = 0;
+            var rank = 0;
             foreach (Team team in list)
             {
                 // The Rank cell shows the team's position in this list, counting from 1. It is not
                 // the PowerRanking value, which is printed in the last column.
-                num++;
+                rank++;
                 // Rows alternate in pairs. The 1st, 3rd and later odd rows use the Left cell with
                 // RowAlt2 for CPURun teams or CSSTableGenerator for others. Even rows use the
                 // Right cell with RowAlt1 for CPURun teams or RowAlt3 for others. That gives four
@@ -367,7 +367,7 @@ namespace IXDATOR
                 else
                     stringBuilder.Append("<tr class=\"RowAlt3\"><td class=\"TableStandingsRight\">");
 
-                stringBuilder.AppendFormat("<B>{0}</B></td>", num);
+                stringBuilder.AppendFormat("<B>{0}</B></td>", rank);
                 // Only the Internal and ESPN formats get a logo cell, and each uses its own logo
                 // path. Any other format leaves the logo cell out of the row.
                 if (htmltype == Enums.OutputFormat.Internal)
@@ -424,10 +424,10 @@ namespace IXDATOR
             stringBuilder.Append("<td class=\"TableStandingsHeader\">Rank</td>");
             stringBuilder.Append("<td class=\"HeaderCell_Left\">Team</td>");
             stringBuilder.Append("</tr>");
-            var num = 0;
+            var rank = 0;
             foreach (Team team in list)
             {
-                num++;
+                rank++;
                 flag = !flag;
                 if (flag)
                 {
@@ -441,7 +441,7 @@ namespace IXDATOR
                 else
                     stringBuilder.Append("<tr class=\"RowAlt3\"><td class=\"TableStandingsRight\">");
 
-                stringBuilder.AppendFormat("<B>{0}</B></td>", num);
+                stringBuilder.AppendFormat("<B>{0}</B></td>", rank);
                 if (htmltype == Enums.OutputFormat.Internal)
                 {
                     stringBuilder.AppendFormat("<td style=\"width:5%\" align=\"left\"><IMG src=\"{0}\" align=\"absMiddle\">", team.TeamLogo_Small_HTML_Internal);

@@ -316,7 +316,7 @@ namespace IXDATOR
         /// </summary>
         public string TeamPowerRankingsHTML(Enums.OutputFormat htmltype, bool UsePlayerLink)
         {
-            var flag = false;
+            var oddRow = false;
             var stringBuilder = new StringBuilder();
 
             stringBuilder.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
@@ -354,8 +354,8 @@ namespace IXDATOR
                 // RowAlt2 for CPURun teams or CSSTableGenerator for others. Even rows use the
                 // Right cell with RowAlt1 for CPURun teams or RowAlt3 for others. That gives four
                 // distinct row classes.
-                flag = !flag;
-                if (flag)
+                oddRow = !oddRow;
+                if (oddRow)
                 {
                     if (team.CPURun)
                         stringBuilder.Append("<tr class=\"RowAlt2\"><td class=\"TableStandingsLeft\">");
@@ -407,7 +407,7 @@ namespace IXDATOR
         /// </summary>
         public string TeamPowerRankingsShortHTML(Enums.OutputFormat htmltype, bool UsePlayerLink)
         {
-            var flag = false;
+            var oddRow = false;
             var stringBuilder = new StringBuilder();
 
             stringBuilder.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
@@ -428,8 +428,8 @@ namespace IXDATOR
             foreach (Team team in list)
             {
                 rank++;
-                flag = !flag;
-                if (flag)
+                oddRow = !oddRow;
+                if (oddRow)
                 {
                     if (team.CPURun)
                         stringBuilder.Append("<tr class=\"RowAlt2\"><td class=\"TableStandingsLeft\">");
@@ -467,7 +467,7 @@ namespace IXDATOR
         /// </summary>
         public string TrainingCampResultsHTML(Enums.OutputFormat htmltype, bool UsePlayerLink, int TeamID)
         {
-            var flag = false;
+            var oddRow = false;
             var stringBuilder = new StringBuilder();
             stringBuilder.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
 
@@ -499,11 +499,11 @@ namespace IXDATOR
                                             orderby y.TrainingCampGains descending
                                             select y).ToList().Take(10))
                 {
-                    // The flag is declared once for the whole method and is never reset. Row
+                    // oddRow is declared once for the whole method and is never reset. Row
                     // shading therefore carries on from one table to the next. A table can start
                     // on either class, depending on how many rows came before it.
-                    flag = !flag;
-                    if (flag)
+                    oddRow = !oddRow;
+                    if (oddRow)
                         stringBuilder.Append("<tr class=\"RowAlt2\">");
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
@@ -534,8 +534,8 @@ namespace IXDATOR
                                              orderby y.TrainingCampGains
                                              select y).ToList().Take(10))
                 {
-                    flag = !flag;
-                    if (flag)
+                    oddRow = !oddRow;
+                    if (oddRow)
                         stringBuilder.Append("<tr class=\"RowAlt2\">");
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
@@ -574,8 +574,8 @@ namespace IXDATOR
                      orderby a.TrainingCampGains descending
                      select a).Take(maxRows))
                 {
-                    flag = !flag;
-                    if (flag)
+                    oddRow = !oddRow;
+                    if (oddRow)
                         stringBuilder.Append("<tr class=\"RowAlt2\">");
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
@@ -595,8 +595,8 @@ namespace IXDATOR
                      orderby a.TrainingCampGains
                      select a).Take(maxRows))
                 {
-                    flag = !flag;
-                    if (flag)
+                    oddRow = !oddRow;
+                    if (oddRow)
                         stringBuilder.Append("<tr class=\"RowAlt2\">");
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");
@@ -620,7 +620,7 @@ namespace IXDATOR
         /// </summary>
         public string RecruitingResultsHTML(Enums.OutputFormat htmltype, bool UsePlayerLink, int TeamID)
         {
-            var flag = false;
+            var oddRow = false;
             var stringBuilder = new StringBuilder();
 
             stringBuilder.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
@@ -696,8 +696,8 @@ namespace IXDATOR
                      orderby a.StarRating descending, a.Overall descending
                      select a).ToList())
                 {
-                    flag = !flag;
-                    if (flag)
+                    oddRow = !oddRow;
+                    if (oddRow)
                         stringBuilder.Append("<tr class=\"RowAlt2\">");
                     else
                         stringBuilder.Append("<tr class=\"CSSTableGenerator\">");

@@ -18,7 +18,7 @@ namespace IXDATOR
 
             // Only players with a positive PerformanceValue qualify, ranked highest first. The
             // lists below may therefore be shorter than takenum, or empty.
-            List<Player> peformanceters = AppState.ActiveLeague.AllActivePlayers.Where(a => a.SeasonStats.PerformanceValue > 0).OrderByDescending(a => a.SeasonStats.PerformanceValue).ToList();
+            List<Player> performers = AppState.ActiveLeague.AllActivePlayers.Where(a => a.SeasonStats.PerformanceValue > 0).OrderByDescending(a => a.SeasonStats.PerformanceValue).ToList();
 
             // Three per category are shown for display, and one when awards are recorded.
             int takenum = 3;
@@ -26,23 +26,23 @@ namespace IXDATOR
 
             // All lists draw from the same ranking, so one player can appear in the MVP, side and
             // position lists at once.
-            List<Player> mvp = peformanceters.Take(takenum).ToList();
-            List<Player> offense = peformanceters.Where(a => ActionSequenceFactory.OffensivePositions.Contains(a.Position)).Take(takenum).ToList();
-            List<Player> defense = peformanceters.Where(a => ActionSequenceFactory.DefensivePositions.Contains(a.Position)).Take(takenum).ToList();
+            List<Player> mvp = performers.Take(takenum).ToList();
+            List<Player> offense = performers.Where(a => ActionSequenceFactory.OffensivePositions.Contains(a.Position)).Take(takenum).ToList();
+            List<Player> defense = performers.Where(a => ActionSequenceFactory.DefensivePositions.Contains(a.Position)).Take(takenum).ToList();
 
-            // These queries are lazy and re-run over peformanceters on each First or ToList. That
+            // These queries are lazy and re-run over performers on each First or ToList. That
             // list is already materialized, so results stay the same between calls.
-            var qbs = peformanceters.Where(a => a.Position == Enums.Position.QB).Take(takenum);
-            var rbs = peformanceters.Where(a => a.Position == Enums.Position.RB).Take(takenum);
-            var wrs = peformanceters.Where(a => a.Position == Enums.Position.WR).Take(takenum);
-            var lineman = peformanceters.Where(a => ActionSequenceFactory.OffensiveLinePositions.Contains(a.Position)).Take(takenum);
-            var tes = peformanceters.Where(a => a.Position == Enums.Position.TE).Take(takenum);
-            var dlineman = peformanceters.Where(a => ActionSequenceFactory.DefensiveLinePositions.Contains(a.Position)).Take(takenum);
-            var edges = peformanceters.Where(a => ActionSequenceFactory.EdgePositions.Contains(a.Position)).Take(takenum);
-            var lbs = peformanceters.Where(a => a.Position == Enums.Position.LB).Take(takenum);
-            var ds = peformanceters.Where(a => ActionSequenceFactory.DefensiveBackPositions.Contains(a.Position)).Take(takenum);
-            var kickers = peformanceters.Where(a => a.Position == Enums.Position.K).Take(takenum);
-            var punters = peformanceters.Where(a => a.Position == Enums.Position.P).Take(takenum);
+            var qbs = performers.Where(a => a.Position == Enums.Position.QB).Take(takenum);
+            var rbs = performers.Where(a => a.Position == Enums.Position.RB).Take(takenum);
+            var wrs = performers.Where(a => a.Position == Enums.Position.WR).Take(takenum);
+            var lineman = performers.Where(a => ActionSequenceFactory.OffensiveLinePositions.Contains(a.Position)).Take(takenum);
+            var tes = performers.Where(a => a.Position == Enums.Position.TE).Take(takenum);
+            var dlineman = performers.Where(a => ActionSequenceFactory.DefensiveLinePositions.Contains(a.Position)).Take(takenum);
+            var edges = performers.Where(a => ActionSequenceFactory.EdgePositions.Contains(a.Position)).Take(takenum);
+            var lbs = performers.Where(a => a.Position == Enums.Position.LB).Take(takenum);
+            var ds = performers.Where(a => ActionSequenceFactory.DefensiveBackPositions.Contains(a.Position)).Take(takenum);
+            var kickers = performers.Where(a => a.Position == Enums.Position.K).Take(takenum);
+            var punters = performers.Where(a => a.Position == Enums.Position.P).Take(takenum);
 
             if (RecordAwards)
             {

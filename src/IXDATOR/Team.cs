@@ -96,26 +96,17 @@ namespace IXDATOR
                             case 5:
                                 result = ((from a in ListToSearch
                                            orderby a.GameStats.PassingAttempts descending
-                                           select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
-                                           {
-                                               return a.FirstName;
-                                           })).ToList<Player>();
+                                           select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                                 return result;
                             case 6:
                                 result = (from a in ListToSearch
                                           orderby a.GameStats.RushingAttempts descending
-                                          select a).ThenBy(delegate (Player a)
-                                          {
-                                              return a.LastName;
-                                          }).ThenBy(SelectFirstName).ToList<Player>();
+                                          select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 7:
                                 result = (from a in ListToSearch
                                           orderby SelectCatches(a) descending
-                                          select a).ThenBy(delegate (Player a)
-                                          {
-                                              return a.LastName;
-                                          }).ThenBy(SelectFirstName).ToList<Player>();
+                                          select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 8:
                                 result = ((from a in ListToSearch
@@ -130,53 +121,32 @@ namespace IXDATOR
                             case 10:
                                 result = (from a in ListToSearch
                                           orderby a.SeasonStats.PassingYards descending
-                                          select a).ThenBy(delegate (Player a)
-                                          {
-                                              return a.LastName;
-                                          }).ThenBy(SelectFirstName).ToList<Player>();
+                                          select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 11:
                                 result = (from a in ListToSearch
                                           orderby SelectSeasonRushingYards(a) descending
-                                          select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
-                                          {
-                                              return a.FirstName;
-                                          }).ToList<Player>();
+                                          select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 12:
                                 result = (from a in ListToSearch
                                           orderby SelectSeasonReceivingYards(a) descending
-                                          select a).ThenBy(delegate (Player a)
-                                          {
-                                              return a.LastName;
-                                          }).ThenBy(delegate (Player a)
-                                          {
-                                              return a.FirstName;
-                                          }).ToList<Player>();
+                                          select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 13:
                                 result = (from a in ListToSearch
                                           orderby a.SeasonStats.Tackles descending
-                                          select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
-                                          {
-                                              return a.FirstName;
-                                          }).ToList<Player>();
+                                          select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 14:
                                 result = (from a in ListToSearch
                                           orderby a.SeasonStats.Sacks descending
-                                          select a).ThenBy(delegate (Player a)
-                                          {
-                                              return a.LastName;
-                                          }).ThenBy(SelectFirstName).ToList<Player>();
+                                          select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 15:
                                 result = (from a in ListToSearch
                                           orderby a.SeasonStats.Safeties descending
-                                          select a).ThenBy(delegate (Player a)
-                                          {
-                                              return a.LastName;
-                                          }).ThenBy(SelectFirstName).ToList<Player>();
+                                          select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                                 return result;
                             case 16:
                                 result = ((from a in ListToSearch
@@ -240,33 +210,21 @@ namespace IXDATOR
                             // first name, then the 72.
                             result = ((from a in ListToSearch
                                        orderby a.PlayerValue
-                                       select a).ThenBy(delegate (Player a)
-                                       {
-                                           return a.LastName;
-                                       }).ThenBy(delegate (Player a)
-                                       {
-                                           return a.FirstName;
-                                       })).ToList<Player>();
+                                       select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                             return result;
                         case 3:
                             // The recruit value is computed from each player's own TeamID. LINQ
                             // works out each player's sort key once, not once per comparison.
                             result = (from a in ListToSearch
                                       orderby a.RecruitPlayerValue(a.TeamID)
-                                      select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
-                                      {
-                                          return a.FirstName;
-                                      }).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 4:
                             // Lowest injury severity comes first. Equal severities fall back to
                             // last name and then the tie-breaker.
                             result = (from a in ListToSearch
                                       orderby a.InjurySeverity
-                                      select a).ThenBy(delegate (Player a)
-                                      {
-                                          return a.LastName;
-                                      }).ThenBy(SelectFirstName).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 5:
                             result = ((from a in ListToSearch
@@ -281,29 +239,17 @@ namespace IXDATOR
                         case 7:
                             result = ((from a in ListToSearch
                                        orderby SelectCatches(a)
-                                       select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
-                                       {
-                                           return a.FirstName;
-                                       })).ToList<Player>();
+                                       select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                             return result;
                         case 8:
                             result = (from a in ListToSearch
                                       orderby SelectFGAttempted(a)
-                                      select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
-                                      {
-                                          return a.FirstName;
-                                      }).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 9:
                             result = (from a in ListToSearch
                                       orderby SelectTackles(a)
-                                      select a).ThenBy(delegate (Player a)
-                                      {
-                                          return a.LastName;
-                                      }).ThenBy(delegate (Player a)
-                                      {
-                                          return a.FirstName;
-                                      }).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 10:
                             result = (from a in ListToSearch
@@ -318,45 +264,27 @@ namespace IXDATOR
                         case 12:
                             result = (from a in ListToSearch
                                       orderby a.SeasonStats.ReceivingYards
-                                      select a).ThenBy(delegate (Player a)
-                                      {
-                                          return a.LastName;
-                                      }).ThenBy(SelectFirstName).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 13:
                             result = (from a in ListToSearch
                                       orderby SelectSeasonTackles(a)
-                                      select a).ThenBy(SelectLastName).ThenBy(delegate (Player a)
-                                      {
-                                          return a.FirstName;
-                                      }).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 14:
                             result = (from a in ListToSearch
                                       orderby SelectSeasonSacks(a)
-                                      select a).ThenBy(delegate (Player a)
-                                      {
-                                          return a.LastName;
-                                      }).ThenBy(delegate (Player a)
-                                      {
-                                          return a.FirstName;
-                                      }).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                         case 15:
                             result = ((from a in ListToSearch
                                        orderby a.SeasonStats.Safeties
-                                       select a).ThenBy(delegate (Player a)
-                                       {
-                                           return a.LastName;
-                                       }).ThenBy(SelectFirstName)).ToList<Player>();
+                                       select a).ThenBy(SelectLastName).ThenBy(SelectFirstName)).ToList<Player>();
                             return result;
                         case 16:
                             result = (from a in ListToSearch
                                       orderby SelectSeasonInterceptions(a)
-                                      select a).ThenBy(delegate (Player a)
-                                      {
-                                          return a.LastName;
-                                      }).ThenBy(SelectFirstName).ToList<Player>();
+                                      select a).ThenBy(SelectLastName).ThenBy(SelectFirstName).ToList<Player>();
                             return result;
                     }
                 }

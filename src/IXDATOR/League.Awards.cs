@@ -18,7 +18,7 @@ namespace IXDATOR
 
             // Only players with a positive PerformanceValue qualify, ranked highest first. The
             // lists below may therefore be shorter than takenum, or empty.
-            List<Player> peformanceters = AppState.ActiveLeague.AllActivePlayers.Where(a => a.SeasonStats.PerformanceValue > 0).OrderByDescending(a => a.SeasonStats.PerformanceValue).ToList();
+            List<Player> performers = AppState.ActiveLeague.AllActivePlayers.Where(a => a.SeasonStats.PerformanceValue > 0).OrderByDescending(a => a.SeasonStats.PerformanceValue).ToList();
 
             // Three per category are shown for display, and one when awards are recorded.
             int takenum = 3;
@@ -26,23 +26,23 @@ namespace IXDATOR
 
             // All lists draw from the same ranking, so one player can appear in the MVP, side and
             // position lists at once.
-            List<Player> mvp = peformanceters.Take(takenum).ToList();
-            List<Player> offenseerp = peformanceters.Where(a => ActionSequenceFactory.OffensivePositions.Contains(a.Position)).Take(takenum).ToList();
-            List<Player> defenseerp = peformanceters.Where(a => ActionSequenceFactory.DefensivePositions.Contains(a.Position)).Take(takenum).ToList();
+            List<Player> mvp = performers.Take(takenum).ToList();
+            List<Player> offense = performers.Where(a => ActionSequenceFactory.OffensivePositions.Contains(a.Position)).Take(takenum).ToList();
+            List<Player> defense = performers.Where(a => ActionSequenceFactory.DefensivePositions.Contains(a.Position)).Take(takenum).ToList();
 
-            // These queries are lazy and re-run over peformanceters on each First or ToList. That
+            // These queries are lazy and re-run over performers on each First or ToList. That
             // list is already materialized, so results stay the same between calls.
-            var qbs = peformanceters.Where(a => a.Position == Enums.Position.QB).Take(takenum);
-            var rbs = peformanceters.Where(a => a.Position == Enums.Position.RB).Take(takenum);
-            var wrs = peformanceters.Where(a => a.Position == Enums.Position.WR).Take(takenum);
-            var lineman = peformanceters.Where(a => ActionSequenceFactory.OffensiveLinePositions.Contains(a.Position)).Take(takenum);
-            var tes = peformanceters.Where(a => a.Position == Enums.Position.TE).Take(takenum);
-            var dlineman = peformanceters.Where(a => ActionSequenceFactory.DefensiveLinePositions.Contains(a.Position)).Take(takenum);
-            var edges = peformanceters.Where(a => ActionSequenceFactory.EdgePositions.Contains(a.Position)).Take(takenum);
-            var lbs = peformanceters.Where(a => a.Position == Enums.Position.LB).Take(takenum);
-            var ds = peformanceters.Where(a => ActionSequenceFactory.DefensiveBackPositions.Contains(a.Position)).Take(takenum);
-            var kickers = peformanceters.Where(a => a.Position == Enums.Position.K).Take(takenum);
-            var punters = peformanceters.Where(a => a.Position == Enums.Position.P).Take(takenum);
+            var qbs = performers.Where(a => a.Position == Enums.Position.QB).Take(takenum);
+            var rbs = performers.Where(a => a.Position == Enums.Position.RB).Take(takenum);
+            var wrs = performers.Where(a => a.Position == Enums.Position.WR).Take(takenum);
+            var lineman = performers.Where(a => ActionSequenceFactory.OffensiveLinePositions.Contains(a.Position)).Take(takenum);
+            var tes = performers.Where(a => a.Position == Enums.Position.TE).Take(takenum);
+            var dlineman = performers.Where(a => ActionSequenceFactory.DefensiveLinePositions.Contains(a.Position)).Take(takenum);
+            var edges = performers.Where(a => ActionSequenceFactory.EdgePositions.Contains(a.Position)).Take(takenum);
+            var lbs = performers.Where(a => a.Position == Enums.Position.LB).Take(takenum);
+            var ds = performers.Where(a => ActionSequenceFactory.DefensiveBackPositions.Contains(a.Position)).Take(takenum);
+            var kickers = performers.Where(a => a.Position == Enums.Position.K).Take(takenum);
+            var punters = performers.Where(a => a.Position == Enums.Position.P).Take(takenum);
 
             if (RecordAwards)
             {
@@ -50,8 +50,8 @@ namespace IXDATOR
                 // PerformanceValue. First throws InvalidOperationException on an empty group, and
                 // that happens before any prestige is touched.
                 RecordAward(StringTable.gvj(-69042627), mvp.First());
-                RecordAward(StringTable.gvj(-69042661), offenseerp.First());
-                RecordAward(StringTable.gvj(-69042493), defenseerp.First());
+                RecordAward(StringTable.gvj(-69042661), offense.First());
+                RecordAward(StringTable.gvj(-69042493), defense.First());
                 RecordAward(StringTable.gvj(-69042517), qbs.First());
                 RecordAward(StringTable.gvj(-69042545), rbs.First());
                 RecordAward(StringTable.gvj(-69042320), wrs.First());
@@ -142,8 +142,8 @@ namespace IXDATOR
 
                     // award bonus points to teams
                     if (thisteam.Players.Find(a => mvp.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 5; }
-                    if (thisteam.Players.Find(a => offenseerp.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
-                    if (thisteam.Players.Find(a => defenseerp.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
+                    if (thisteam.Players.Find(a => offense.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
+                    if (thisteam.Players.Find(a => defense.Contains(a)) != null) { prestigeincrementdouble = prestigeincrementdouble + 2; }
 
                     // Teams Whose Of Interest for Prestige Change
                     var teamgames = AppState.ActiveLeague.Schedule.Games.Where(a => a.HomeTeamID == thisteam.TeamID || a.AwayTeamID == thisteam.TeamID).ToList();
@@ -260,8 +260,8 @@ namespace IXDATOR
                         // the score, so a team under 60 rolls four times.
                         if (thisteam.Prestige < 80)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
-                            if (positivechancereturn22 <= prestigeincrementdouble / 2d)
+                            var extrachancereturn = ActionSequenceFactory.RandomBetween(0, 100);
+                            if (extrachancereturn <= prestigeincrementdouble / 2d)
                             {
                                 int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
@@ -270,8 +270,8 @@ namespace IXDATOR
 
                         if (thisteam.Prestige < 70)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
-                            if (positivechancereturn22 <= prestigeincrementdouble /2d)
+                            var extrachancereturn = ActionSequenceFactory.RandomBetween(0, 100);
+                            if (extrachancereturn <= prestigeincrementdouble /2d)
                             {
                                 int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
@@ -280,8 +280,8 @@ namespace IXDATOR
 
                         if (thisteam.Prestige < 60)
                         {
-                            var positivechancereturn22 = ActionSequenceFactory.RandomBetween(0, 100);
-                            if (positivechancereturn22 <= prestigeincrementdouble / 4d)
+                            var extrachancereturn = ActionSequenceFactory.RandomBetween(0, 100);
+                            if (extrachancereturn <= prestigeincrementdouble / 4d)
                             {
                                 int rval = ActionSequenceFactory.RandomBetween(1, maxincrementallow);
                                 positivechange = true; positivesdelta += rval;
@@ -304,28 +304,28 @@ namespace IXDATOR
                         // prestige 92, a magnitude of 10 triggers it when the roll is under 40.
                         if (thisteam.Prestige > 89  )
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 4d) { var rval = ActionSequenceFactory.RandomBetween(1, 2);  negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble * 4d) { var rval = ActionSequenceFactory.RandomBetween(1, 2);  negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 84)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 2.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble * 2.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 79)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 2d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble * 2d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else if (thisteam.Prestige > 70)
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble * 1.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble * 1.5d) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
                         else
                         {
-                            var apchancereturn22 = ActionSequenceFactory.RandomBetween(1, 100);
-                            if (apchancereturn22 < prestigeincrementdouble) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
+                            var negativechancereturn = ActionSequenceFactory.RandomBetween(1, 100);
+                            if (negativechancereturn < prestigeincrementdouble) { var rval = ActionSequenceFactory.RandomBetween(1, 2); negativechange = true; changdelta = changdelta - rval; }
                         }
 
                         // we have a decent shot at flaking out
@@ -433,8 +433,8 @@ namespace IXDATOR
             var sb = new StringBuilder();
             sb.Append(AppState.ActiveLeague.GetHeader(true, htmltype));
             AppendPlayerTable(sb, StringTable.gvj(-69042627), mvp.ToList());
-            AppendPlayerTable(sb, StringTable.gvj(-69042661), offenseerp.ToList());
-            AppendPlayerTable(sb, StringTable.gvj(-69042493), defenseerp.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042661), offense.ToList());
+            AppendPlayerTable(sb, StringTable.gvj(-69042493), defense.ToList());
             AppendPlayerTable(sb, StringTable.gvj(-69042517), qbs.ToList());
             AppendPlayerTable(sb, StringTable.gvj(-69042545), rbs.ToList());
             AppendPlayerTable(sb, StringTable.gvj(-69042320), wrs.ToList());
@@ -459,9 +459,9 @@ namespace IXDATOR
         {
             // Selections are ordered by Position enum value. OrderBy is stable, so players at the
             // same position keep their AllActivePlayers order.
-            var f = AllActivePlayers.Where(a => a.ConsensusFirstTeamAll == true).OrderBy(a => a.Position)
+            var firstTeam = AllActivePlayers.Where(a => a.ConsensusFirstTeamAll == true).OrderBy(a => a.Position)
                 .Select(a => a.FullName + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
-            var s = AllActivePlayers.Where(a => a.ConsensusSecondTeamAll == true).OrderBy(a => a.Position)
+            var secondTeam = AllActivePlayers.Where(a => a.ConsensusSecondTeamAll == true).OrderBy(a => a.Position)
                 .Select(a => a.FullName + AppState.ActiveLeague.getteamname(a, false) + "  " + Environment.NewLine).ToList();
 
             var sb = new StringBuilder();
@@ -471,14 +471,14 @@ namespace IXDATOR
             sb.Append(StringTable.gvj(-69045752));
             sb.Append(StringTable.gvj(-68945466));
             sb.Append(StringTable.gvj(-69043906));
-            var every = false;
-            foreach (var h in f)
+            var oddRow = false;
+            foreach (var entry in firstTeam)
             {
                 // The row style alternates, with the first row taking the first style.
-                every = !every;
-                sb.Append(every ? StringTable.gvj(-68944371) : StringTable.gvj(-68951507));
+                oddRow = !oddRow;
+                sb.Append(oddRow ? StringTable.gvj(-68944371) : StringTable.gvj(-68951507));
                 sb.Append(StringTable.gvj(-68943946));
-                sb.Append(h);
+                sb.Append(entry);
                 sb.Append(StringTable.gvj(-68951552));
             }
             sb.Append(StringTable.gvj(-68981661));
@@ -486,13 +486,13 @@ namespace IXDATOR
             sb.Append(StringTable.gvj(-68945466));
             sb.Append(StringTable.gvj(-69043730));
             // This reset makes the second-team table start with the same row style as the first.
-            every = false;
-            foreach (var h in s)
+            oddRow = false;
+            foreach (var entry in secondTeam)
             {
-                every = !every;
-                sb.Append(every ? StringTable.gvj(-68944371) : StringTable.gvj(-68951507));
+                oddRow = !oddRow;
+                sb.Append(oddRow ? StringTable.gvj(-68944371) : StringTable.gvj(-68951507));
                 sb.Append(StringTable.gvj(-68943946));
-                sb.Append(h);
+                sb.Append(entry);
                 sb.Append(StringTable.gvj(-68951552));
             }
             sb.Append(StringTable.gvj(-68981661));

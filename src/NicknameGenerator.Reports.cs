@@ -3,26 +3,26 @@ using IXDATOR;
 
     public sealed partial class NicknameGenerator
     {
-        public static string PlayerReport(Player inPlayer)
+        public static string PlayerReport(Player player)
         {
             string s = string.Empty;
-            s += BuildScoutingBlurb(inPlayer);
+            s += BuildScoutingBlurb(player);
             s += Environment.NewLine;
             s += Environment.NewLine;
 
-            s += PersonalityTraits(inPlayer);
+            s += PersonalityTraits(player);
             // No line break separates the traits from the nickname, so the nickname follows
             // directly on the traits text.
-            s += BuildPlayerNickname(inPlayer);
+            s += BuildPlayerNickname(player);
 
             s += Environment.NewLine;
             s += Environment.NewLine;
 
-            s += BuildOfferReport(inPlayer);
+            s += BuildOfferReport(player);
             return s;
         }
 
-        public static string PlayerComparisonReport(Player inPlayer, Player inPlayer2)
+        public static string PlayerComparisonReport(Player first, Player second)
         {
             string s = string.Empty;
 
@@ -34,37 +34,37 @@ using IXDATOR;
 
             // Both player headings wrap the name with the same two table entries, so the two
             // sections read alike.
-            s += StringTable.gvj(-69015868) + inPlayer.FullNameWithPosition + StringTable.gvj(-69015858);
+            s += StringTable.gvj(-69015868) + first.FullNameWithPosition + StringTable.gvj(-69015858);
             s += Environment.NewLine;
-            s += BuildPlayerProfile(inPlayer);
+            s += BuildPlayerProfile(first);
 
             s += Environment.NewLine;
             s += Environment.NewLine;
 
-            s += PersonalityTraits(inPlayer);
-            s += BuildPlayerNickname(inPlayer);
+            s += PersonalityTraits(first);
+            s += BuildPlayerNickname(first);
 
             s += Environment.NewLine;
             s += Environment.NewLine;
 
-            s += BuildOfferReport(inPlayer);
+            s += BuildOfferReport(first);
             s += Environment.NewLine;
             s += Environment.NewLine;
 
-            s += StringTable.gvj(-69015868) + inPlayer2.FullNameWithPosition + StringTable.gvj(-69015858);
+            s += StringTable.gvj(-69015868) + second.FullNameWithPosition + StringTable.gvj(-69015858);
             s += Environment.NewLine;
-            s += BuildPlayerProfile(inPlayer2);
-
-            s += Environment.NewLine;
-            s += Environment.NewLine;
-
-            s += PersonalityTraits(inPlayer2);
-            s += BuildPlayerNickname(inPlayer2);
+            s += BuildPlayerProfile(second);
 
             s += Environment.NewLine;
             s += Environment.NewLine;
 
-            s += BuildOfferReport(inPlayer2);
+            s += PersonalityTraits(second);
+            s += BuildPlayerNickname(second);
+
+            s += Environment.NewLine;
+            s += Environment.NewLine;
+
+            s += BuildOfferReport(second);
 
             return s;
         }

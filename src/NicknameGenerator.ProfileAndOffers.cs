@@ -210,7 +210,7 @@ public sealed partial class NicknameGenerator
         // The filter delegate is created on first use and kept for later calls.
         if (offerFilter == null)
         {
-            offerFilter = new Func<IXDATOR.Libraries.SchoolOffer, bool>(HasRecruitingPoints);
+            offerFilter = HasRecruitingPoints;
         }
 
         // Materialised once, so every band below sees the same filtered list of the positive-point
@@ -292,7 +292,7 @@ public sealed partial class NicknameGenerator
             // The score delegate is created on first use and kept for later calls.
             if (offerScoreSelector == null)
             {
-                offerScoreSelector = new Func<IXDATOR.Libraries.SchoolOffer, double>(OfferWeight);
+                offerScoreSelector = OfferWeight;
             }
 
             // Ties keep their offer order because the sort is stable, so the earliest tied offer

@@ -258,7 +258,7 @@ public sealed partial class NicknameGenerator
             // At least two entries are guaranteed here by the returns above, so
             // currentFavSchoolList[1] is valid. OrderByDescending is stable, so schools with equal
             // Prestige keep their offer order.
-            List<IXDATOR.Libraries.SchoolOffer> currentFavSchoolList = offersWithPoints.OrderByDescending(ch => ch.School.Prestige).ToList();
+            List<IXDATOR.Libraries.SchoolOffer> currentFavSchoolList = offersWithPoints.OrderByDescending(offer => offer.School.Prestige).ToList();
             var pick = ActionSequenceFactory.RandomBetween(1, 100);
 
             // If pick runs 1 to 100, the top-prestige school is chosen 70 times in 100 and the
@@ -321,7 +321,7 @@ public sealed partial class NicknameGenerator
             List<IXDATOR.Libraries.SchoolOffer> currentPointsList;
 
             // With equal RctPts, the offer listed first in player.Offers comes first.
-            currentPointsList = offersWithPoints.OrderByDescending(ch =>ch.RctPts).ToList();
+            currentPointsList = offersWithPoints.OrderByDescending(offer =>offer.RctPts).ToList();
 
             report += PlayerTeamCheer(player, currentPointsList[0].School);
             return report;                    

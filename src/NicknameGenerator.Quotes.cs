@@ -120,7 +120,7 @@ public sealed partial class NicknameGenerator
         string sentence = string.Empty;
         // Counts the traits that have added a remark so far. Because it is checked against 3 after
         // each region, reordering the regions changes which traits get the three slots.
-        int counter = 0;
+        int remarkCount = 0;
         #region Leadership
 
         // The test is strictly greater than 80. Changing it to >= lets players at exactly 80
@@ -146,10 +146,10 @@ public sealed partial class NicknameGenerator
             // are appended with no separator, so a second remark starts right after the first
             // one's closing punctuation with no space.
             sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
-            counter++;
+            remarkCount++;
             // This early return caps the output at three remarks. The same check follows every
             // region, so adding a region without it would let a fourth remark through.
-            if (counter == 3)
+            if (remarkCount == 3)
             {
                 return sentence;
             }
@@ -177,8 +177,8 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} has amazing work ethic. He completes assigned tasks and seems to be very productive! I know he will put it on the table in Madden.");
             sentences.Add("{0} has a great kick. His work values are absorbed by his dedication to perform. And therefore his stats show how he is. Really have amazing work ethic");
             sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
-            counter++;
-            if (counter == 3)
+            remarkCount++;
+            if (remarkCount == 3)
             {
                 return sentence;
             }
@@ -206,8 +206,8 @@ public sealed partial class NicknameGenerator
             sentences.Add("He is a great team player. When a teammate struggles, he's the first one there to help.");
             sentences.Add("He is a selfless team player. Wins matter more to him than personal stats.");
             sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
-            counter++;
-            if (counter == 3)
+            remarkCount++;
+            if (remarkCount == 3)
             {
                 return sentence;
             }
@@ -229,8 +229,8 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} is a great kid with a sportsmanlike nature. He always wants to be a good sport out on the field and actively dissuades other players when defending or offending across the ball to go over the top word cloud by cloud or other rhetorical rules.");
             sentences.Add("{0} is GREAT in sportsmanship. Of course {0} makes drama sometimes and kind of loses the bubble, but overall he lost how much he each tried.");
             sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
-            counter++;
-            if (counter == 3)
+            remarkCount++;
+            if (remarkCount == 3)
             {
                 return sentence;
             }
@@ -254,8 +254,8 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} has a social disposition. He builds friendships with teammates and encourages friendship development while at practices as a coach by means of team building on an individual basis.");
             sentences.Add("My overall opinion is that {0}'s social disposition is absolutely fantastic. He is a first-rate singer and is the leader of our choir.");
             sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
-            counter++;
-            if (counter == 3)
+            remarkCount++;
+            if (remarkCount == 3)
             {
                 return sentence;
             }
@@ -278,8 +278,8 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} Let me make this simple - he has top marks loyalty. He's authentic with me. He's hones and true and gets the job done always. I am sure sure I stole this from a famous quote.");
             sentences.Add("{0} is sincere. His loyalty is self documented. He is a consummate professional when it comes to loyalty. He is the best player on this team when it comes to loyalty.");
             sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
-            counter++;
-            if (counter == 3)
+            remarkCount++;
+            if (remarkCount == 3)
             {
                 return sentence;
             }
@@ -299,10 +299,10 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} pleases in targets to try and standards. He grows victorious opportunities. {0} does his job hardly and deeply loves the task set up. {0} has an amazing talk record.");
             sentences.Add("He hates losing more than anyone I've coached. He will do whatever it takes to win.");
             sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
-            counter++;
+            remarkCount++;
             // Winning is the final region, so returning here and falling through to the end give
             // the same result.
-            if (counter == 3)
+            if (remarkCount == 3)
             {
                 return sentence;
             }

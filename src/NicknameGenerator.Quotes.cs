@@ -117,7 +117,7 @@ public sealed partial class NicknameGenerator
     /// </summary>
     public static string PersonalityTraits(Player p)
     {
-        string sentence = string.Empty;
+        string remarks = string.Empty;
         // Counts the traits that have added a remark so far. Because it is checked against 3 after
         // each region, reordering the regions changes which traits get the three slots.
         int remarkCount = 0;
@@ -145,13 +145,13 @@ public sealed partial class NicknameGenerator
             // must return 0..Count-1 inclusive. Here that is 0..12 for thirteen entries. Remarks
             // are appended with no separator, so a second remark starts right after the first
             // one's closing punctuation with no space.
-            sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
+            remarks += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
             remarkCount++;
             // This early return caps the output at three remarks. The same check follows every
             // region, so adding a region without it would let a fourth remark through.
             if (remarkCount == 3)
             {
-                return sentence;
+                return remarks;
             }
         }
 
@@ -176,11 +176,11 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} has a great work ethic. He respects my decisions and has a lot of perseverance. To say the least, the quality of his work is absolutely outstanding.");
             sentences.Add("{0} has amazing work ethic. He completes assigned tasks and seems to be very productive! I know he will put it on the table in Madden.");
             sentences.Add("{0} has a great kick. His work values are absorbed by his dedication to perform. And therefore his stats show how he is. Really have amazing work ethic");
-            sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
+            remarks += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
             remarkCount++;
             if (remarkCount == 3)
             {
-                return sentence;
+                return remarks;
             }
         }
 
@@ -205,11 +205,11 @@ public sealed partial class NicknameGenerator
             sentences.Add("He is a team player through and through. He lifts up the guys around him every single day.");
             sentences.Add("He is a great team player. When a teammate struggles, he's the first one there to help.");
             sentences.Add("He is a selfless team player. Wins matter more to him than personal stats.");
-            sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
+            remarks += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
             remarkCount++;
             if (remarkCount == 3)
             {
-                return sentence;
+                return remarks;
             }
         }
 
@@ -228,11 +228,11 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} displays a sportsmanlike manner and wouldn't give the help required by referee explaining the way to calibrate between various signs of the officials. {0} manner of sportsmanlike for practice functions and just from different squads.");
             sentences.Add("{0} is a great kid with a sportsmanlike nature. He always wants to be a good sport out on the field and actively dissuades other players when defending or offending across the ball to go over the top word cloud by cloud or other rhetorical rules.");
             sentences.Add("{0} is GREAT in sportsmanship. Of course {0} makes drama sometimes and kind of loses the bubble, but overall he lost how much he each tried.");
-            sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
+            remarks += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
             remarkCount++;
             if (remarkCount == 3)
             {
-                return sentence;
+                return remarks;
             }
         }
 
@@ -253,11 +253,11 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} is upbeat with two stand-out characteristics: greater social networking and strong football. He's pretty damn good at the social disposition and he you can see his ability to draw players comes in to use");
             sentences.Add("{0} has a social disposition. He builds friendships with teammates and encourages friendship development while at practices as a coach by means of team building on an individual basis.");
             sentences.Add("My overall opinion is that {0}'s social disposition is absolutely fantastic. He is a first-rate singer and is the leader of our choir.");
-            sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
+            remarks += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
             remarkCount++;
             if (remarkCount == 3)
             {
-                return sentence;
+                return remarks;
             }
         }
 
@@ -277,11 +277,11 @@ public sealed partial class NicknameGenerator
             sentences.Add("I can keep going on, but I need to emphasis {0}'s amazing loyalty. It's most hands different from everyone else first. He is loyal.");
             sentences.Add("{0} Let me make this simple - he has top marks loyalty. He's authentic with me. He's hones and true and gets the job done always. I am sure sure I stole this from a famous quote.");
             sentences.Add("{0} is sincere. His loyalty is self documented. He is a consummate professional when it comes to loyalty. He is the best player on this team when it comes to loyalty.");
-            sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
+            remarks += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
             remarkCount++;
             if (remarkCount == 3)
             {
-                return sentence;
+                return remarks;
             }
         }
 
@@ -298,13 +298,13 @@ public sealed partial class NicknameGenerator
             sentences.Add("{0} is a guy who loves winning. Recent studies have shown that his commitment to the team is high. He feels important at work as long as the team is good.");
             sentences.Add("{0} pleases in targets to try and standards. He grows victorious opportunities. {0} does his job hardly and deeply loves the task set up. {0} has an amazing talk record.");
             sentences.Add("He hates losing more than anyone I've coached. He will do whatever it takes to win.");
-            sentence += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
+            remarks += string.Format(sentences[ActionSequenceFactory.RandomBetween(0, sentences.Count - 1)], p.FullName);
             remarkCount++;
             // Winning is the final region, so returning here and falling through to the end give
             // the same result.
             if (remarkCount == 3)
             {
-                return sentence;
+                return remarks;
             }
         }
 
@@ -312,6 +312,6 @@ public sealed partial class NicknameGenerator
 
         // Reached when fewer than three traits qualified. The text then holds zero, one or two
         // remarks in region order.
-        return sentence;
+        return remarks;
     }
 }
